@@ -1,0 +1,1 @@
+namespace Norvarel.API.Models; public class Betting { public decimal? W1 { get; set; } public decimal? X { get; set; } public decimal? W2 { get; set; } public string? Url { get; set; } public string? Pixel { get; set; } }

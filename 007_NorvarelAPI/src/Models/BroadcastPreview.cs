@@ -1,0 +1,1 @@
+namespace Norvarel.API.Models; public class BroadcastPreview : VideoPreview { public MatchStatus MatchStatus { get; set; } }

@@ -1,0 +1,1 @@
+namespace Norvarel.API.Models; public class CategoryBestPlayer : BestPlayer { public string? Category { get; set; } public string? CategoryData { get; set; } public BestPlayerCategoryType CategoryType { get; set; } }

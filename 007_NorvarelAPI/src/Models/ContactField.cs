@@ -1,0 +1,1 @@
+namespace Norvarel.API.Models; public class ContactField { public string? Title { get; set; } public string? Value { get; set; } public string? DisplayValue { get; set; } public ContactType Type { get; set; } }

@@ -1,0 +1,1 @@
+namespace Norvarel.API.Models; public class ContactsOffice { public string? Title { get; set; } public string? Address { get; set; } }

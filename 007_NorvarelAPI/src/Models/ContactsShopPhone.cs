@@ -1,0 +1,1 @@
+namespace Norvarel.API.Models; public class ContactsShopPhone { public string? Value { get; set; } public string? DisplayValue { get; set; } }

@@ -1,0 +1,1 @@
+namespace Norvarel.API.Models; public class GenericScoreTableItem { public int Position { get; set; } public string? TeamName { get; set; } public int MatchesCount { get; set; } public int Points { get; set; } public string? LogoUrl { get; set; } public bool HighlightedTeam { get; set; } }

@@ -1,0 +1,1 @@
+namespace Norvarel.API.Models; public class HistoryEventContent { public string? Text { get; set; } }

@@ -1,0 +1,1 @@
+namespace Norvarel.API.Models; public class HistoryPeriod { public string? Id { get; set; } public string? Title { get; set; } }

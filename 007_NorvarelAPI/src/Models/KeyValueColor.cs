@@ -1,0 +1,24 @@
+using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
+using System.Runtime.Serialization;
+
+namespace Norvarel.API.Models
+{
+    [JsonConverter(typeof(StringEnumConverter))]
+    public enum KeyValueColor
+    {
+        /// <summary>
+        /// The default value. It uses the name "Unknown" because it has no EnumMember.
+        /// </summary>
+        Unknown,
+
+        [EnumMember(Value = "gray")]
+        Gray,
+
+        [EnumMember(Value = "blue")]
+        Blue,
+
+        [EnumMember(Value = "red")]
+        Red
+    }
+}

@@ -1,0 +1,1 @@
+namespace Norvarel.API.Models; public class MatchBestPlayer { public string? Parameter { get; set; } public TeamPlayer? Player { get; set; } }

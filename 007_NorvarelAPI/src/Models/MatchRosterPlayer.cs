@@ -1,0 +1,1 @@
+namespace Norvarel.API.Models; public class MatchRosterPlayer { public string? FullName { get; set; } public string? Number { get; set; } public PlayerRole RoleType { get; set; } public bool Voted { get; set; } }

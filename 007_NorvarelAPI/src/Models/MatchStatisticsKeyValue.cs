@@ -1,0 +1,1 @@
+namespace Norvarel.API.Models; public class MatchStatisticsKeyValue : KeyValue { public KeyValueColor Color { get; set; } }

@@ -1,0 +1,1 @@
+namespace Norvarel.API.Models; public class MatchStatisticsParameter { public string? Id { get; set; } public string? Title { get; set; } public MatchStatisticsKeyValue? HomeTeam { get; set; } public MatchStatisticsKeyValue? GuestsTeam { get; set; } }

@@ -1,0 +1,28 @@
+using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
+using Norvarel.API.Services.ApiCache;
+using System.Runtime.Serialization;
+
+namespace Norvarel.API.Models
+{
+    [JsonConverter(typeof(StringEnumConverter))]
+    public enum MatchStatus
+    {
+        /// <summary>
+        /// The default value, which has no server string of its own.
+        /// </summary>
+        Unknown = 0,
+
+        /// <summary>
+        /// The three server states are mapped to values 1 to 3 so that 0 stays Unknown.
+        /// </summary>
+        [EnumMember(Value = "game_status_before")]
+        Before = 1,
+
+        [EnumMember(Value = "game_status_online")]
+        Online = 2,
+
+        [EnumMember(Value = "game_status_after")]
+        After = 3
+    }
+}

@@ -1,0 +1,1 @@
+namespace Norvarel.API.Models; public class MatchVotePlayer : MatchRosterPlayer { public string? Id { get; set; } }

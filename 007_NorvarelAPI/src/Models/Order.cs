@@ -1,0 +1,2 @@
+using Newtonsoft.Json; using System;
+namespace Norvarel.API.Models; public class Order { public const string DateTimeFormat = "yyyy-MM-dd HH:mm:ss"; public int Id { get; set; } [JsonProperty("date_insert")] public string? DateInsert { get; set; } [JsonProperty("date_update")] public string? DateUpdate { get; set; } public decimal Price { get; set; } [JsonProperty("payed")] public int Paid { get; set; } public int Status { get; set; } }

@@ -1,0 +1,2 @@
+using System.Collections.Generic;
+namespace Norvarel.API.Models; public class PredictionRatingGameResponse : UserResponse { public List<PredictionRatingMatch>? Matches { get; set; } }

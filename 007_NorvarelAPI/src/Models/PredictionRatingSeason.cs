@@ -1,0 +1,2 @@
+using Newtonsoft.Json;
+namespace Norvarel.API.Models; public class PredictionRatingSeason { public int Rank { get; set; } public int Points { get; set; } public int PointsP { get; set; } public int PointsF { get; set; } [JsonProperty("games_count")] public int GamesCount { get; set; } public sbyte Progress { get; set; } [JsonProperty("first_name")] public string? FirstName { get; set; } [JsonProperty("last_name")] public string? LastName { get; set; } [JsonProperty("current_user")] public int CurrentUser { get; set; } }

@@ -1,0 +1,1 @@
+namespace Norvarel.API.Models; public class PredictionRulesResponse : UserResponse { public string? Rules { get; set; } }

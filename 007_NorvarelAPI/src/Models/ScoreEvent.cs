@@ -1,0 +1,2 @@
+using System; using System.Collections.Generic; using System.Linq; using Newtonsoft.Json;
+namespace Norvarel.API.Models; public class ScoreEvent { public ScoreEventType Type { get; set; } [JsonProperty("goal_type")] public ScoreGoalType? GoalType { get; set; } public string? Title { get; set; } public string? Period { get; set; } public string? Time { get; set; } public List<object>? Players { get; set; } public string? Length { get; set; } public string? HighlightUrl { get; set; } }

@@ -1,0 +1,1 @@
+namespace Norvarel.API.Models; public class ShowGames { public ShowGamesType? Type { get; set; } }

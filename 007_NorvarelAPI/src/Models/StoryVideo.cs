@@ -1,0 +1,1 @@
+namespace Norvarel.API.Models; public class StoryVideo { public string? VideoUrl { get; set; } }

@@ -1,0 +1,14 @@
+using MvvmCross.Plugin.Messenger;
+
+namespace Norvarel.Core.Messages
+{
+    /// <summary>
+    /// Carries no data; receivers query authorization state themselves.
+    /// </summary>
+    public class AuthorizationMessage : MvxMessage
+    {
+        public AuthorizationMessage(object sender) : base(sender)
+        {
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using MvvmCross.Commands;
+using MvvmCross.ViewModels;
+using Norvarel.API.Stores.ProductStore.Structs;
+using Norvarel.Core.API.Store.API.Clients;
+using Norvarel.Core.Stores.CommandStore;
+using System;
+
+namespace Norvarel.Core.ViewModels.Profile.Tickets.Items
+{
+    /// <summary>
+    /// Row carrying the QR code string; the value is stored unchanged, and drawing it is left to
+    /// the view.
+    /// </summary>
+    public class ProfileTicketQRCodeItemVM : IProfileTicketDetailItemVM
+    {
+        public ProfileTicketDetailType Type => ProfileTicketDetailType.QRCode;
+        public string QRCode { get; private set; }
+
+        public ProfileTicketQRCodeItemVM(string qrcode)
+        {
+            QRCode = qrcode;
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using MvvmCross.Commands;
+using MvvmCross.ViewModels;
+using Norvarel.API.Stores.ProductStore.Structs;
+using Norvarel.Core.API.Store.API.Clients;
+using Norvarel.Core.Stores.CommandStore;
+using System;
+
+namespace Norvarel.Core.ViewModels.Profile.Tickets.Items
+{
+    /// <summary>
+    /// Pay row; the command comes from the caller, so whatever it does and when it can run are
+    /// decided outside this item.
+    /// </summary>
+    public class ProfileTicketToPayItemVM : IProfileTicketDetailItemVM
+    {
+        public ProfileTicketDetailType Type => ProfileTicketDetailType.ToPay;
+        public IMvxCommand PayCommand { get; private set; }
+
+        public ProfileTicketToPayItemVM(IMvxCommand payCommand)
+        {
+            PayCommand = payCommand;
+        }
+    }
+}
