@@ -1,3 +1,4 @@
+using MvvmCross;
 using MvvmCross.IoC;
 using MvvmCross.ViewModels;
 using Norvarel.API.Services;
@@ -16,10 +17,11 @@ namespace Norvarel.API
         private const string DEV_HOST = "https://site.dev.hockeyclub.example/json/";
 
         /// <summary>
-        /// Readonly and set from MAIN_HOST, so Host and ApiHost always return the main address.
-        /// Endpoint paths are appended directly, so the value must end with a slash.
+        /// Readonly and set from MAIN_HOST, or from the NORVAREL_API_HOST environment variable when
+        /// it is set, so Host and ApiHost always return the same address. Endpoint paths are
+        /// appended directly, so the value must end with a slash.
         /// </summary>
-        private static readonly string _host = MAIN_HOST;
+        private static readonly string _host = Environment.GetEnvironmentVariable("NORVAREL_API_HOST") ?? MAIN_HOST;
 
 		public static int RequestTimeoutInSeconds => 60;		
 
@@ -54,7 +56,7 @@ namespace Norvarel.API
         public static string TicketsUrlUTM => "https://tickets.hockeyclub.example?utm_source=appmobile&utm_medium=menuitem&utm_campaign=ticketsAppMobile";
 		public static string ShopUrl => "https://shop.hockeyclub.example";
 		public static string ShopUrlUTM => "https://shop.hockeyclub.example?utm_source=appmobile&utm_medium=menuitem&utm_campaign=shopAppMobile";
-		public static string LightShowHost => "http://lightshow.appvendor.example/";
+		public static string LightShowHost => Environment.GetEnvironmentVariable("NORVAREL_LIGHTSHOW_HOST") ?? "http://lightshow.appvendor.example/";
 		public static string MeldevoUrl => "https://appvendor.example/";
 		public static string BroadcastUrl => "https://www.hockeyclub.example/media/online/";
 	}

@@ -1,6 +1,7 @@
 class RealmModuleInitializer
 {
     [Realms.Preserve]
+    [System.Runtime.CompilerServices.ModuleInitializer]
     public static void Initialize()
     {
         // Registers the two cache models as the default Realm schema. Other types are not

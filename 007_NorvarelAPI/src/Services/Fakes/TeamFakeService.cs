@@ -311,5 +311,35 @@ namespace Norvarel.API.Services.Fakes
 				}
 			};
 		}
+
+		public async Task<List<News>> GetPlayerNews(int count, string playerId, string lastId, string categoryId, CancellationToken cancellationToken)
+		{
+			await Task.Delay(500);
+			return new List<News>();
+		}
+
+		public async Task<List<TeamPlayerChampionship>> GetPlayerChampionships(string playerId, CancellationToken cancellationToken)
+		{
+			await Task.Delay(500);
+			return new List<TeamPlayerChampionship>();
+		}
+
+		public async Task<List<List<TeamPlayerStatistics>>> GetPlayerStatistics(string playerId, string champId, CancellationToken cancellationToken)
+		{
+			await Task.Delay(500);
+			return new List<List<TeamPlayerStatistics>>();
+		}
+
+		public async Task<List<TeamPlayerPhoto>> GetPlayerPhotos(string playerId, CancellationToken cancellationToken)
+		{
+			await Task.Delay(500);
+			return new List<TeamPlayerPhoto>();
+		}
+
+		public async Task<List<VideoPreview>> GetPlayerVideos(int count, string playerId, string lastId, CancellationToken cancellationToken)
+		{
+			await Task.Delay(500);
+			return new List<VideoPreview>();
+		}
 	}
 }

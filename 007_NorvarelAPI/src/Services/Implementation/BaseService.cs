@@ -16,6 +16,11 @@ namespace Norvarel.API.Services.Implementation
 {
     public abstract partial class BaseService(IConnectionService connectionService, IApiCache apiCache)
     {
+        /// <summary>
+        /// Cache lifetime in seconds for lists that change a few times a day.
+        /// </summary>
+        protected const long CACHE_NORMAL = 900;
+
         protected IConnectionService ConnectionService => connectionService;
 
         protected IApiCache ApiCache { get; } = apiCache;
@@ -182,6 +187,14 @@ namespace Norvarel.API.Services.Implementation
             {
                 throw new ConnectionException(responseResult);
             }
+        }
+
+        /// <summary>
+        /// The generic Get with caching on when cacheTime, in seconds, is above zero.
+        /// </summary>
+        public virtual Task<TModel> Get<TModel>(string url, string apiToken, long cacheTime, string? errorMessage = null, CancellationToken? cancellationToken = null) where TModel : class
+        {
+            return Get<TModel>(url, apiToken, errorMessage, cancellationToken, cacheTime > 0, cacheTime);
         }
 
         /// <summary>

@@ -1,0 +1,1 @@
+namespace Norvarel.API.Models; public class ContactsShop { public string? Title { get; set; } public string? Address { get; set; } public string? WorkTime { get; set; } public ContactsShopPhone? Phone { get; set; } public ContactsShopCoordinates? Coordinates { get; set; } }

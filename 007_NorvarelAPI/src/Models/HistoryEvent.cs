@@ -1,0 +1,1 @@
+namespace Norvarel.API.Models; public class HistoryEvent { public string? Id { get; set; } public string? Title { get; set; } public string? Year { get; set; } public string? ImageUrl { get; set; } public string? IconType { get; set; } }

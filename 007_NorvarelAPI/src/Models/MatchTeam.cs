@@ -1,0 +1,1 @@
+namespace Norvarel.API.Models; public class MatchTeam { public string? Id { get; set; } public string? Name { get; set; } public string? Abbreviation { get; set; } public string? City { get; set; } public string? Country { get; set; } public string? LogoUrl { get; set; } }

@@ -1,0 +1,1 @@
+namespace Norvarel.API.Models; public class Person { public string? Id { get; set; } public string? FullName { get; set; } public string? RoleName { get; set; } public string? PhotoUrl { get; set; } public string? Type { get; set; } public string? Category { get; set; } public string? CategoryName { get; set; } }

@@ -1,0 +1,1 @@
+namespace Norvarel.API.Models; public class PredictionPlayerStatistic { public string? Abbreviation { get; set; } public string? LogoUrl { get; set; } public int Goals { get; set; } public int Assists { get; set; } public int Points { get; set; } public int Shutout { get; set; } public int PM { get; set; } public int FantasyPoints { get; set; } }

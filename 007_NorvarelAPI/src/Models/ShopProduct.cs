@@ -1,0 +1,1 @@
+namespace Norvarel.API.Models; public class ShopProduct { public int Id { get; set; } public string? Name { get; set; } public string? Price { get; set; } public string? PriceOld { get; set; } public string? Img { get; set; } public string? Url { get; set; } }
