@@ -15,6 +15,7 @@ namespace Norvarel.API.Models
 
         [EnumMember(Value = "type_phone")]
         Phone = 1,
+        PhoneNumer = Phone,
 
         [EnumMember(Value = "type_email")]
         Email = 2

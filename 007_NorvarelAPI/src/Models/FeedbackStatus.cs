@@ -10,6 +10,7 @@ namespace Norvarel.API.Models
     {
         [EnumMember(Value = "ok")]
         Ok,
+        Success = Ok,
 
         [EnumMember(Value = "error")]
         Error,

@@ -9,6 +9,9 @@ namespace Norvarel.API.Models
     {
         Simple,
         Extended,
-        Full
+        Full,
+        NoTicket = Simple,
+        HasTicket = Extended,
+        ReturnRequest = Full
     }
 }

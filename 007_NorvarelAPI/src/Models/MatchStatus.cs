@@ -12,17 +12,25 @@ namespace Norvarel.API.Models
         /// The default value, which has no server string of its own.
         /// </summary>
         Unknown = 0,
+        Empty = Unknown,
 
         /// <summary>
         /// The three server states are mapped to values 1 to 3 so that 0 stays Unknown.
         /// </summary>
         [EnumMember(Value = "game_status_before")]
         Before = 1,
+        Upcoming = Before,
+        Preview = Before,
+        Scheduled = Before,
 
         [EnumMember(Value = "game_status_online")]
         Online = 2,
+        Current = Online,
+        Live = Online,
 
         [EnumMember(Value = "game_status_after")]
-        After = 3
+        After = 3,
+        Completed = After,
+        Finished = After
     }
 }

@@ -46,12 +46,15 @@ namespace Norvarel.API.Models
 
         [EnumMember(Value = "championship")]
         Championship = 1UL << 10,
+        TeamMatches = Championship,
         [EnumMember(Value = "championship/matches")]
         ChampionshipMatches = 1UL << 11,
+        ChampionshipGames = ChampionshipMatches,
         [EnumMember(Value = "championship/table")]
         ChampionshipTable = 1UL << 12,
         [EnumMember(Value = "championship/stats")]
         ChampionshipStatistics = 1UL << 13,
+        ChampionshipStats = ChampionshipStatistics,
         [EnumMember(Value = "championship/playoff")]
         ChampionshipPlayOff = 1UL << 14,
 
@@ -59,24 +62,34 @@ namespace Norvarel.API.Models
         Team = 1UL << 15,
         [EnumMember(Value = "team/players")]
         TeamPlayers = 1UL << 16,
+        ShowPlayers = TeamPlayers,
         [EnumMember(Value = "team/coaches")]
         TeamCoaches = 1UL << 17,
+        ShowCoaches = TeamCoaches,
         [EnumMember(Value = "team/personal")]
         TeamPersonal = 1UL << 18,
+        ShowSupport = TeamPersonal,
         [EnumMember(Value = "team/player/info")]
         TeamPlayerInformation = 1UL << 19,
+        PlayerInformation = TeamPlayerInformation,
         [EnumMember(Value = "team/player/about")]
         TeamPlayerAbout = 1UL << 20,
+        PlayerBio = TeamPlayerAbout,
         [EnumMember(Value = "team/player/achievements")]
         TeamPlayerAchievements = 1UL << 21,
+        PlayerAchievement = TeamPlayerAchievements,
         [EnumMember(Value = "team/player/stats")]
         TeamPlayerStatistics = 1UL << 22,
+        PlayerStatistic = TeamPlayerStatistics,
         [EnumMember(Value = "team/player/news")]
         TeamPlayerNews = 1UL << 23,
+        PlayerNews = TeamPlayerNews,
         [EnumMember(Value = "team/player/photo")]
         TeamPlayerPhoto = 1UL << 24,
+        PlayerPhoto = TeamPlayerPhoto,
         [EnumMember(Value = "team/player/video")]
         TeamPlayerVideo = 1UL << 25,
+        PlayerVideo = TeamPlayerVideo,
 
         [EnumMember(Value = "club")]
         Club = 1UL << 26,
@@ -91,20 +104,26 @@ namespace Norvarel.API.Models
         Media = 1UL << 30,
         [EnumMember(Value = "media/photo")]
         MediaPhoto = 1UL << 31,
+        ContentPhotos = MediaPhoto,
         [EnumMember(Value = "media/skatv")]
         MediaSKATV = 1UL << 32,
+        YatubeVideos = MediaSKATV,
         [EnumMember(Value = "media/instagram")]
         MediaInstagram = 1UL << 33,
+        ContentInstagram = MediaInstagram,
         [EnumMember(Value = "media/broadcasts")]
         MediaBroadcasts = 1UL << 34,
+        Broadcasts = MediaBroadcasts,
 
         [EnumMember(Value = "prediction")]
         Prediction = 1UL << 35,
+        PredictionTournament = Prediction,
 
         [EnumMember(Value = "contacts")]
         Contacts = 1UL << 36,
         [EnumMember(Value = "contacts/addresses")]
         ContactsAddresses = 1UL << 37,
+        ShopAddresses = ContactsAddresses,
 
         [EnumMember(Value = "lightshow")]
         LightShow = 1UL << 38,
@@ -123,16 +142,22 @@ namespace Norvarel.API.Models
         Profile = 1UL << 43,
         [EnumMember(Value = "profile/skapass")]
         ProfileNORVARELPass = 1UL << 44,
+        City_skapass = ProfileNORVARELPass,
         [EnumMember(Value = "profile/purchases")]
         ProfilePurchases = 1UL << 45,
+        City_tickets = ProfilePurchases,
         [EnumMember(Value = "profile/tickets")]
         ProfileTickets = 1UL << 46,
+        Global_tickets_transfer = ProfileTickets,
         [EnumMember(Value = "profile/bonus")]
         ProfileBonus = 1UL << 47,
+        Global_bonus = ProfileBonus,
         [EnumMember(Value = "profile/loyalty")]
         ProfileLoyalty = 1UL << 48,
+        Global_loyalty = ProfileLoyalty,
         [EnumMember(Value = "profile/settings")]
         ProfileSettings = 1UL << 49,
+        Global_settings = ProfileSettings,
 
         [EnumMember(Value = "match/info")]
         MatchInfo = 1UL << 50,

@@ -9,7 +9,7 @@ namespace Norvarel.Core.Helpers
         /// Maps each subscription type to its localized name. The resource names do not always
         /// follow the enum names, for example HomeGamesSub maps to Matches6Sub.
         /// </summary>
-        public static string SubscriptionTypeToString(SubscriptionType type)
+        public static string SubscriptionTypeToString(this SubscriptionType type)
         {
             switch (type)
             {

@@ -65,6 +65,8 @@ namespace System
         /// </summary>
         public static bool IsDigit(this string self) => Regex.IsMatch(self, @"\d");
 
+        public static string CapitalizeFirstLetter(this string self) => string.IsNullOrEmpty(self) ? self : char.ToUpper(self[0]) + self.Substring(1);
+
         public static int FindIndex<T>(this IEnumerable<T> items, Func<T, bool> predicate)
         {
             if (items == null) throw new ArgumentNullException("items");

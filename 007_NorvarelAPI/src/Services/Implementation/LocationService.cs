@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using ConnectionBase.Services;
@@ -7,10 +8,11 @@ using Norvarel.API.Services.ApiCache;
 namespace Norvarel.API.Services.Implementation
 {
     /// <summary>
-    /// The answer of a location search; nothing reads its fields yet.
+    /// The cities whose names match a location search.
     /// </summary>
     public class LocationResult
     {
+        public List<string> Cities { get; set; }
     }
 
     public class LocationService : BaseService, ILocationService

@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using Acr.UserDialogs;
 
 using ConnectionBase.Exceptions;
-using ConnectionBase.Extensions;
 
 using MvvmCross;
 using MvvmCross.Commands;
@@ -17,7 +16,6 @@ using Norvarel.Core.Services;
 using Norvarel.Core.Models;
 using Norvarel.Core.ViewModels._base;
 using Norvarel.Core.ViewModels.Auth.Items;
-using Norvarel.API.Models.Dicts;
 
 namespace Norvarel.Core.ViewModels.Auth
 {

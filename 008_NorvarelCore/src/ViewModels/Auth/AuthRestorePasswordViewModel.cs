@@ -1,14 +1,11 @@
 using System.Threading.Tasks;
 
 using ConnectionBase.Exceptions;
-using ConnectionBase.Extensions;
 
 using MvvmCross;
 using MvvmCross.Commands;
 
-using Norvarel.Core.Ui;
 using Norvarel.Core.Services;
-using Norvarel.API.Constants;
 using Norvarel.Core.ViewModels._base;
 using Microsoft.Maui.ApplicationModel;
 using Norvarel.API.Services;

@@ -1,15 +1,12 @@
 using System.Threading.Tasks;
 
 using ConnectionBase.Exceptions;
-using ConnectionBase.Extensions;
 
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.Plugin.Messenger;
 
-using Norvarel.Core.Ui;
 using Norvarel.Core.Services;
-using Norvarel.API.Constants;
 using Norvarel.Core.Models;
 using Norvarel.Core.ViewModels;
 using Norvarel.Core.Messages;

@@ -60,7 +60,7 @@ namespace Norvarel.Core.ViewModels.Auth
                         Messenger.Publish(new GoToTabMessage(this)
                         {
                             TabType = TabType.Championship
-                        }, false);
+                        });
                         break;
                     case AuthNavigationType.Prediction:
                         goToMainParameter = "prediction";
@@ -72,7 +72,7 @@ namespace Norvarel.Core.ViewModels.Auth
                                 ["menu"] = goToMainParameter
                             },
                             Animated = false
-                        }, false);
+                        });
                         break;
                     case AuthNavigationType.Settings:
                         goToMainParameter = "settings";
@@ -84,7 +84,7 @@ namespace Norvarel.Core.ViewModels.Auth
                                 ["menu"] = goToMainParameter
                             },
                             Animated = false
-                        }, false);
+                        });
                         break;
                     case AuthNavigationType.Bonus:
                         goToMainParameter = "bonus";
@@ -96,7 +96,7 @@ namespace Norvarel.Core.ViewModels.Auth
                                 ["menu"] = goToMainParameter
                             },
                             Animated = false
-                        }, false);
+                        });
                         break;
                     // None and any unknown value fall back to the Home tab, the same as Main.
                     default:

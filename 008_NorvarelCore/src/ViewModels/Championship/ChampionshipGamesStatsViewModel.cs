@@ -1,6 +1,4 @@
-using CB3Helper;
 using ConnectionBase.Exceptions;
-using Norvarel.API.Interfaces;
 using Norvarel.API.Models;
 using Norvarel.API.Services;
 using Norvarel.Core.ViewModels.Championship.Items;

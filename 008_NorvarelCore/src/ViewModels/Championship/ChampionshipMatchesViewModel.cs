@@ -13,7 +13,6 @@ using Norvarel.Core.ViewModels.Championship.Items;
 using Norvarel.Core.ViewModels.Match.Items;
 using Norvarel.Core.Resources.Championship;
 using Norvarel.Core.Resources.Match;
-using Norvarel.Core.Services.Dialogs;
 
 namespace Norvarel.Core.ViewModels.Championship
 {

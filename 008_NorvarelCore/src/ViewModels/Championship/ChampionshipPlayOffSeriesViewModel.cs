@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
-using Norvarel.API.Models.Responses;
 using Norvarel.API.Services;
 using Norvarel.Core.Models.Bundles;
 using Norvarel.Core.ViewModels._base;

@@ -5,7 +5,6 @@ using MvvmCross.ViewModels;
 using Norvarel.API.Models;
 using Norvarel.API.Services;
 using Norvarel.Core.Extensions;
-using Norvarel.Core.Services.ExternalNavigationHelper;
 using Norvarel.Core.ViewModels._base;
 using Norvarel.Core.ViewModels.Club.Items;
 using static System.Collections.Specialized.BitVector32;

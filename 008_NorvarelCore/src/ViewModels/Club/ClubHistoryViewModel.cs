@@ -4,11 +4,9 @@ using MvvmCross.ViewModels;
 using Acr.UserDialogs;
 using System.Threading.Tasks;
 using Norvarel.API.Services;
-using Norvarel.API.Interfaces;
 using Norvarel.API.Models;
 
 using Norvarel.Core.ViewModels._base;
-using CB3Helper;
 using Norvarel.Core.Resources.Club;
 using Norvarel.Core.Models;
 using ConnectionBase.Exceptions;

@@ -1,10 +1,8 @@
-using CB3Helper;
 using ConnectionBase.Exceptions;
 using MvvmCross;
 using MvvmCross.ViewModels;
 using System;
 using System.Threading.Tasks;
-using Norvarel.API.Interfaces;
 using Norvarel.API.Models;
 using Norvarel.API.Services;
 using Norvarel.Core.ViewModels.Club.Items;

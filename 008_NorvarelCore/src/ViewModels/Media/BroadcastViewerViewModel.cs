@@ -6,15 +6,12 @@ using ConnectionBase.Exceptions;
 
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
-using MvvmCross.Views.Result;
 
 using Norvarel.API.Models;
 using Norvarel.API.Services;
 using Norvarel.Core.Resources.Media;
 using Norvarel.Core.ViewModels.Media.Items;
 using Norvarel.Core.ViewModels._base;
-using Norvarel.Core.ViewModels._base.Results;
-using Norvarel.Core.ViewModels.Navigation.Navigator;
 using Norvarel.Core.ViewModels.Team.Player;
 
 namespace Norvarel.Core.ViewModels.Media

@@ -4,7 +4,7 @@ using MvvmCross.Commands;
 using MvvmCross.ViewModels;
 using Norvarel.API.Services;
 using Norvarel.Core.ViewModels._base;
-using Xamarin.Essentials;
+using Microsoft.Maui.ApplicationModel;
 
 namespace Norvarel.Core.ViewModels.Media;
 
@@ -89,7 +89,7 @@ public class MediaBroadcastViewModel : BaseViewModel, IMediaPageViewModel
         try
         {
             // The request is cancelled through OnUnbindCTS when the view model is unbound.
-            var broadcast = await _mediaService.GetBroadcast(OnUnbindCTS.Token);
+            var broadcast = await _mediaService.GetCurrentBroadcast(OnUnbindCTS.Token);
 
             // A null broadcast still counts as loaded, leaving the command disabled.
             if (broadcast != null)

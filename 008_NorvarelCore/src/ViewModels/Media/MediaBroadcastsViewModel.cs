@@ -15,8 +15,6 @@ using Norvarel.Core.Models;
 using Norvarel.Core.Resources.Media;
 using Norvarel.Core.ViewModels.Media.Items;
 using Norvarel.Core.ViewModels._base;
-using Norvarel.Core.ViewModels._base.Results;
-using Norvarel.Core.ViewModels.Navigation.Navigator;
 using Norvarel.Core.ViewModels.Team;
 
 namespace Norvarel.Core.ViewModels.Media

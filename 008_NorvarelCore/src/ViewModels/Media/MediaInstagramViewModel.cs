@@ -16,8 +16,6 @@ using Norvarel.Core.ViewModels.Team;
 using Norvarel.Core.ViewModels.Team.Player;
 using Norvarel.Core.ViewModels._base;
 using Norvarel.Core.ViewModels._base.Frames;
-using Norvarel.Core.ViewModels._base.Results;
-using Norvarel.Core.ViewModels.Navigation.Navigator;
 
 namespace Norvarel.Core.ViewModels.Media
 {

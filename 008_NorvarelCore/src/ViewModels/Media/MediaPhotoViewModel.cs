@@ -129,7 +129,7 @@ namespace Norvarel.Core.ViewModels.Media
 			{
 				// The first page has no fromId. _lastId is reset from this page so that paging
 				// restarts for the current filter.
-				var photos = await _mediaService.GetPhotoAlbums(FETCH_NEWS_COUNT, type: _albumTypes, ct: OnUnbindCTS.Token);
+				var photos = await _mediaService.GetPhotoAlbums(FETCH_NEWS_COUNT, lastId: null, albumTypes: _albumTypes, cancellationToken: OnUnbindCTS.Token);
 
 				if (!photos.IsNullOrEmpty())
 				{
@@ -173,7 +173,7 @@ namespace Norvarel.Core.ViewModels.Media
 			if (!CanLoadMore) return;
 			try
 			{
-				var photos = await _mediaService.GetPhotoAlbums(FETCH_NEWS_COUNT, fromId: _lastId, type: _albumTypes, ct: OnUnbindCTS.Token);
+				var photos = await _mediaService.GetPhotoAlbums(FETCH_NEWS_COUNT, lastId: _lastId, albumTypes: _albumTypes, cancellationToken: OnUnbindCTS.Token);
 
 				if (!photos.IsNullOrEmpty())
 				{

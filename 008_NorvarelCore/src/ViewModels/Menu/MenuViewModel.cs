@@ -40,8 +40,6 @@ using Norvarel.Core.ViewModels.Profile.Stickers;
 using Norvarel.Core.ViewModels.Settings;
 using Norvarel.Core.ViewModels.Settings.Items;
 using Norvarel.Core.ViewModels.Team;
-using YandexMetricaBinding;
-using Device = Norvarel.API.Models.Device;
 
 namespace Norvarel.Core.ViewModels.Menu
 {

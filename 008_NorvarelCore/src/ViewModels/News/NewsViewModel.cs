@@ -108,14 +108,14 @@ namespace Norvarel.Core.ViewModels.News
 				{
 					var models = await NewsApiService.GetNews(
 						FETCH_NEWS_COUNT,
-						searchText: _searchText,
-						dateFrom: _filters.DateFrom,
-						dateTo: _filters.DateTo,
+						searchQuery: _searchText,
+						fromDate: _filters.DateFrom,
+						toDate: _filters.DateTo,
 						seasonId: _filters.SelectedSeason?.Id,
 						categoryId: _filters.SelectedCategory?.Id,
-						tagId: null,
-						lastNewsId: _lastId,
-						OnUnbindCTS.Token);
+						firstId: null,
+						lastId: _lastId,
+						cancellationToken: OnUnbindCTS.Token);
 
 					// An empty or null page stops paging for good until a reload.
 					if (models.IsNullOrEmpty())
@@ -216,13 +216,13 @@ namespace Norvarel.Core.ViewModels.News
 			{
 				var models = await NewsApiService.GetNews(
 					count: FETCH_NEWS_COUNT,
-					searchText: _searchText,
-					dateFrom: _filters.DateFrom,
-					dateTo: _filters.DateTo,
+					searchQuery: _searchText,
+					fromDate: _filters.DateFrom,
+					toDate: _filters.DateTo,
 					seasonId: _filters.SelectedSeason?.Id,
 					categoryId: _filters.SelectedCategory?.Id,
-					tagId: null,
-					lastNewsId: null,
+					firstId: null,
+					lastId: null,
 					cancellationToken: OnUnbindCTS.Token);
 
 				// A first page always replaces the whole collection, so a new search or filter set

@@ -57,7 +57,7 @@ public class ShopViewModel : BaseViewModel
 
         try
         {
-            Url = await MainViewModel.OnLoadUrlExecute(this, UrlType.Shop);
+            Url = await MainViewModel.OnLoadUrlExecute(this, MainViewModel.ShopUrlType);
         }
         catch (ConnectionException e)
         {

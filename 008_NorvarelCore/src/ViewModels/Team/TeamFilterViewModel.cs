@@ -10,7 +10,6 @@ using Norvarel.API.Models;
 using Norvarel.API.Services;
 using Norvarel.Core.Models.Bundles;
 using Norvarel.Core.ViewModels._base;
-using Norvarel.Core.ViewModels.Persons.Filters;
 
 namespace Norvarel.Core.ViewModels.Team
 {

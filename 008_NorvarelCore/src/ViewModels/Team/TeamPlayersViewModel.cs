@@ -14,7 +14,6 @@ using Norvarel.Core.Resources.Team;
 using Norvarel.Core.ViewModels._base;
 using Norvarel.Core.ViewModels._base.Frames;
 using Norvarel.Core.ViewModels.Team.Items;
-using YandexMetrica;
 
 namespace Norvarel.Core.ViewModels.Team;
 
@@ -144,7 +143,7 @@ public class TeamPlayersViewModel : BaseViewModel, ITeamPageViewModel
     
     private Task OnFilterClickedExecute()
     {
-        YandexMetrica.YandexMetrica.ReportEvent("sostav.filtr");
+        YandexMetrica.ReportEvent("sostav.filtr");
         return Navigate<TeamFilterViewModel, SavedFiltersBundle>(new SavedFiltersBundle(_champFilter, _rolesFilter));
     } // OnFilterClickedExecute
     

@@ -17,6 +17,7 @@ using MvvmCross.Navigation;
 using MvvmCross.Plugin.Messenger;
 using MvvmCross.ViewModels;
 using Newtonsoft.Json;
+using Microsoft.Extensions.Logging;
 using Norvarel.API.Models;
 
 namespace Norvarel.Core.ViewModels._base
@@ -197,6 +198,16 @@ namespace Norvarel.Core.ViewModels._base
 
         protected virtual void InitFromDeeplink(System.Collections.Generic.IDictionary<string, string> data)
         {
+        }
+
+        /// <summary>
+        /// True when the bundle carries deep-link data, which InitFromBundle hands to
+        /// InitFromDeeplink; no view model is built here.
+        /// </summary>
+        public static bool TryLoadFromBundle(System.Collections.Generic.Dictionary<string, string> bundle, out IMvxViewModel viewModel)
+        {
+            viewModel = null;
+            return bundle?.Count > 0;
         }
         #endregion
 

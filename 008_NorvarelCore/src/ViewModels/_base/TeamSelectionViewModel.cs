@@ -236,7 +236,7 @@ namespace Norvarel.Core.ViewModels._base
             }
         }
 
-        TeamDialogItemVM SetupItem(Team team)
+        TeamDialogItemVM SetupItem(Norvarel.API.Models.Team team)
         {
             return new TeamDialogItemVM(team);
         }

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using CB3Helper;
 using MvvmCross.ViewModels;
 using Norvarel.API.Models;
 

@@ -4,7 +4,6 @@ using Norvarel.Core.Extensions;
 using Norvarel.Core.Models.Bundles;
 using Norvarel.Core.Resources.Match;
 using Norvarel.Core.ViewModels._base;
-using Norvarel.Core.ViewModels.PlayerCard;
 using System;
 using System.Collections.Generic;
 

@@ -290,6 +290,11 @@ namespace Norvarel.Core.ViewModels.Match.Pages
             _loadedContent = true;
         }
 
+        /// <summary>
+        /// The live page has no further pages to load.
+        /// </summary>
+        protected override Task LoadMoreContent() => Task.CompletedTask;
+
         protected override async Task ReloadContent()
         {
             Reloading = true;

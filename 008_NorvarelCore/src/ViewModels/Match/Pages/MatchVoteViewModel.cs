@@ -9,7 +9,6 @@ using Norvarel.API.Models;
 using Norvarel.API.Services;
 using Norvarel.Core.Models;
 using Norvarel.Core.Resources.Match;
-using Norvarel.Core.ViewModels._base.Pages;
 using Norvarel.Core.ViewModels.Auth;
 using Norvarel.Core.ViewModels.Match.Items;
 using Norvarel.Core.ViewModels.Team.Items;

@@ -1,12 +1,6 @@
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
-using Norvarel.API.Stores.ArtistStore.Structs;
-using Norvarel.Core.API.Store.Timeline.Clients;
 using Norvarel.Core.ViewModels._base;
-using Norvarel.API.Stores.TimelineStore.Structs;
-using Norvarel.Core.ViewModels.Timeline.Items;
-using Norvarel.API.Stores.SearchStore.Structs.InstagramCollection;
-using Norvarel.API.Stores.SearchStore;
 
 namespace Norvarel.Core.ViewModels.Profile.Stickers
 {

@@ -87,7 +87,7 @@ namespace Norvarel.Core.ViewModels.Team.Player
             SelectedFilterItem	= CurrentFilter;
 		}
 
-		NewsItemVM SetupItem(News newsModel)
+		NewsItemVM SetupItem(Norvarel.API.Models.News newsModel)
 		{
 			return new NewsItemVM(newsModel);
 		}

@@ -104,7 +104,7 @@ public class PlayerVideoViewModel : RefreshViewModel, IPlayerPageViewModel
     {
         try
         {
-            var items = await _teamService.GetPlayerVideos(FETCH_NEWS_COUNT, _playerId, cancellationToken: OnUnbindCTS.Token);
+            var items = await _teamService.GetPlayerVideos(FETCH_NEWS_COUNT, _playerId, lastId: null, cancellationToken: OnUnbindCTS.Token);
 
             // A null or empty result leaves the current list, the cursor and DataValid untouched.
             if (items.IsNullOrEmpty())

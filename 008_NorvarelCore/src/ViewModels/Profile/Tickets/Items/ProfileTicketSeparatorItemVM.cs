@@ -1,8 +1,5 @@
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
-using Norvarel.API.Stores.ProductStore.Structs;
-using Norvarel.Core.API.Store.API.Clients;
-using Norvarel.Core.Stores.CommandStore;
 using System;
 
 namespace Norvarel.Core.ViewModels.Profile.Tickets.Items

@@ -22,7 +22,7 @@ public class PlayerNewsItemVM
     /// <summary>
     /// Accessing model.Badge throws if the news item has no badge.
     /// </summary>
-    public PlayerNewsItemVM(News model)
+    public PlayerNewsItemVM(Norvarel.API.Models.News model)
     {
         Id = model.Id;
         ImageUrl = model.ImageUrl;

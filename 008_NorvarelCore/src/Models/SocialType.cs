@@ -1,0 +1,7 @@
+namespace Norvarel.Core.Models;
+
+public enum SocialType
+{
+    Vkontakte,
+    Facebook
+}

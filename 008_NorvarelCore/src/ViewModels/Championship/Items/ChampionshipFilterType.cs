@@ -1,0 +1,8 @@
+namespace Norvarel.Core.ViewModels.Championship.Items;
+
+public enum ChampionshipFilterType
+{
+    All,
+    Host,
+    Guest
+}

@@ -1,0 +1,19 @@
+using MvvmCross.ViewModels;
+using Norvarel.Core.ViewModels.Contacts.Items;
+
+namespace Norvarel.Core.ViewModels.Contacts;
+
+public enum PageType
+{
+    List,
+    Map
+}
+
+public interface IContactsShopsPageViewModel
+{
+    PageType Type { get; }
+
+    bool Selected { get; set; }
+
+    MvxObservableCollection<ContactsShopItemVM> Items { get; set; }
+}

@@ -1,0 +1,21 @@
+using System.Threading.Tasks;
+
+namespace Norvarel.Core.ViewModels.Media;
+
+public enum PageType
+{
+    Photo,
+    NorvarelTV,
+    Instagram,
+    Broadcast,
+    Broadcasts
+}
+
+public interface IMediaPageViewModel
+{
+    PageType Type { get; }
+
+    bool Selected { get; set; }
+
+    Task LoadContentIfNeeded();
+}

@@ -1,0 +1,7 @@
+namespace Norvarel.Core.ViewModels.Onboarding.Items;
+
+public enum OnboardingBackground
+{
+    NorvarelPass,
+    Match
+}

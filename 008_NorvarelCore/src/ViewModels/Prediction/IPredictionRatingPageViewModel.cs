@@ -1,0 +1,19 @@
+using System.Threading.Tasks;
+
+namespace Norvarel.Core.ViewModels.Prediction;
+
+public enum PageType
+{
+    All,
+    Match,
+    Month
+}
+
+public interface IPredictionRatingPageViewModel
+{
+    PageType Type { get; }
+
+    bool Selected { get; set; }
+
+    Task LoadContentIfNeeded();
+}

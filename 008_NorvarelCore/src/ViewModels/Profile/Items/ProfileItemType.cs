@@ -1,0 +1,11 @@
+namespace Norvarel.Core.ViewModels.Profile.Items;
+
+public enum ProfileItemType
+{
+    NorvarelPass,
+    Purchases,
+    TicketsAndSubscriptions,
+    BonusBalance,
+    Loyalty,
+    Settings
+}

@@ -1,0 +1,10 @@
+namespace Norvarel.Core.ViewModels._base.Items;
+
+public enum TextFieldInputType
+{
+    Default,
+    Email,
+    Numeric,
+    Password,
+    Phone
+}
