@@ -6,11 +6,18 @@ namespace MvvmCross.ViewModels
     public interface IMvxAppStart
     {
         Type ViewModelType { get; }
+
+        Task StartAsync();
     }
 
+    /// <summary>
+    /// Starting opens the app's first view model.
+    /// </summary>
     public class MvxAppStart<TViewModel> : IMvxAppStart
     {
         public Type ViewModelType => typeof(TViewModel);
+
+        public Task StartAsync() => Mvx.IoCProvider.Resolve<Navigation.IMvxNavigationService>().Navigate(ViewModelType);
     }
 
     public abstract class MvxApplication

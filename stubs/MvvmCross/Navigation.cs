@@ -17,13 +17,24 @@ namespace MvvmCross.Navigation.EventArguments
     }
 }
 
-namespace MvvmCross.Views
+namespace MvvmCross.ViewModels
 {
     public class MvxViewModelRequest
     {
         public Type ViewModelType { get; set; }
         public IMvxViewModel ViewModelInstance { get; set; }
-        public IMvxBundle ParameterValues { get; set; }
+        public IMvxBundle PresentationValues { get; set; }
+    }
+}
+
+namespace MvvmCross.Views
+{
+    /// <summary>
+    /// A view that shows a view model.
+    /// </summary>
+    public interface IMvxView
+    {
+        IMvxViewModel ViewModel { get; set; }
     }
 
     /// <summary>
@@ -102,7 +113,7 @@ namespace MvvmCross.Navigation
             {
                 ViewModelType = viewModel.GetType(),
                 ViewModelInstance = viewModel,
-                ParameterValues = presentationBundle
+                PresentationValues = presentationBundle
             });
             await viewModel.InitializeTask;
             return shown;

@@ -17,7 +17,7 @@ namespace Norvarel.Tests;
 /// <summary>
 /// BaseService's rules, through the services that 007's App registers, against a loopback server.
 /// </summary>
-public class BaseServiceTests
+public class BaseServiceTests : IDisposable
 {
     private readonly LoopbackServer _server = LoopbackServer.Instance;
 
@@ -31,6 +31,8 @@ public class BaseServiceTests
         _server.Handler = (_, _) => (200, "[]");
         _server.Requests.Clear();
     }
+
+    public void Dispose() => _server.Handler = null;
 
     private static void WaitCached(Func<bool> cached)
     {

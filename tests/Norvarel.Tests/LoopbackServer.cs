@@ -1,4 +1,5 @@
 using System.Collections.Concurrent;
+using System.Diagnostics;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -6,32 +7,70 @@ using System.Text;
 namespace Norvarel.Tests;
 
 /// <summary>
-/// A listener on 127.0.0.1 that answers each request with the handler's status and body and
-/// records what it was sent. NORVAREL_API_HOST points the app at it before ApiSettings is read.
+/// A listener on 127.0.0.1 that records every request the app sends. A test may answer through
+/// Handler; otherwise the request goes on to the API server replacement, which this class starts
+/// from its build output. NORVAREL_API_HOST points the app here before ApiSettings is read.
 /// </summary>
-public sealed class LoopbackServer : IDisposable
+public sealed class LoopbackServer
 {
     public static readonly LoopbackServer Instance = new();
 
     private readonly HttpListener _listener = new();
+    private readonly HttpClient _server = new();
 
     public string Host { get; }
 
     public ConcurrentQueue<(string Method, string Url, string Body)> Requests { get; } = new();
 
-    public Func<string, string, (int Status, string Body)> Handler { get; set; } = (_, _) => (200, "[]");
+    public Func<string, string, (int Status, string Body)>? Handler { get; set; }
 
     private LoopbackServer()
+    {
+        Host = $"http://127.0.0.1:{FreePort()}/json/";
+        Environment.SetEnvironmentVariable("NORVAREL_API_HOST", Host);
+        _server.BaseAddress = new Uri($"http://127.0.0.1:{StartServer()}/");
+        _listener.Prefixes.Add(Host);
+        _listener.Start();
+        Task.Run(Serve);
+    }
+
+    private static int FreePort()
     {
         var socket = new TcpListener(IPAddress.Loopback, 0);
         socket.Start();
         var port = ((IPEndPoint)socket.LocalEndpoint).Port;
         socket.Stop();
-        Host = $"http://127.0.0.1:{port}/json/";
-        Environment.SetEnvironmentVariable("NORVAREL_API_HOST", Host);
-        _listener.Prefixes.Add(Host);
-        _listener.Start();
-        Task.Run(Serve);
+        return port;
+    }
+
+    /// <summary>
+    /// Runs stubs/NorvarelServer as its own process, built with the same configuration as the
+    /// tests, and waits until it answers.
+    /// </summary>
+    private static int StartServer()
+    {
+        var port = FreePort();
+        var root = new DirectoryInfo(AppContext.BaseDirectory);
+        while (!File.Exists(Path.Combine(root.FullName, "Norvarel.sln")))
+            root = root.Parent!;
+        var configuration = new DirectoryInfo(AppContext.BaseDirectory).Parent!.Name;
+        var server = Path.Combine(root.FullName, "stubs", "NorvarelServer", "bin", configuration, "net10.0", "NorvarelServer.dll");
+        var process = Process.Start(new ProcessStartInfo("dotnet", $"\"{server}\" --port {port}") { RedirectStandardOutput = true })!;
+        AppDomain.CurrentDomain.ProcessExit += (_, _) => process.Kill();
+        using var client = new HttpClient();
+        for (var i = 0; i < 100; i++)
+        {
+            try
+            {
+                client.GetAsync($"http://127.0.0.1:{port}/json/").Wait();
+                break;
+            }
+            catch (AggregateException)
+            {
+                Thread.Sleep(100);
+            }
+        }
+        return port;
     }
 
     private async Task Serve()
@@ -39,10 +78,12 @@ public sealed class LoopbackServer : IDisposable
         while (_listener.IsListening)
         {
             var context = await _listener.GetContextAsync();
-            var body = await new StreamReader(context.Request.InputStream).ReadToEndAsync();
-            var url = context.Request.Url!.PathAndQuery;
-            Requests.Enqueue((context.Request.HttpMethod, url, body));
-            var (status, answer) = Handler(url, body);
+            var request = context.Request;
+            var body = await new StreamReader(request.InputStream).ReadToEndAsync();
+            var url = request.Url!.PathAndQuery;
+            Requests.Enqueue((request.HttpMethod, url, body));
+
+            var (status, answer) = Handler?.Invoke(url, body) ?? await Forward(request, url, body);
             var bytes = Encoding.UTF8.GetBytes(answer);
             context.Response.StatusCode = status;
             await context.Response.OutputStream.WriteAsync(bytes);
@@ -50,5 +91,22 @@ public sealed class LoopbackServer : IDisposable
         }
     }
 
-    public void Dispose() => _listener.Stop();
+    private async Task<(int, string)> Forward(HttpListenerRequest request, string url, string body)
+    {
+        var message = new HttpRequestMessage(new HttpMethod(request.HttpMethod), url.TrimStart('/'));
+        foreach (var header in new[] { "Team", "Language" })
+            if (request.Headers[header] is { } value)
+                message.Headers.Add(header, value);
+        if (request.HttpMethod == "POST")
+            message.Content = new StringContent(body, Encoding.UTF8, request.ContentType?.Split(';')[0] ?? "text/plain");
+        try
+        {
+            var response = await _server.SendAsync(message);
+            return ((int)response.StatusCode, await response.Content.ReadAsStringAsync());
+        }
+        catch (HttpRequestException e)
+        {
+            return (502, e.Message);
+        }
+    }
 }

@@ -12,5 +12,6 @@ public enum NavigationType
     DoubleClearAndPush,
     PresentModal,
     InsideScreen,
-    Tab
+    Tab,
+    Root
 }

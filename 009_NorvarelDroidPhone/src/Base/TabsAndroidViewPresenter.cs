@@ -67,7 +67,7 @@ namespace Norvarel.Droid.Phone.Base
 
         private void TogglePushNavigation()
         {
-            MainActivity.TogglePushNavigation(CanPop());
+            MainActivity?.TogglePushNavigation(CanPop());
         }
     }
 }

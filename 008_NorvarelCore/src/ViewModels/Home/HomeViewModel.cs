@@ -28,7 +28,7 @@ namespace Norvarel.Core.ViewModels.Home
 {
     /// <summary>
     /// The Home tab. Each block loads only when the selected team's TeamData has its flag, and a
-    /// block that fails to load stays empty without stopping the others.
+    /// block that fails to load keeps what it showed without stopping the others.
     /// </summary>
     public class HomeViewModel : TeamSelectionViewModel
     {
@@ -163,24 +163,30 @@ namespace Norvarel.Core.ViewModels.Home
 
             var data = AppSettings.TeamData;
             await Task.WhenAll(
-                LoadBlock(data, TeamAvailableData.HomeBanners, LoadBanners),
-                LoadBlock(data, TeamAvailableData.HomeMatches, LoadMatches),
-                LoadBlock(data, TeamAvailableData.HomeChampionship, LoadTable),
-                LoadBlock(data, TeamAvailableData.Home, LoadStories),
-                LoadBlock(data, TeamAvailableData.HomeStatistics, LoadStatistics),
-                LoadBlock(data, TeamAvailableData.HomePlayers, LoadBestPlayers),
-                LoadBlock(data, TeamAvailableData.HomePhoto, LoadPhotos),
-                LoadBlock(data, TeamAvailableData.HomeVideo, LoadVideos),
-                LoadBlock(data, TeamAvailableData.Home, LoadSponsors));
+                LoadBlock(data, TeamAvailableData.HomeBanners, LoadBanners, () => BannerItems = null),
+                LoadBlock(data, TeamAvailableData.HomeMatches, LoadMatches, () => MatchesItems = null),
+                LoadBlock(data, TeamAvailableData.HomeChampionship, LoadTable, () => TableItem = null),
+                LoadBlock(data, TeamAvailableData.Home, LoadStories, () => StoryItems = null),
+                LoadBlock(data, TeamAvailableData.HomeStatistics, LoadStatistics, () => StatisticsItems = null),
+                LoadBlock(data, TeamAvailableData.HomePlayers, LoadBestPlayers, () => BestPlayers = null),
+                LoadBlock(data, TeamAvailableData.HomePhoto, LoadPhotos, () => PhotoItems = null),
+                LoadBlock(data, TeamAvailableData.HomeVideo, LoadVideos, () => VideoItems = null),
+                LoadBlock(data, TeamAvailableData.Home, LoadSponsors, () => SponsorItems = null));
 
             DataLoadingStatus = DataLoadingStatus.Loaded;
             Loading = false;
         }
 
-        async Task LoadBlock(TeamAvailableData data, TeamAvailableData flag, Func<Task> load)
+        /// <summary>
+        /// A block the team does not have is emptied instead of loaded.
+        /// </summary>
+        async Task LoadBlock(TeamAvailableData data, TeamAvailableData flag, Func<Task> load, Action clear)
         {
             if (!data.HasFlag(flag))
+            {
+                clear();
                 return;
+            }
 
             try
             {

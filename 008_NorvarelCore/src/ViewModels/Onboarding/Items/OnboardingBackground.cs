@@ -1,7 +1,11 @@
 namespace Norvarel.Core.ViewModels.Onboarding.Items;
 
+/// <summary>
+/// A page's own background; None keeps the default one.
+/// </summary>
 public enum OnboardingBackground
 {
+    None,
     NorvarelPass,
     Match
 }

@@ -1,0 +1,111 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using MvvmCross.Droid.Support.V7.AppCompat;
+using MvvmCross.Platforms.Android.Presenters.Attributes;
+using MvvmCross.ViewModels;
+using Norvarel.Core.Models;
+using Norvarel.Droid.Phone.Base.Interfaces;
+using Fragment = Android.Support.V4.App.Fragment;
+
+namespace Norvarel.Droid.Phone.Base
+{
+    /// <summary>
+    /// One screen on the back stack: its view model, its fragment (null when its view is not part
+    /// of the build) and how it was opened.
+    /// </summary>
+    public class FragmentBackStackEntry
+    {
+        public string Key { get; set; }
+        public IMvxViewModel ViewModel { get; set; }
+        public Fragment Fragment { get; set; }
+        public NavigationType NavigationType { get; set; }
+    }
+
+    /// <summary>
+    /// Keeps the back stack of the screens shown in MainActivity. The tabs are roots and stay;
+    /// any other screen is pushed over the screen shown and popped on close or back. A bundle's
+    /// NavigationType entry decides, when the caller gives one.
+    /// </summary>
+    public class CommonAndroidViewPresenter : MvxAppCompatViewPresenter, ICommonAndroidViewPresenter
+    {
+        public List<FragmentBackStackEntry> FragmentsBackStack { get; } = new List<FragmentBackStackEntry>();
+
+        /// <summary>
+        /// The screen on top, the one the user sees.
+        /// </summary>
+        public FragmentBackStackEntry Current { get; private set; }
+
+        public CommonAndroidViewPresenter(int contentLayoutId, IEnumerable<Assembly> androidViewAssemblies, int contentModalsLayoutId = -1) : base(androidViewAssemblies)
+        {
+        }
+
+        public virtual bool CanPop() => FragmentsBackStack.Any(f => f.NavigationType != NavigationType.Root);
+
+        protected override void ShowFragment(Fragment fragment, MvxFragmentPresentationAttribute attribute, MvxViewModelRequest request)
+        {
+            var navigationType = NavigationType.Push;
+            if (request.PresentationValues?.Data.TryGetValue(nameof(NavigationType), out var value) == true && int.TryParse(value, out var type))
+                navigationType = (NavigationType)type;
+            else if (MainActivity.Tabs.Contains(request.ViewModelType))
+                navigationType = NavigationType.Root;
+
+            var entry = new FragmentBackStackEntry
+            {
+                Key = request.ViewModelType.FullName + "#" + request.ViewModelInstance.GetHashCode(),
+                ViewModel = request.ViewModelInstance,
+                Fragment = fragment,
+                NavigationType = navigationType
+            };
+            FragmentsBackStack.Add(entry);
+
+            // A new root tab is kept behind the screen shown, unless nothing is shown yet.
+            if (navigationType != NavigationType.Root || Current == null)
+                Current = entry;
+
+            base.ShowFragment(fragment, attribute, request);
+        }
+
+        /// <summary>
+        /// Shows the tab of this view-model type over the other screens.
+        /// </summary>
+        public void ShowRoot(Type viewModelType)
+        {
+            var root = FragmentsBackStack.FirstOrDefault(f => f.NavigationType == NavigationType.Root && f.ViewModel.GetType() == viewModelType);
+            if (root != null)
+                Current = root;
+        }
+
+        public override async Task<bool> Close(IMvxViewModel viewModel)
+        {
+            var entry = FragmentsBackStack.LastOrDefault(f => f.ViewModel == viewModel);
+            if (entry == null)
+                return false;
+
+            FragmentsBackStack.Remove(entry);
+            var ft = CurrentFragmentManager.BeginTransaction();
+            if (entry.Fragment != null)
+                ft.Remove(entry.Fragment);
+            OnFragmentPopped(ft, entry.Fragment, null);
+            ft.Commit();
+
+            if (Current == entry)
+                Current = FragmentsBackStack.LastOrDefault(f => f.NavigationType != NavigationType.Root)
+                    ?? FragmentsBackStack.FirstOrDefault(f => f.NavigationType == NavigationType.Root);
+
+            return await base.Close(viewModel);
+        }
+
+        /// <summary>
+        /// Back: closes the last screen pushed.
+        /// </summary>
+        public void MoveBack()
+        {
+            var last = FragmentsBackStack.LastOrDefault(f => f.NavigationType != NavigationType.Root);
+            if (last != null)
+                _ = Close(last.ViewModel);
+        }
+    }
+}

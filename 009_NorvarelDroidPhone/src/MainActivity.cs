@@ -1,0 +1,148 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Android.App;
+using Android.Content.PM;
+using Android.OS;
+using Android.Views;
+using Android.Widget;
+using MvvmCross;
+using MvvmCross.Commands;
+using MvvmCross.Droid.Support.V7.AppCompat;
+using MvvmCross.Navigation;
+using MvvmCross.Platforms.Android.Presenters;
+using MvvmCross.Plugin.Messenger;
+using Norvarel.Core.Messages;
+using Norvarel.Core.Models;
+using Norvarel.Core.ViewModels;
+using Norvarel.Core.ViewModels.Auth;
+using Norvarel.Core.ViewModels.Championship;
+using Norvarel.Core.ViewModels.Home;
+using Norvarel.Core.ViewModels.Menu;
+using Norvarel.Core.ViewModels.Shop;
+using Norvarel.Core.ViewModels.Tickets;
+using Norvarel.Droid.Phone.Base;
+using Norvarel.Droid.Phone.Base.Interfaces;
+
+namespace Norvarel.Droid.Phone
+{
+    /// <summary>
+    /// The view of MainViewModel: the toolbar, the fragment container and the bottom tabs Home,
+    /// Championship, Shop, Tickets and Menu. It opens the first screens on creation and switches
+    /// tabs on GoToTabMessage.
+    /// </summary>
+    [Activity(Label = "@string/app_name", Theme = "@style/AppTheme", ScreenOrientation = ScreenOrientation.Portrait)]
+    public class MainActivity : MvxAppCompatActivity<MainViewModel>, ICommonActivity
+    {
+        public static readonly IReadOnlyList<Type> Tabs = new[]
+        {
+            typeof(HomeViewModel), typeof(ChampionshipViewModel), typeof(ShopViewModel), typeof(TicketsViewModel), typeof(MenuViewModel)
+        };
+
+        MvxSubscriptionToken _goToTabToken;
+
+        public View Toolbar { get; private set; }
+
+        public View View => FindViewById(Resource.Id.container);
+
+        public bool IsActive { get; private set; }
+
+        /// <summary>
+        /// The tab shown, as an index into Tabs.
+        /// </summary>
+        public int CurrentTab { get; private set; }
+
+        /// <summary>
+        /// The first screens' opening, started on creation.
+        /// </summary>
+        public Task InitialViewModelsShown { get; private set; }
+
+        /// <summary>
+        /// Whether the toolbar shows the back arrow.
+        /// </summary>
+        public bool PushNavigation { get; private set; }
+
+        CommonAndroidViewPresenter Presenter => Mvx.IoCProvider.Resolve<IMvxAndroidViewPresenter>() as CommonAndroidViewPresenter;
+
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+            SetContentView(Resource.Layout.activity_main);
+            Toolbar = FindViewById(Resource.Id.toolbar);
+
+            _goToTabToken = Mvx.IoCProvider.Resolve<IMvxMessenger>().Subscribe<GoToTabMessage>(OnGoToTab);
+
+            InitialViewModelsShown = ((IMvxAsyncCommand)ViewModel.ShowInitialViewModelsCommand).ExecuteAsync();
+        }
+
+        protected override void OnResume()
+        {
+            base.OnResume();
+            IsActive = true;
+        }
+
+        protected override void OnPause()
+        {
+            IsActive = false;
+            base.OnPause();
+        }
+
+        protected override void OnDestroy()
+        {
+            Mvx.IoCProvider.Resolve<IMvxMessenger>().Unsubscribe<GoToTabMessage>(_goToTabToken);
+            base.OnDestroy();
+        }
+
+        /// <summary>
+        /// A tap on the bottom navigation.
+        /// </summary>
+        public void SelectTab(int index)
+        {
+            CurrentTab = index;
+            Presenter?.ShowRoot(Tabs[index]);
+        }
+
+        void OnGoToTab(GoToTabMessage message)
+        {
+            RunOnUiThread(() =>
+            {
+                SelectTab(message.TabType switch
+                {
+                    TabType.Championship => 1,
+                    TabType.Menu => 4,
+                    _ => 0
+                });
+
+                // The sign-in flow asks the home tab to open sign-in again.
+                if (message.Parameters?.ContainsKey(GoToTabMessage.SignIn) == true)
+                    Mvx.IoCProvider.Resolve<IMvxNavigationService>().Navigate<AuthViewModel, AuthNavigationType>(AuthNavigationType.Main);
+            });
+        }
+
+        public void TogglePushNavigation(bool canPop)
+        {
+            PushNavigation = canPop;
+        }
+
+        public override void OnBackPressed()
+        {
+            if (Presenter?.CanPop() == true)
+                Presenter.MoveBack();
+            else
+                base.OnBackPressed();
+        }
+
+        public void HideKeyboard()
+        {
+        }
+
+        public void ShowKeyboard(View view)
+        {
+        }
+
+        public void ShowToast(string message, ToastLength length = ToastLength.Short)
+        {
+            Console.WriteLine($"[toast] {message}");
+        }
+    }
+}

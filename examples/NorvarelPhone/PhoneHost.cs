@@ -1,0 +1,167 @@
+using System.Collections;
+using System.Reflection;
+using System.Windows.Input;
+using Android.App;
+using Android.Support.Design.Widget;
+using MvvmCross;
+using MvvmCross.Commands;
+using MvvmCross.Navigation;
+using MvvmCross.Platforms.Android.Core;
+using MvvmCross.Platforms.Android.Presenters;
+using MvvmCross.ViewModels;
+using Newtonsoft.Json;
+using Norvarel.Droid.Phone;
+using Norvarel.Droid.Phone.Base;
+
+namespace NorvarelPhone;
+
+/// <summary>
+/// Plays the Android host: starts the app as Android does (the application, then the splash
+/// screen), opens screens, touches them, and tells what the screen shows.
+/// </summary>
+public static class PhoneHost
+{
+    private static Task _pending = Task.CompletedTask;
+
+    public static CommonAndroidViewPresenter Presenter => (CommonAndroidViewPresenter)Mvx.IoCProvider.Resolve<IMvxAndroidViewPresenter>();
+
+    /// <summary>
+    /// The view model of the screen on top.
+    /// </summary>
+    public static IMvxViewModel Screen => Presenter.Current?.ViewModel;
+
+    /// <summary>
+    /// Starts the app as a new process would, and waits for its first screens.
+    /// </summary>
+    public static async Task<IMvxViewModel> StartAsync()
+    {
+        MvxAndroidSetupSingleton.Reset();
+        new MainApplication().OnCreate();
+        var splash = new SplashActivity();
+        splash.Launch();
+        await splash.Started;
+        if (Microsoft.Maui.ApplicationModel.Platform.CurrentActivity is MainActivity main)
+            await main.InitialViewModelsShown;
+        return Screen;
+    }
+
+    /// <summary>
+    /// Opens the view model named (its class name) with a parameter given as JSON.
+    /// </summary>
+    public static async Task<IMvxViewModel> OpenAsync(string viewModelName, string jsonParameter = null)
+    {
+        var type = typeof(Norvarel.Core.App).Assembly.GetTypes().Single(t => t.Name == viewModelName && typeof(IMvxViewModel).IsAssignableFrom(t));
+        var navigation = Mvx.IoCProvider.Resolve<IMvxNavigationService>();
+        var parameterType = type.GetInterfaces().FirstOrDefault(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IMvxViewModel<>))?.GetGenericArguments()[0];
+        if (parameterType == null)
+            await navigation.Navigate(type);
+        else
+        {
+            var parameter = JsonConvert.DeserializeObject(jsonParameter ?? "null", parameterType);
+            var navigate = typeof(IMvxNavigationService).GetMethods().Single(m => m.Name == "Navigate" && m.GetGenericArguments().Length == 2);
+            await (Task)navigate.MakeGenericMethod(type, parameterType).Invoke(navigation, new[] { parameter, null });
+        }
+        return Screen;
+    }
+
+    /// <summary>
+    /// One touch on the screen: "Name=value" sets a property (value as JSON, else text),
+    /// "NameCommand" or "NameCommand:json" runs a command, "tap:N" taps item N of the dialog
+    /// shown, "snackbar" taps the snackbar's action, "back" presses back.
+    /// </summary>
+    public static async Task StepAsync(string step)
+    {
+        var screen = Screen;
+        if (step == "back")
+            Presenter.MoveBack();
+        else if (step.StartsWith("tab:"))
+            ((MainActivity)Microsoft.Maui.ApplicationModel.Platform.CurrentActivity).SelectTab(int.Parse(step[4..]));
+        else if (step.StartsWith("tap:"))
+        {
+            ((Norvarel.Droid.Phone.Controls.TeamDialog.TeamDialog)Dialog.Current).OnItemClick(int.Parse(step[4..]));
+            await _pending;
+        }
+        else if (step == "snackbar")
+            Snackbar.Last?.Tap();
+        else if (step.Contains('='))
+        {
+            var name = step[..step.IndexOf('=')];
+            var property = screen.GetType().GetProperty(name)!;
+            property.SetValue(screen, Parse(step[(name.Length + 1)..], property.PropertyType));
+        }
+        else
+        {
+            var name = step.Split(':', 2)[0];
+            var command = (ICommand)screen.GetType().GetProperty(name)!.GetValue(screen)!;
+            var parameter = step.Contains(':') ? JsonConvert.DeserializeObject(step.Split(':', 2)[1]) : null;
+            if (parameter is long index && CollectionItem(screen, (int)index, command) is { } item)
+                parameter = item;
+            if (command is IMvxAsyncCommand asyncCommand)
+            {
+                var running = (Task)command.GetType().GetMethod("ExecuteAsync", new[] { parameter?.GetType() ?? typeof(object) })?.Invoke(command, new[] { parameter })
+                    ?? asyncCommand.ExecuteAsync(parameter);
+                // A command that opens a dialog waits for the user's choice, the next step.
+                while (!running.IsCompleted && Dialog.Current == null)
+                    await Task.Delay(50);
+                _pending = running;
+            }
+            else
+                command.Execute(parameter);
+        }
+        await Task.Delay(200);
+    }
+
+    /// <summary>
+    /// A command that takes an item gets, for a number, the item at that index of the screen's
+    /// first list holding that item type.
+    /// </summary>
+    private static object CollectionItem(IMvxViewModel screen, int index, ICommand command)
+    {
+        var itemType = command.GetType().IsGenericType ? command.GetType().GetGenericArguments()[0] : null;
+        if (itemType == null || itemType == typeof(int))
+            return null;
+        return screen.GetType().GetProperties()
+            .Select(p => p.GetValue(screen) as IList)
+            .FirstOrDefault(l => l != null && l.Count > index && itemType.IsInstanceOfType(l[index]))?[index];
+    }
+
+    private static object Parse(string text, Type type)
+    {
+        try
+        {
+            return JsonConvert.DeserializeObject(text, type);
+        }
+        catch (JsonException)
+        {
+            return Convert.ChangeType(text, Nullable.GetUnderlyingType(type) ?? type);
+        }
+    }
+
+    /// <summary>
+    /// What the screen shows: its values, and the items of its lists.
+    /// </summary>
+    public static string Describe(object viewModel, int depth = 0)
+    {
+        if (viewModel == null)
+            return "(no screen)";
+        var lines = new List<string> { new string(' ', depth * 2) + viewModel.GetType().Name };
+        foreach (var property in viewModel.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
+        {
+            if (property.GetIndexParameters().Length > 0 || typeof(ICommand).IsAssignableFrom(property.PropertyType) || property.PropertyType == typeof(CancellationTokenSource))
+                continue;
+            var value = property.GetValue(viewModel);
+            var indent = new string(' ', depth * 2 + 2);
+            if (value is string || value == null || value.GetType().IsPrimitive || value is Enum || value is DateTime || value is decimal)
+                lines.Add($"{indent}{property.Name}: {value}");
+            else if (value.GetType().GetProperty("Title")?.GetValue(value) is string title)
+                lines.Add($"{indent}{property.Name}: {title}");
+            else if (value is IEnumerable items && depth < 1)
+            {
+                var list = items.Cast<object>().ToList();
+                lines.Add($"{indent}{property.Name}: {list.Count} items");
+                lines.AddRange(list.Take(10).Select(item => Describe(item, depth + 2)));
+            }
+        }
+        return string.Join(Environment.NewLine, lines);
+    }
+}

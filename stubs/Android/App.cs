@@ -1,0 +1,216 @@
+// Plain stand-in for Android's Java runtime and app framework (Mono.Android), which no registry
+// serves: only the members the app's files call. There is no screen: views keep their state in
+// memory, and what would appear on the screen (snackbars, dialogs, toasts) is printed.
+using Android.Content;
+using Android.Content.PM;
+using Android.OS;
+using Android.Views;
+
+namespace Android.App
+{
+    [AttributeUsage(AttributeTargets.Class)]
+    public sealed class ActivityAttribute : Attribute
+    {
+        public string Label { get; set; }
+        public string Icon { get; set; }
+        public string Theme { get; set; }
+        public bool MainLauncher { get; set; }
+        public bool NoHistory { get; set; }
+        public ScreenOrientation ScreenOrientation { get; set; }
+        public ConfigChanges ConfigurationChanges { get; set; }
+        public LaunchMode LaunchMode { get; set; }
+    }
+
+    [AttributeUsage(AttributeTargets.Class)]
+    public sealed class ApplicationAttribute : Attribute
+    {
+        public string Label { get; set; }
+        public string Icon { get; set; }
+        public string Theme { get; set; }
+    }
+
+    public class Application : Context
+    {
+        /// <summary>
+        /// The running application's context; set when the application is created.
+        /// </summary>
+        public static Context Context { get; internal set; }
+
+        public Application()
+        {
+        }
+
+        public Application(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer)
+        {
+        }
+
+        public virtual void OnCreate()
+        {
+            Context = this;
+        }
+    }
+
+    public class Activity : Context
+    {
+        public Window Window { get; } = new Window();
+
+        public Intent Intent { get; set; } = new Intent();
+
+        public bool IsFinishing { get; private set; }
+
+        protected virtual void OnCreate(Bundle savedInstanceState)
+        {
+        }
+
+        protected virtual void OnResume()
+        {
+        }
+
+        protected virtual void OnPause()
+        {
+        }
+
+        protected virtual void OnDestroy()
+        {
+        }
+
+        public virtual void OnBackPressed()
+        {
+            Finish();
+        }
+
+        public virtual void SetContentView(int layoutResId)
+        {
+            Window.DecorView.LayoutId = layoutResId;
+        }
+
+        public View FindViewById(int id) => Window.DecorView.FindViewById(id);
+
+        public T FindViewById<T>(int id) where T : View => Window.DecorView.FindViewById<T>(id);
+
+        public void RunOnUiThread(Action action) => action();
+
+        public virtual void Finish()
+        {
+            IsFinishing = true;
+        }
+
+        /// <summary>
+        /// Runs the activity's creation and resumption, as the system does when it starts it.
+        /// </summary>
+        public void Launch(Bundle savedInstanceState = null)
+        {
+            Microsoft.Maui.ApplicationModel.Platform.CurrentActivity = this;
+            OnCreate(savedInstanceState);
+            OnResume();
+        }
+    }
+
+    /// <summary>
+    /// A dialog; showing it prints its title, and its content stays in memory.
+    /// </summary>
+    public class Dialog
+    {
+        /// <summary>
+        /// The dialog on the screen, if any.
+        /// </summary>
+        public static Dialog Current { get; private set; }
+
+        public Context Context { get; }
+
+        public bool IsShowing { get; private set; }
+
+        public Dialog(Context context, int themeResId)
+        {
+            Context = context;
+        }
+
+        protected virtual void OnCreate(Bundle savedInstanceState)
+        {
+        }
+
+        public virtual void Show()
+        {
+            if (!IsShowing)
+                OnCreate(null);
+            IsShowing = true;
+            Current = this;
+        }
+
+        public virtual void Dismiss()
+        {
+            IsShowing = false;
+            if (Current == this)
+                Current = null;
+        }
+    }
+}
+
+namespace Android.Content
+{
+    public class Context
+    {
+        public virtual string PackageName => "com.norvarel";
+
+        public virtual PackageManager PackageManager { get; } = new PackageManager();
+    }
+
+    public class Intent
+    {
+        public IDictionary<string, string> Extras { get; } = new Dictionary<string, string>();
+
+        public string GetStringExtra(string name) => Extras.TryGetValue(name, out var value) ? value : null;
+    }
+}
+
+namespace Android.Content.PM
+{
+    public enum ScreenOrientation { Unspecified, Portrait, Landscape }
+
+    [Flags]
+    public enum ConfigChanges { Orientation = 128, ScreenSize = 1024, Keyboard = 16, KeyboardHidden = 32 }
+
+    public enum LaunchMode { Multiple, SingleTop, SingleTask, SingleInstance }
+
+    public class PackageInfo
+    {
+        public string PackageName { get; set; }
+        public string VersionName { get; set; }
+        public int VersionCode { get; set; }
+    }
+
+    public class PackageManager
+    {
+        /// <summary>
+        /// The version of the package being run: the entry assembly's.
+        /// </summary>
+        public PackageInfo GetPackageInfo(string packageName, int flags)
+        {
+            var version = System.Reflection.Assembly.GetEntryAssembly()?.GetName().Version ?? new Version(1, 0);
+            return new PackageInfo { PackageName = packageName, VersionName = version.ToString(3), VersionCode = version.Major };
+        }
+    }
+}
+
+namespace Android.OS
+{
+    public class Bundle
+    {
+    }
+
+    public static class Build
+    {
+        public static string Model => "Norvarel host";
+
+        public static class VERSION
+        {
+            public static string Sdk => "34";
+            public static string Release => "14";
+        }
+    }
+}
+
+namespace Android.Runtime
+{
+    public enum JniHandleOwnership { DoNotTransfer, TransferLocalRef, TransferGlobalRef }
+}
