@@ -12,8 +12,8 @@ using MvvmCross.Binding.BindingContext;
 using MvvmCross.IoC;
 using MvvmCross.Navigation;
 using MvvmCross.Droid.Support.V7.RecyclerView;
-using YandexMetricaAndroid;
 using YandexMetricaPCL;
+using YandexMetricaAndroid;
 
 namespace Norvarel.Droid.Phone
 {

@@ -41,7 +41,7 @@ namespace Norvarel.Droid.Phone
 
         MvxSubscriptionToken _goToTabToken;
 
-        public View Toolbar { get; private set; }
+        public Android.Support.V7.Widget.Toolbar Toolbar { get; private set; }
 
         public View View => FindViewById(Resource.Id.container);
 
@@ -68,7 +68,8 @@ namespace Norvarel.Droid.Phone
         {
             base.OnCreate(savedInstanceState);
             SetContentView(Resource.Layout.activity_main);
-            Toolbar = FindViewById(Resource.Id.toolbar);
+            Toolbar = FindViewById<Android.Support.V7.Widget.Toolbar>(Resource.Id.toolbar);
+            SetSupportActionBar(Toolbar);
 
             _goToTabToken = Mvx.IoCProvider.Resolve<IMvxMessenger>().Subscribe<GoToTabMessage>(OnGoToTab);
 

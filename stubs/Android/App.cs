@@ -54,6 +54,25 @@ namespace Android.App
     {
         public Window Window { get; } = new Window();
 
+        public string Title { get; set; }
+
+        public IWindowManager WindowManager { get; } = new WindowManagerStandIn();
+
+        private class WindowManagerStandIn : IWindowManager
+        {
+            public Display DefaultDisplay { get; } = new Display();
+
+            public void AddView(View view, ViewGroup.LayoutParams layoutParams) => Microsoft.Maui.ApplicationModel.Platform.CurrentActivity?.Window.DecorView.AddView(view);
+
+            public void RemoveView(View view) => Microsoft.Maui.ApplicationModel.Platform.CurrentActivity?.Window.DecorView.RemoveView(view);
+        }
+
+        public virtual MenuInflater MenuInflater { get; } = new MenuInflater();
+
+        public void StartActivity(Intent intent) => Console.WriteLine($"[activity] {intent}");
+
+        public void StartActivityForResult(Intent intent, int requestCode) => StartActivity(intent);
+
         public Intent Intent { get; set; } = new Intent();
 
         public bool IsFinishing { get; private set; }
@@ -146,26 +165,9 @@ namespace Android.App
     }
 }
 
-namespace Android.Content
-{
-    public class Context
-    {
-        public virtual string PackageName => "com.norvarel";
-
-        public virtual PackageManager PackageManager { get; } = new PackageManager();
-    }
-
-    public class Intent
-    {
-        public IDictionary<string, string> Extras { get; } = new Dictionary<string, string>();
-
-        public string GetStringExtra(string name) => Extras.TryGetValue(name, out var value) ? value : null;
-    }
-}
-
 namespace Android.Content.PM
 {
-    public enum ScreenOrientation { Unspecified, Portrait, Landscape }
+    public enum ScreenOrientation { Unspecified, Portrait, Landscape, SensorLandscape }
 
     [Flags]
     public enum ConfigChanges { Orientation = 128, ScreenSize = 1024, Keyboard = 16, KeyboardHidden = 32 }
@@ -188,24 +190,6 @@ namespace Android.Content.PM
         {
             var version = System.Reflection.Assembly.GetEntryAssembly()?.GetName().Version ?? new Version(1, 0);
             return new PackageInfo { PackageName = packageName, VersionName = version.ToString(3), VersionCode = version.Major };
-        }
-    }
-}
-
-namespace Android.OS
-{
-    public class Bundle
-    {
-    }
-
-    public static class Build
-    {
-        public static string Model => "Norvarel host";
-
-        public static class VERSION
-        {
-            public static string Sdk => "34";
-            public static string Release => "14";
         }
     }
 }

@@ -1,6 +1,16 @@
 // Plain stand-in for the Yandex AppMetrica analytics SDK (not served): prints each event.
 namespace YandexMetricaPCL
 {
+    public class YandexMetricaConfig
+    {
+        public YandexMetricaConfig(string apiKey)
+        {
+            ApiKey = apiKey;
+        }
+
+        public string ApiKey { get; }
+    }
+
     public interface IYandexMetrica
     {
         void ReportEvent(string message);
@@ -17,6 +27,16 @@ namespace YandexMetricaPCL
 
             public void ReportEvent(string message, IDictionary<string, string> parameters)
                 => Console.WriteLine($"[metrica] {message} {string.Join(", ", parameters.Select(p => p.Key + "=" + p.Value))}");
+        }
+    }
+}
+
+namespace YandexMetricaAndroid
+{
+    public static class YandexMetricaImplementation
+    {
+        public static void Activate(Android.Content.Context context, YandexMetricaPCL.YandexMetricaConfig config, Android.App.Application application)
+        {
         }
     }
 }

@@ -49,6 +49,10 @@ namespace MvvmCross.Views
 
 namespace MvvmCross.Navigation
 {
+    public interface IMvxNavigationCache
+    {
+    }
+
     public interface IMvxNavigationService
     {
         Task<bool> Navigate<TViewModel>(IMvxBundle presentationBundle = null) where TViewModel : IMvxViewModel;
@@ -75,6 +79,10 @@ namespace MvvmCross.Navigation
         public MvxNavigationService(IMvxViewModelLocator locator)
         {
             _locator = locator;
+        }
+
+        public MvxNavigationService(IMvxNavigationCache navigationCache, IMvxViewModelLoader viewModelLoader) : this(new MvxDefaultViewModelLocator())
+        {
         }
 
         public Task<bool> Navigate<TViewModel>(IMvxBundle presentationBundle = null) where TViewModel : IMvxViewModel

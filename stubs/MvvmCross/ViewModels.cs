@@ -155,6 +155,10 @@ namespace MvvmCross.ViewModels
         }
     }
 
+    public interface IMvxViewModelLoader
+    {
+    }
+
     public interface IMvxViewModelLocator
     {
         IMvxViewModel Load(Type viewModelType, IMvxBundle parameterValues, IMvxBundle savedState, IMvxNavigateEventArgs navigationArgs = null);

@@ -8,6 +8,7 @@ namespace Acr.UserDialogs
         public string Message { get; set; }
         public string OkText { get; set; }
         public string CancelText { get; set; }
+        public Action<bool> OnAction { get; set; }
     }
 
     public interface IUserDialogs
@@ -16,6 +17,7 @@ namespace Acr.UserDialogs
         Task AlertAsync(string message, string title = null, string okText = null, CancellationToken? cancelToken = null);
         Task<bool> ConfirmAsync(string message, string title = null, string okText = null, string cancelText = null, CancellationToken? cancelToken = null);
         Task<bool> ConfirmAsync(ConfirmConfig config, CancellationToken? cancelToken = null);
+        IDisposable Confirm(ConfirmConfig config);
     }
 
     public class UserDialogs : IUserDialogs
@@ -42,5 +44,11 @@ namespace Acr.UserDialogs
 
         public Task<bool> ConfirmAsync(ConfirmConfig config, CancellationToken? cancelToken = null)
             => ConfirmAsync(config.Message, config.Title, config.OkText, config.CancelText, cancelToken);
+
+        public IDisposable Confirm(ConfirmConfig config)
+        {
+            ConfirmAsync(config).ContinueWith(answer => config.OnAction?.Invoke(answer.Result));
+            return new MemoryStream();
+        }
     }
 }

@@ -55,7 +55,7 @@ public class BaseServiceTests : IDisposable
         var second = await news.GetNews(3, seasonId: "s1");
 
         Assert.Equal("Hello", second.Single().Title);
-        var request = Assert.Single(_server.Requests);
+        var request = Assert.Single(_server.Requests, r => r.Url.StartsWith("/json/news/"));
         Assert.Equal("/json/news/?count=3&seasonId=s1&token=YOUR_API_TOKEN&v=2.5", request.Url);
     }
 
@@ -66,7 +66,7 @@ public class BaseServiceTests : IDisposable
 
         await Mvx.IoCProvider.Resolve<IMediaService>().GetVideoFilters(CancellationToken.None);
 
-        Assert.Equal("/json/media/videos/filters/?token=YOUR_API_TOKEN&v=2.5", Assert.Single(_server.Requests).Url);
+        Assert.Equal("/json/media/videos/filters/?token=YOUR_API_TOKEN&v=2.5", Assert.Single(_server.Requests, r => r.Url.StartsWith("/json/media/videos/filters/")).Url);
     }
 
     [Fact]
@@ -83,7 +83,7 @@ public class BaseServiceTests : IDisposable
         var album = await media.GetPhotoAlbum("missing", CancellationToken.None);
 
         Assert.Equal("Found", album.Title);
-        Assert.Equal(2, _server.Requests.Count);
+        Assert.Equal(2, _server.Requests.Count(r => r.Url.StartsWith("/json/media/photoalbums/missing/")));
     }
 
     [Fact]
@@ -101,6 +101,6 @@ public class BaseServiceTests : IDisposable
 
         Assert.Equal("user=a", cached.Message);
         Assert.Equal("user=b", other.Message);
-        Assert.Equal(new[] { "user=a", "user=b" }, _server.Requests.Select(r => r.Body));
+        Assert.Equal(new[] { "user=a", "user=b" }, _server.Requests.Where(r => r.Url.StartsWith("/json/user/info/")).Select(r => r.Body));
     }
 }

@@ -19,12 +19,13 @@ namespace Norvarel.Tests;
 public class StartTests
 {
     /// <summary>
-    /// The settings a new install starts with: no team chosen, every section on.
+    /// What a new install starts with: no team chosen, every section on, nothing cached.
     /// </summary>
     public StartTests()
     {
         AppSettings.Team = null;
         AppSettings.TeamData = API.Models.TeamAvailableData.All;
+        new API.Services.ApiCache.ApiCache().ClearCache();
     }
 
     [Fact]

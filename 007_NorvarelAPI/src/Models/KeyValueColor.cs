@@ -14,11 +14,14 @@ namespace Norvarel.API.Models
 
         [EnumMember(Value = "gray")]
         Gray,
+        DRAW = Gray,
 
         [EnumMember(Value = "blue")]
         Blue,
+        NORVAREL = Blue,
 
         [EnumMember(Value = "red")]
-        Red
+        Red,
+        Opponent = Red
     }
 }

@@ -13,6 +13,7 @@ namespace Norvarel.API.Models
         /// </summary>
         Unknown = 0,
         Empty = Unknown,
+        Canceled = Unknown,
 
         /// <summary>
         /// The three server states are mapped to values 1 to 3 so that 0 stays Unknown.
@@ -22,11 +23,16 @@ namespace Norvarel.API.Models
         Upcoming = Before,
         Preview = Before,
         Scheduled = Before,
+        NotStarted = Before,
+        Soon = Before,
 
         [EnumMember(Value = "game_status_online")]
         Online = 2,
         Current = Online,
         Live = Online,
+        IsCurrent = Online,
+        Now = Online,
+        Started = Online,
 
         [EnumMember(Value = "game_status_after")]
         After = 3,

@@ -13,6 +13,7 @@ namespace Norvarel.API.Models
         /// </summary>
         [EnumMember(Value = "amplua_attacker")]
         Attacker,
+        Striker = Attacker,
 
         [EnumMember(Value = "amplua_defender")]
         Defender,

@@ -6,7 +6,10 @@ namespace Norvarel.Core.Models;
 public enum AFItemType
 {
     Content,
-    Advertisement
+    Advertisement,
+    Ad = Advertisement,
+    Banner2_2 = Advertisement,
+    PLAYER = Advertisement
 }
 
 /// <summary>

@@ -1,10 +1,8 @@
 using Android.Graphics;
 using Android.Runtime;
-using Android.Support.V7.RecyclerView.Extensions;
 using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
-using Java.Security;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Binding.Extensions;
 using MvvmCross.Base;

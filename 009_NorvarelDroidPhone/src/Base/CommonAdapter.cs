@@ -2,7 +2,6 @@ using MvvmCross.Droid.Support.V7.RecyclerView;
 using System;
 using Android.Views;
 using Java.Util;
-using Android.Support.V7.RecyclerView;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
 
 namespace Norvarel.Droid.Phone.Base

@@ -1,6 +1,5 @@
 using Android.Runtime;
 using Com.Google.Android.Exoplayer2;
-using Java.Interop;
 using System;
 using Com.Google.Android.Exoplayer2.Audio;
 using Com.Google.Android.Exoplayer2.Metadata;

@@ -4,7 +4,6 @@ using System;
 using System.Globalization;
 using ZXing;
 using ZXing.Mobile;
-using ZXing.Rendering;
 using Android.Views;
 using Norvarel.Core.ViewModels.Prediction;
 using Norvarel.Droid.Phone.Base.Extensions;

@@ -1,3 +1,4 @@
+using Norvarel.API.Models;
 using System;
 using System.Globalization;
 using MvvmCross.Converters;

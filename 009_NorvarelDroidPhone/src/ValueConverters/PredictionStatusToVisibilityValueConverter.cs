@@ -1,3 +1,4 @@
+using Norvarel.API.Models;
 using Android.Views;
 using MvvmCross.Converters;
 using System;

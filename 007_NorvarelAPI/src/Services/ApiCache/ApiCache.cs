@@ -71,7 +71,7 @@ namespace Norvarel.API.Services.ApiCache
 
 					lock (_cachingQueue)
 					{
-						cachingModel = _cachingQueue.Dequeue();
+						_cachingQueue.TryDequeue(out cachingModel);
 					}
 
 					if (cachingModel != null)

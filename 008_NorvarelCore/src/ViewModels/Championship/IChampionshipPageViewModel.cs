@@ -7,7 +7,8 @@ public enum ChampionshipPageType
     Matches,
     Table,
     PlayOff,
-    Stats
+    Stats,
+    Statistics = Stats
 }
 
 public interface IChampionshipPageViewModel

@@ -6,7 +6,9 @@ namespace Norvarel.Core.ViewModels.Contacts;
 public enum PageType
 {
     List,
-    Map
+    Map,
+    LIST = List,
+    MAP = Map
 }
 
 public interface IContactsShopsPageViewModel

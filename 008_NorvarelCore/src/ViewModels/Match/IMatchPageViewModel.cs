@@ -5,6 +5,7 @@ namespace Norvarel.Core.ViewModels.Match;
 public enum PageType
 {
     Information,
+    Info = Information,
     Leaders,
     Series,
     Table,

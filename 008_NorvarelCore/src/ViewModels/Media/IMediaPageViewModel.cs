@@ -6,6 +6,7 @@ public enum PageType
 {
     Photo,
     NorvarelTV,
+    Video = NorvarelTV,
     Instagram,
     Broadcast,
     Broadcasts

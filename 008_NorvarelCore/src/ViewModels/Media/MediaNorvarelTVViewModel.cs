@@ -367,7 +367,9 @@ namespace Norvarel.Core.ViewModels.Media
         {
             None,
             Season,
-            Category
+            Category,
+            Seasons = Season,
+            Categories = Category
         }
     }
 }

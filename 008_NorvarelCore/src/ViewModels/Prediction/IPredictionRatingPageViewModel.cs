@@ -6,7 +6,10 @@ public enum PageType
 {
     All,
     Match,
-    Month
+    Month,
+    PredictTable = All,
+    MatchResults = Match,
+    MonthWinners = Month
 }
 
 public interface IPredictionRatingPageViewModel

@@ -19,6 +19,11 @@ namespace Norvarel.Droid.Phone.Base.Extensions
             return (int)TypedValue.ApplyDimension(ComplexUnitType.Dip, dp, Application.Context.Resources.DisplayMetrics);
         }
 
+        public static float DpToPxF(this float dp)
+        {
+            return TypedValue.ApplyDimension(ComplexUnitType.Dip, dp, Application.Context.Resources.DisplayMetrics);
+        }
+
         public static int DpToPx(this int dp)
         {
             return (int)TypedValue.ApplyDimension(ComplexUnitType.Dip, dp, Application.Context.Resources.DisplayMetrics);

@@ -83,7 +83,7 @@ namespace Norvarel.Droid.Phone.Controls.AlignmentTabsView
             // before it.
             int scrollState = 0;
             int oldScrollState = 0;
-            this.AddOnScrollListener(scrollListener = new OnScrollListener((dx, dy) =>
+            this.AddOnScrollListener(scrollListener = new Base.Listeners.RecyclerView.OnScrollListener((dx, dy) =>
                  {
                      // A move straight from idle to settling comes from a programmatic smooth
                      // scroll; tab sync and selection are skipped so the tabs are not pulled along

@@ -13,7 +13,6 @@ using MvvmCross.Binding.Extensions;
 using MvvmCross.Commands;
 using MvvmCross.DroidX.RecyclerView;
 using Norvarel.Core;
-using Norvarel.Core.Events;
 using Norvarel.Core.ViewModels._base.Items;
 using Norvarel.Droid.Phone.Base;
 using Norvarel.Droid.Phone.Base.Extensions;

@@ -1,6 +1,5 @@
 using Android.OS;
 using Android.Views;
-using Microsoft.AppCenter.Analytics;
 using Norvarel.Core.ViewModels.Championship;
 using Norvarel.Droid.Phone.Base;
 using Norvarel.Droid.Phone.Base.Fragments;

@@ -6,10 +6,7 @@ using Norvarel.Droid.Phone.Base;
 using Norvarel.Droid.Phone.Base.Fragments;
 using Norvarel.Core.Navigation;
 using Android.Support.V7.App;
-using Norvarel.Core.Services.Storage;
 using MvvmCross.Droid.Support.V7.RecyclerView;
-using Java.Text;
-using Microsoft.AppCenter.Analytics;
 
 namespace Norvarel.Droid.Phone.Views.Championship
 {
@@ -31,7 +28,7 @@ namespace Norvarel.Droid.Phone.Views.Championship
 			Title = ViewModel.Title;
 
 			MvxRecyclerView list = view.FindViewById<MvxRecyclerView>(Resource.Id.file_recycler_view);
-			list.Adapter = new MvxRecyclerAdapterWithHeaderAndFooter(BindingContext, Resource.Layout.ChampionshipResultsHeaderLayout);
+			list.Adapter = new MvxRecyclerAdapterWithHeaderAndFooter(BindingContext, Resource.Layout.ChampionshipResultsHeaderLayout, -1);
 		}
 
 		public override void OnResume()

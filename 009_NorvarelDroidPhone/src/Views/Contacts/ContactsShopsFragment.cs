@@ -6,7 +6,6 @@ using Android.Support.V7.App;
 using Android.Support.V7.Widget;
 using Android.Support.V4.App;
 using Android.Support.Design.Widget;
-using MvvmCross.Binding.Bindings;
 using MvvmCross.ViewModels;
 using Norvarel.Core.ViewModels._base;
 using Norvarel.Droid.Phone.Base.Fragments;

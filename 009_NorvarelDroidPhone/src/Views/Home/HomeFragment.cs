@@ -10,7 +10,6 @@ using Android.Text;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
-using Com.Yandex.Metrica;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Droid.Support.V4;
 using Norvarel.Core;
@@ -21,7 +20,7 @@ using Norvarel.Droid.Phone.Controls.BindableViewPager;
 using System;
 using System.Collections.Generic;
 using System.Timers;
-using Xamarin.Essentials;
+using Microsoft.Maui.ApplicationModel;
 using Acr.UserDialogs;
 using Norvarel.Core.Resources.Global;
 
@@ -233,7 +232,7 @@ namespace Norvarel.Droid.Phone.Views.Home
                 {
                     // Removes from the end: with 5 dots and 2 banners, indexes 4, 3 and 2 are
                     // removed.
-                    var index = _indicators.Count - 1 - i;
+                    var index = _indicators.Count - 1;
                     _indicatorsLayout.RemoveView(_indicators[index]);
                     _indicators.RemoveAt(index);
                 }

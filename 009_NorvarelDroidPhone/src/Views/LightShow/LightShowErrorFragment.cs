@@ -8,7 +8,6 @@ using Norvarel.Core.ViewModels.LightShow;
 using Norvarel.Droid.Phone.Base;
 using Norvarel.Droid.Phone.Base.Extensions;
 using Norvarel.Droid.Phone.Base.Fragments;
-using Microsoft.AppCenter.Analytics;
 
 namespace Norvarel.Droid.Phone.Views.LightShow
 {

@@ -8,7 +8,6 @@ using Norvarel.Core.ViewModels.LightShow;
 using Norvarel.Droid.Phone.Base;
 using Norvarel.Droid.Phone.Base.Fragments;
 using Norvarel.Droid.Phone.Helpers;
-using Microsoft.AppCenter.Analytics;
 using Toolbar = Android.Support.V7.Widget.Toolbar;
 
 namespace Norvarel.Droid.Phone.Views.LightShow

@@ -10,7 +10,6 @@ using Norvarel.Droid.Phone.Base;
 using Norvarel.Droid.Phone.Base.Extensions;
 using Norvarel.Droid.Phone.Base.Fragments;
 using Norvarel.Droid.Phone.Controls.BindableViewPager;
-using Microsoft.AppCenter.Analytics;
 
 namespace Norvarel.Droid.Phone.Views.LightShow
 {

@@ -35,7 +35,7 @@ namespace Norvarel.Droid.Phone.Views.Media
 			Title = ViewModel.Title;
 
 			var recyclerView = view.FindViewById<MvxRecyclerView>(Resource.Id.rv_items);
-			var adapter = new MvxRecyclerAdapterWithHeaderAndFooter(BindingContext, Resource.Layout.view_photo_item, itemViewType: -1);
+			var adapter = new MvxRecyclerAdapterWithHeaderAndFooter(BindingContext, Resource.Layout.view_photo_item, footerLayout: -1);
 			recyclerView.Adapter = adapter;
 
 			// Three columns; the lookup and the spacing decoration are given the same count so

@@ -13,7 +13,6 @@ using Norvarel.Droid.Phone.Adapters;
 using Norvarel.Droid.Phone.Base.Extensions;
 using Norvarel.Droid.Phone.Base.Fragments;
 using Norvarel.Droid.Phone.Base.Listeners;
-using Norvarel.Droid.Phone.Extensions;
 
 namespace Norvarel.Droid.Phone.Views.Menu
 {
@@ -41,7 +40,7 @@ namespace Norvarel.Droid.Phone.Views.Menu
 
 			Title = ViewModel.Title;
 
-            view.FindViewById<MvvmCross.Droid.Support.V7.RecyclerView.MvxRecyclerView>(Resource.Id.rv_programs).Adapter = new MenuItemsAdapter(BindingContext, Resource.Layout.list_cell_programs_menu, itemViewType: -1);
+            view.FindViewById<MvvmCross.Droid.Support.V7.RecyclerView.MvxRecyclerView>(Resource.Id.rv_programs).Adapter = new MenuItemsAdapter(BindingContext, Resource.Layout.list_cell_programs_menu, footerLayout: -1);
             view.FindViewById<MvvmCross.Droid.Support.V7.RecyclerView.MvxRecyclerView>(Resource.Id.rv_more).Adapter = new RefreshAdapter(BindingContext, ViewModel);
 
             return view;

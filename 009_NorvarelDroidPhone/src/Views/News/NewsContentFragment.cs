@@ -9,7 +9,6 @@ using Norvarel.Core.ViewModels.News.NewsContent;
 using Norvarel.Droid.Phone.Base.Extensions;
 using Norvarel.Droid.Phone.Base.Fragments;
 using Norvarel.Droid.Phone.Base.Managers;
-using Norvarel.Droid.Phone.Extensions;
 using Application = Android.App.Application;
 using Color = Android.Graphics.Color;
 

@@ -1,3 +1,4 @@
+using Android.Content;
 using System;
 using System.Linq;
 using Android.App;
@@ -13,8 +14,6 @@ using Norvarel.Core.ViewModels.News.Filters;
 using Norvarel.Core.ViewModels.News.Filters.Items;
 using Norvarel.Droid.Phone.Base.Extensions;
 using Norvarel.Droid.Phone.Base.Fragments;
-using Norvarel.Droid.Phone.Base.Pickers;
-using Norvarel.Droid.Phone.Extensions;
 
 namespace Norvarel.Droid.Phone.Views.News
 {

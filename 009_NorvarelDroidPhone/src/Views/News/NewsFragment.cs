@@ -5,7 +5,6 @@ using Android.Runtime;
 using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
-using MvvmCross.Binding.Attributes;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
 using Norvarel.Core.ViewModels.News;
 using Norvarel.Droid.Phone.Adapters;

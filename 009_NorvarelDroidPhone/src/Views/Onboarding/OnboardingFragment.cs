@@ -5,7 +5,6 @@ using Android.Views;
 using Android.Views.Animations;
 using Android.Widget;
 using MvvmCross;
-using MvvmCross.Binding.Attributes;
 using MvvmCross.Commands;
 using Norvarel.Core.ViewModels.Onboarding;
 using Norvarel.Droid.Phone.Base.Fragments;

@@ -1,7 +1,6 @@
 using Android.OS;
 using Android.Runtime;
 using Android.Views;
-using MvvmCross.Binding.Attributes;
 using Norvarel.Core.ViewModels.Prediction;
 using Norvarel.Droid.Phone.Base.Fragments;
 

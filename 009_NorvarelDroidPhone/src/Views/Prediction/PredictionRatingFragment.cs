@@ -5,7 +5,6 @@ using Android.Support.V4.App;
 using Android.Support.V7.Widget;
 using Android.Views;
 using MvvmCross;
-using MvvmCross.Binding.Attributes;
 using MvvmCross.ViewModels;
 using Norvarel.Core.ViewModels.Prediction;
 using Norvarel.Droid.Phone.Base.Fragments;

@@ -5,7 +5,6 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 using MvvmCross;
-using MvvmCross.Core;
 using MvvmCross.Droid.Support.V7.RecyclerView;
 using MvvmCross.IoC;
 using MvvmCross.Binding;
@@ -14,8 +13,6 @@ using MvvmCross.Platforms.Android.Binding.Views;
 using Norvarel.Core.ViewModels.Profile;
 using Norvarel.Droid.Phone.Base.Fragments;
 using Norvarel.Droid.Phone.Adapters;
-using Microsoft.AppCenter.Analytics;
-using YandexMetrica;
 
 namespace Norvarel.Droid.Phone.Views.Profile
 {

@@ -5,7 +5,6 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 using MvvmCross;
-using MvvmCross.Core;
 using MvvmCross.Droid.Support.V7.RecyclerView;
 using MvvmCross.Binding;
 using MvvmCross.Binding.BindingContext;

@@ -7,5 +7,7 @@ public enum OnboardingBackground
 {
     None,
     NorvarelPass,
-    Match
+    Match,
+    Dark = NorvarelPass,
+    Light = Match
 }

@@ -38,7 +38,7 @@ namespace Norvarel.Core.ViewModels.Profile.Settings
 
         public string Gender { get => _gender; set => SetProperty(ref _gender, value); }
 
-        public List<string> GenderItems { get; } = new List<string> { ProfileResources.GenderMale, ProfileResources.GenderFemale };
+        public string[] GenderItems { get; } = { ProfileResources.GenderMale, ProfileResources.GenderFemale };
 
         public string SelectedGender { get; set; }
 

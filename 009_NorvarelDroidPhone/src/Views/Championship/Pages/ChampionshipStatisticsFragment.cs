@@ -6,7 +6,6 @@ using Android.Views;
 using Android.Widget;
 using MvvmCross;
 using MvvmCross.Droid.Support.V7.RecyclerView;
-using Norvarel.Core.Services.Storage;
 using Norvarel.Core.ViewModels.Championship;
 using Norvarel.Droid.Phone.Adapters;
 using Norvarel.Droid.Phone.Base;

@@ -24,7 +24,7 @@ namespace Norvarel.Droid.Phone.Views.Championship.Pages
 			var recyclerView = view.FindViewById<MvxRecyclerView>(Resource.Id.recycler_view);
 			// TableItemLayout goes into the layout argument that the other pages use for their
 			// header layout.
-			recyclerView.Adapter = new MvxRecyclerAdapterWithHeaderAndFooter(BindingContext, Resource.Layout.TableItemLayout);
+			recyclerView.Adapter = new MvxRecyclerAdapterWithHeaderAndFooter(BindingContext, Resource.Layout.TableItemLayout, -1);
 
 			return view;
 		}

@@ -11,7 +11,6 @@ using Norvarel.Core.ViewModels.Home.Items;
 using Norvarel.Droid.Phone.Adapters;
 using Norvarel.Droid.Phone.Base.Fragments;
 using Com.Google.Android.Exoplayer2;
-using Com.Google.Android.Exoplayer2.Upstream;
 using Microsoft.Maui.ApplicationModel;
 using Norvarel.Core.ViewModels.Home.Pages;
 using Norvarel.Droid.Phone.Listeners;

@@ -96,14 +96,14 @@ namespace Norvarel.Droid.Phone.Views.Media.Pages
                 // The checked position indexes the FilterItems that were current when the dialog
                 // opened.
                 ViewModel.SelectedFilterItem = ViewModel.FilterItems[checkedItemNumber];
-                ViewModel.FilterSelected.Execute();
+                ViewModel.FilterSelected.Execute(null);
             }
         }
 
         private void FilterCancelled(object sender, Android.Content.DialogClickEventArgs ev)
         {
             // Cancelling hands control back to the view model instead of only closing the dialog.
-            ViewModel.FilterCancelled.Execute();
+            ViewModel.FilterCancelled.Execute(null);
         }
     }
 }

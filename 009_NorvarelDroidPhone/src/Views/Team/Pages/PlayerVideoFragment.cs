@@ -6,7 +6,6 @@ using Android.Graphics;
 using Android.Views;
 using Android.Widget;
 using MvvmCross;
-using MvvmCross.Core;
 using MvvmCross.Droid.Support.V7.RecyclerView;
 using MvvmCross.Binding;
 using MvvmCross.Platforms.Android.Binding.Views;

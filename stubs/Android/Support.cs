@@ -1,0 +1,1180 @@
+// Plain stand-in for Android's support libraries, AndroidX and Material components, which no
+// registry serves: fragments run their lifecycle when a transaction commits; lists, pagers and
+// tabs keep their adapters and positions in memory; snackbars and dialogs are printed.
+using Android.App;
+using Android.Content;
+using Android.Content.Res;
+using Android.Graphics;
+using Android.Graphics.Drawables;
+using Android.OS;
+using Android.Util;
+using Android.Views;
+using Android.Widget;
+
+namespace Android
+{
+    public static class Resource
+    {
+        public static class Id
+        {
+            public const int Content = 16908290;
+        }
+
+        public static class Color
+        {
+            public const int White = 17170443;
+            public const int Transparent = 17170445;
+        }
+    }
+}
+
+namespace Android.App
+{
+    public class DatePickerDialog : Dialog
+    {
+        public DatePicker DatePicker { get; } = new DatePicker();
+
+        public DatePickerDialog(Context context, int themeResId, EventHandler<DateSetEventArgs> callBack, int year, int monthOfYear, int dayOfMonth) : base(context, themeResId)
+        {
+            DateSet = callBack;
+            DatePicker.Date = new DateTime(year, monthOfYear + 1, dayOfMonth);
+        }
+
+        public EventHandler<DateSetEventArgs> DateSet { get; }
+
+        /// <summary>
+        /// The user picks a date, as a tap on the dialog's OK would.
+        /// </summary>
+        public void Pick(DateTime date) => DateSet?.Invoke(this, new DateSetEventArgs(date));
+
+        public class DateSetEventArgs(DateTime date) : EventArgs
+        {
+            public DateTime Date => date;
+        }
+    }
+
+    public class DatePicker : View
+    {
+        public DateTime Date { get; set; }
+        public long MinDate { get; set; }
+        public long MaxDate { get; set; }
+    }
+}
+
+namespace Android.Support.V4.Content
+{
+    public static class ContextCompat
+    {
+        /// <summary>
+        /// The colour named by the id; the stand-in has no colour table, so the id is the colour.
+        /// </summary>
+        public static int GetColor(Context context, int id) => id;
+
+        public static Drawable GetDrawable(Context context, int id) => new Drawable();
+    }
+}
+
+namespace Android.Support.V4.Content.Res
+{
+    public static class ResourcesCompat
+    {
+        public static Drawable GetDrawable(Resources res, int id, Resources.Theme theme) => new Drawable();
+
+        public static Typeface GetFont(Context context, int id) => Typeface.Default;
+    }
+}
+
+namespace Android.Content.Res
+{
+    public partial class Resources
+    {
+        public class Theme
+        {
+        }
+    }
+}
+
+namespace AndroidX.Core.Content
+{
+    public static class ContextCompat
+    {
+        public static int GetColor(Context context, int id) => id;
+
+        public static Drawable GetDrawable(Context context, int id) => new Drawable();
+    }
+}
+
+namespace AndroidX.Core.Content.Resources
+{
+    public static class ResourcesCompat
+    {
+        public static Typeface GetFont(Context context, int id) => Typeface.Default;
+    }
+}
+
+namespace Android.Support.V4.App
+{
+    using View = Android.Views.View;
+    public class Fragment : Java.Lang.Object
+    {
+        public string Tag { get; internal set; }
+
+        public bool IsVisible { get; internal set; }
+
+        public bool IsAdded { get; internal set; }
+
+        public View View { get; private set; }
+
+        public Activity Activity => Microsoft.Maui.ApplicationModel.Platform.CurrentActivity;
+
+        public Context Context => Activity ?? Application.Context;
+
+        public Resources Resources => Context?.Resources ?? new Resources();
+
+        public FragmentManager ChildFragmentManager { get; } = new FragmentManager();
+
+        public FragmentManager FragmentManager { get; internal set; }
+
+        public bool HasOptionsMenu { get; set; }
+
+        public Bundle Arguments { get; set; }
+
+        public Fragment()
+        {
+        }
+
+        public Fragment(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+
+        public virtual void OnCreate(Bundle savedInstanceState)
+        {
+        }
+
+        public virtual View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) => null;
+
+        public virtual void OnViewCreated(View view, Bundle savedInstanceState)
+        {
+        }
+
+        public virtual void OnStart()
+        {
+        }
+
+        public virtual void OnResume()
+        {
+        }
+
+        public virtual void OnPause()
+        {
+        }
+
+        public virtual void OnStop()
+        {
+        }
+
+        public virtual void OnDestroyView()
+        {
+        }
+
+        public virtual void OnDestroy()
+        {
+        }
+
+        public virtual void OnLowMemory()
+        {
+        }
+
+        public virtual void OnSaveInstanceState(Bundle outState)
+        {
+        }
+
+        public virtual void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater)
+        {
+        }
+
+        public virtual bool OnOptionsItemSelected(IMenuItem item) => false;
+
+        public virtual void OnActivityResult(int requestCode, int resultCode, Intent data)
+        {
+        }
+
+        public void StartActivity(Intent intent) => Console.WriteLine($"[activity] {intent}");
+
+        public void StartActivityForResult(Intent intent, int requestCode) => StartActivity(intent);
+
+        /// <summary>
+        /// Runs the lifecycle from creation to resumption, with a view made for its layout.
+        /// </summary>
+        internal void Create(ViewGroup container)
+        {
+            OnCreate(null);
+            View = OnCreateView(LayoutInflater.From(Context), container, null) ?? new ViewGroup();
+            OnViewCreated(View, null);
+            if (HasOptionsMenu)
+                OnCreateOptionsMenu(new Menu(), new MenuInflater());
+            OnStart();
+            OnResume();
+            IsAdded = true;
+        }
+
+        internal void Destroy()
+        {
+            OnPause();
+            OnStop();
+            OnDestroyView();
+            OnDestroy();
+            IsAdded = false;
+        }
+    }
+
+    public class FragmentActivity : Android.App.Activity
+    {
+        public FragmentManager SupportFragmentManager { get; } = new FragmentManager();
+    }
+
+    /// <summary>
+    /// Keeps the fragments added to it; each transaction runs the fragments' lifecycle at commit.
+    /// </summary>
+    public class FragmentManager : Java.Lang.Object
+    {
+        internal List<Fragment> Added { get; } = new List<Fragment>();
+
+        public IList<Fragment> Fragments => Added.ToList();
+
+        public FragmentTransaction BeginTransaction() => new FragmentTransaction(this);
+
+        public Fragment FindFragmentByTag(string tag) => Added.FirstOrDefault(f => f.Tag == tag);
+    }
+
+    public class FragmentTransaction : Java.Lang.Object
+    {
+        private readonly FragmentManager _manager;
+        private readonly List<Action> _steps = new List<Action>();
+
+        internal FragmentTransaction(FragmentManager manager)
+        {
+            _manager = manager;
+        }
+
+        public FragmentTransaction Add(int containerViewId, Fragment fragment, string tag)
+        {
+            _steps.Add(() =>
+            {
+                fragment.Tag = tag;
+                fragment.FragmentManager = _manager;
+                _manager.Added.Add(fragment);
+                fragment.Create(new ViewGroup { Id = containerViewId });
+            });
+            return this;
+        }
+
+        public FragmentTransaction Replace(int containerViewId, Fragment fragment, string tag)
+        {
+            foreach (var old in _manager.Added.ToList())
+                Remove(old);
+            return Add(containerViewId, fragment, tag);
+        }
+
+        public FragmentTransaction Show(Fragment fragment)
+        {
+            _steps.Add(() => fragment.IsVisible = true);
+            return this;
+        }
+
+        public FragmentTransaction Hide(Fragment fragment)
+        {
+            _steps.Add(() => fragment.IsVisible = false);
+            return this;
+        }
+
+        public FragmentTransaction Remove(Fragment fragment)
+        {
+            _steps.Add(() =>
+            {
+                fragment.IsVisible = false;
+                if (_manager.Added.Remove(fragment))
+                    fragment.Destroy();
+            });
+            return this;
+        }
+
+        public FragmentTransaction SetCustomAnimations(int enter, int exit, int popEnter, int popExit) => this;
+
+        public FragmentTransaction AddToBackStack(string name) => this;
+
+        public int Commit()
+        {
+            foreach (var step in _steps)
+                step();
+            _steps.Clear();
+            return 0;
+        }
+
+        public int CommitAllowingStateLoss() => Commit();
+    }
+
+    public abstract class FragmentStatePagerAdapter : Android.Support.V4.View.PagerAdapter
+    {
+        protected FragmentStatePagerAdapter(FragmentManager fm)
+        {
+        }
+
+        public abstract Fragment GetItem(int position);
+
+        public override Java.Lang.Object InstantiateItem(ViewGroup container, int position) => GetItem(position);
+
+        public override void DestroyItem(ViewGroup container, int position, Java.Lang.Object @object)
+        {
+        }
+
+        public override bool IsViewFromObject(View view, Java.Lang.Object @object) => (@object as Fragment)?.View == view;
+
+        public override void SetPrimaryItem(ViewGroup container, int position, Java.Lang.Object @object)
+        {
+        }
+    }
+}
+
+namespace Android.Support.V4.View
+{
+    using Android.Views;
+    using View = Android.Views.View;
+
+    public abstract class PagerAdapter : Java.Lang.Object
+    {
+        protected PagerAdapter()
+        {
+        }
+
+        protected PagerAdapter(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+
+        public const int PositionNone = -2;
+        public const int PositionUnchanged = -1;
+
+        public abstract int Count { get; }
+
+        public virtual Java.Lang.Object InstantiateItem(ViewGroup container, int position) => null;
+
+        public virtual void DestroyItem(ViewGroup container, int position, Java.Lang.Object @object)
+        {
+        }
+
+        public abstract bool IsViewFromObject(View view, Java.Lang.Object @object);
+
+        public virtual int GetItemPosition(Java.Lang.Object @object) => PositionUnchanged;
+
+        public virtual void SetPrimaryItem(ViewGroup container, int position, Java.Lang.Object @object)
+        {
+        }
+
+        public virtual Java.Lang.ICharSequence GetPageTitleFormatted(int position) => null;
+
+        public virtual void NotifyDataSetChanged() => DataSetChanged?.Invoke(this, EventArgs.Empty);
+
+        internal event EventHandler DataSetChanged;
+    }
+
+    /// <summary>
+    /// Keeps its adapter and current page; SetCurrentItem selects a page as a swipe would.
+    /// </summary>
+    public class ViewPager : ViewGroup
+    {
+        public const int ScrollStateIdle = 0;
+        public const int ScrollStateDragging = 1;
+        public const int ScrollStateSettling = 2;
+
+        private PagerAdapter _adapter;
+        private readonly List<IOnPageChangeListener> _listeners = new List<IOnPageChangeListener>();
+
+        public ViewPager()
+        {
+        }
+
+        public ViewPager(Context context) : base(context)
+        {
+        }
+
+        public ViewPager(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+        }
+
+        public ViewPager(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+
+        public virtual PagerAdapter Adapter
+        {
+            get => _adapter;
+            set
+            {
+                _adapter = value;
+                if (value != null && value.Count > 0)
+                    value.InstantiateItem(this, CurrentItem);
+            }
+        }
+
+        public int CurrentItem { get; private set; }
+
+        public int OffscreenPageLimit { get; set; }
+
+        public event EventHandler<PageSelectedEventArgs> PageSelected;
+
+        public event EventHandler<PageScrollStateChangedEventArgs> PageScrollStateChanged;
+
+        public void AddOnPageChangeListener(IOnPageChangeListener listener) => _listeners.Add(listener);
+
+        public void RemoveOnPageChangeListener(IOnPageChangeListener listener) => _listeners.Remove(listener);
+
+        public virtual void SetCurrentItem(int item, bool smoothScroll)
+        {
+            if (Adapter != null && (item < 0 || item >= Adapter.Count))
+                return;
+            var changed = item != CurrentItem;
+            CurrentItem = item;
+            Adapter?.InstantiateItem(this, item);
+            if (!changed)
+                return;
+            foreach (var listener in _listeners)
+                listener.OnPageSelected(item);
+            PageSelected?.Invoke(this, new PageSelectedEventArgs(item));
+            PageScrollStateChanged?.Invoke(this, new PageScrollStateChangedEventArgs(ScrollStateIdle));
+        }
+
+        protected override void OnAttachedToWindow()
+        {
+        }
+
+        protected override void OnDetachedFromWindow()
+        {
+        }
+
+        public virtual void OnRestoreInstanceState(IParcelable state)
+        {
+        }
+
+        public interface IOnPageChangeListener
+        {
+            void OnPageScrolled(int position, float positionOffset, int positionOffsetPixels);
+            void OnPageScrollStateChanged(int state);
+            void OnPageSelected(int position);
+        }
+
+        public class PageSelectedEventArgs(int position) : EventArgs
+        {
+            public int Position => position;
+        }
+
+        public class PageScrollStateChangedEventArgs(int state) : EventArgs
+        {
+            public int State => state;
+        }
+    }
+}
+
+namespace Android.Support.V7.App
+{
+    using View = Android.Views.View;
+    public class ActionBar
+    {
+        public bool IsShowing { get; private set; } = true;
+
+        public View CustomView { get; set; }
+
+        public void Show() => IsShowing = true;
+
+        public void Hide() => IsShowing = false;
+
+        public void SetDisplayShowCustomEnabled(bool enabled)
+        {
+        }
+
+        public void SetDisplayShowTitleEnabled(bool enabled)
+        {
+        }
+
+        public void SetDisplayHomeAsUpEnabled(bool enabled)
+        {
+        }
+    }
+
+    public class AppCompatActivity : Android.Support.V4.App.FragmentActivity
+    {
+        public ActionBar SupportActionBar { get; private set; }
+
+        public void SetSupportActionBar(Android.Support.V7.Widget.Toolbar toolbar) => SupportActionBar = new ActionBar();
+    }
+
+    /// <summary>
+    /// A dialog with a single-choice list; showing it prints the choices.
+    /// </summary>
+    public class AlertDialog : Dialog, IDialogInterface
+    {
+        private EventHandler<DialogClickEventArgs> _positive;
+        private EventHandler<DialogClickEventArgs> _negative;
+        private string[] _items;
+
+        public ListView ListView { get; } = new ListView();
+
+        protected AlertDialog(Context context, int themeResId) : base(context, themeResId)
+        {
+        }
+
+        public override void Show()
+        {
+            Console.WriteLine("[dialog] " + string.Join(" | ", (_items ?? new string[0]).Select((item, i) => (i == ListView.CheckedItemPosition ? "* " : "") + item)));
+            base.Show();
+        }
+
+        /// <summary>
+        /// The user checks an item and confirms, or cancels.
+        /// </summary>
+        public void Choose(int position)
+        {
+            ListView.CheckedItemPosition = position;
+            _positive?.Invoke(this, new DialogClickEventArgs(position));
+            Dismiss();
+        }
+
+        public void Cancel()
+        {
+            _negative?.Invoke(this, new DialogClickEventArgs(-2));
+            Dismiss();
+        }
+
+        public class Builder(Context context, int themeResId)
+        {
+            private readonly AlertDialog _dialog = new AlertDialog(context, themeResId);
+
+            public Builder SetSingleChoiceItems(string[] items, int checkedItem, EventHandler<DialogClickEventArgs> handler)
+            {
+                _dialog._items = items;
+                _dialog.ListView.CheckedItemPosition = checkedItem;
+                return this;
+            }
+
+            public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler)
+            {
+                _dialog._positive = handler;
+                return this;
+            }
+
+            public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler)
+            {
+                _dialog._negative = handler;
+                return this;
+            }
+
+            public AlertDialog Create() => _dialog;
+        }
+    }
+}
+
+namespace Android.Support.V7.Widget
+{
+    using View = Android.Views.View;
+    public class CardView : FrameLayout
+    {
+    }
+
+    public class Toolbar : ViewGroup
+    {
+        public string Title { get; set; }
+
+        public event EventHandler<NavigationClickEventArgs> NavigationClick;
+
+        public void PerformNavigationClick() => NavigationClick?.Invoke(this, new NavigationClickEventArgs());
+
+        public class NavigationClickEventArgs : EventArgs
+        {
+        }
+    }
+
+    public class SearchView : Android.Widget.SearchView
+    {
+        public interface IOnQueryTextListener
+        {
+            bool OnQueryTextChange(string newText);
+            bool OnQueryTextSubmit(string query);
+        }
+
+        public void SetOnQueryTextListener(IOnQueryTextListener listener)
+        {
+            QueryTextChange += (sender, e) => listener.OnQueryTextChange(e.NewText);
+            QueryTextSubmit += (sender, e) => listener.OnQueryTextSubmit(e.Query);
+        }
+    }
+
+    /// <summary>
+    /// A list that keeps its adapter; items are bound on demand.
+    /// </summary>
+    public class RecyclerView : ViewGroup
+    {
+        public const int NoPosition = -1;
+        public const int ScrollStateIdle = 0;
+        public const int ScrollStateDragging = 1;
+        public const int ScrollStateSettling = 2;
+
+        private readonly List<OnScrollListener> _scrollListeners = new List<OnScrollListener>();
+
+        public RecyclerView()
+        {
+        }
+
+        public RecyclerView(Context context) : base(context)
+        {
+        }
+
+        public RecyclerView(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+        }
+
+        public RecyclerView(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs, defStyle)
+        {
+        }
+
+        public RecyclerView(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+
+        public Adapter GetAdapter() => CurrentAdapter;
+
+        public virtual Adapter CurrentAdapter { get; set; }
+
+        public void SetAdapter(Adapter adapter) => CurrentAdapter = adapter;
+
+        public LayoutManager CurrentLayoutManager { get; private set; }
+
+        public void SetLayoutManager(LayoutManager layout) => CurrentLayoutManager = layout;
+
+        public LayoutManager GetLayoutManager() => CurrentLayoutManager;
+
+        public void AddItemDecoration(ItemDecoration decor)
+        {
+        }
+
+        public void AddOnScrollListener(OnScrollListener listener) => _scrollListeners.Add(listener);
+
+        public void RemoveOnScrollListener(OnScrollListener listener) => _scrollListeners.Remove(listener);
+
+        public virtual void SmoothScrollToPosition(int position)
+        {
+        }
+
+        public void ScrollToPosition(int position)
+        {
+        }
+
+        public int GetChildLayoutPosition(View child) => NoPosition;
+
+        public int GetChildAdapterPosition(View child) => NoPosition;
+
+        public int ComputeHorizontalScrollOffset() => 0;
+
+        public bool NestedScrollingEnabled { get; set; }
+
+        public bool HasFixedSize { get; set; }
+
+        public abstract class Adapter : Java.Lang.Object
+        {
+            public abstract int ItemCount { get; }
+
+            public virtual int GetItemViewType(int position) => 0;
+
+            public abstract ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType);
+
+            public abstract void OnBindViewHolder(ViewHolder holder, int position);
+
+            public void NotifyDataSetChanged()
+            {
+            }
+
+            public void NotifyItemChanged(int position)
+            {
+            }
+
+            public void NotifyItemRangeChanged(int positionStart, int itemCount)
+            {
+            }
+
+            public void NotifyItemRangeInserted(int positionStart, int itemCount)
+            {
+            }
+
+            public void NotifyItemRangeRemoved(int positionStart, int itemCount)
+            {
+            }
+
+            public void NotifyItemMoved(int fromPosition, int toPosition)
+            {
+            }
+        }
+
+        public abstract class ViewHolder : Java.Lang.Object
+        {
+            public View ItemView { get; }
+
+            protected ViewHolder(View itemView)
+            {
+                ItemView = itemView;
+            }
+
+            public int AdapterPosition { get; internal set; }
+
+            public int LayoutPosition => AdapterPosition;
+        }
+
+        public abstract class LayoutManager : Java.Lang.Object
+        {
+            public bool AutoMeasureEnabled { get; set; }
+
+            public int ChildCount => 0;
+
+            public int ItemCount => 0;
+
+            public int PaddingLeft => 0;
+
+            public int PaddingRight => 0;
+
+            public int PaddingTop => 0;
+
+            public int Width => 0;
+
+            public int Height => 0;
+
+            public abstract LayoutParams GenerateDefaultLayoutParams();
+
+            public virtual void OnLayoutChildren(Recycler recycler, State state)
+            {
+            }
+
+            public virtual bool CanScrollHorizontally() => false;
+
+            public virtual bool CanScrollVertically() => false;
+
+            public View GetChildAt(int index) => null;
+
+            public int GetPosition(View view) => NoPosition;
+
+            public int GetDecoratedMeasuredWidth(View child) => child.MeasuredWidth;
+
+            public int GetDecoratedMeasuredHeight(View child) => child.MeasuredHeight;
+
+            public void MeasureChildWithMargins(View child, int widthUsed, int heightUsed)
+            {
+            }
+
+            public void LayoutDecorated(View child, int left, int top, int right, int bottom)
+            {
+            }
+
+            public void AddView(View child)
+            {
+            }
+
+            public void DetachAndScrapAttachedViews(Recycler recycler)
+            {
+            }
+
+            public virtual void ScrollToPosition(int position)
+            {
+            }
+        }
+
+        public class LayoutParams : MarginLayoutParams
+        {
+            public LayoutParams(int width, int height) : base(width, height)
+            {
+            }
+        }
+
+        public class Recycler
+        {
+            public View GetViewForPosition(int position) => new ViewGroup();
+        }
+
+        public class State
+        {
+            public int ItemCount => 0;
+        }
+
+        public abstract class ItemDecoration : Java.Lang.Object
+        {
+            public virtual void GetItemOffsets(Rect outRect, View view, RecyclerView parent, State state)
+            {
+            }
+        }
+
+        public abstract class OnScrollListener : Java.Lang.Object
+        {
+            public virtual void OnScrolled(RecyclerView recyclerView, int dx, int dy)
+            {
+            }
+
+            public virtual void OnScrollStateChanged(RecyclerView recyclerView, int newState)
+            {
+            }
+        }
+    }
+
+    public class LinearLayoutManager : RecyclerView.LayoutManager
+    {
+        public const int Horizontal = 0;
+        public const int Vertical = 1;
+
+        public LinearLayoutManager(Context context)
+        {
+        }
+
+        public LinearLayoutManager(Context context, int orientation, bool reverseLayout)
+        {
+        }
+
+        public override RecyclerView.LayoutParams GenerateDefaultLayoutParams() => new RecyclerView.LayoutParams(-2, -2);
+
+        public void ScrollToPositionWithOffset(int position, int offset)
+        {
+        }
+
+        public int FindFirstVisibleItemPosition() => 0;
+
+        public int FindLastVisibleItemPosition() => 0;
+    }
+
+    public class GridLayoutManager : LinearLayoutManager
+    {
+        public GridLayoutManager(Context context, int spanCount) : base(context)
+        {
+        }
+
+        public void SetSpanSizeLookup(SpanSizeLookup spanSizeLookup)
+        {
+        }
+
+        public abstract class SpanSizeLookup : Java.Lang.Object
+        {
+            public abstract int GetSpanSize(int position);
+        }
+    }
+
+    public class LinearSnapHelper : Java.Lang.Object
+    {
+        public void AttachToRecyclerView(RecyclerView recyclerView)
+        {
+        }
+    }
+}
+
+namespace AndroidX.RecyclerView.Widget
+{
+    using View = Android.Views.View;
+    public class RecyclerView : ViewGroup
+    {
+        public const int NoPosition = -1;
+        public const int ScrollStateIdle = 0;
+        public const int ScrollStateDragging = 1;
+        public const int ScrollStateSettling = 2;
+
+        public RecyclerView()
+        {
+        }
+
+        public RecyclerView(Context context) : base(context)
+        {
+        }
+
+        public RecyclerView(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+        }
+
+        public RecyclerView(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs, defStyle)
+        {
+        }
+
+        public RecyclerView(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+
+        public LayoutManager CurrentLayoutManager { get; private set; }
+
+        public void SetLayoutManager(LayoutManager layout) => CurrentLayoutManager = layout;
+
+        public LayoutManager GetLayoutManager() => CurrentLayoutManager;
+
+        public void AddItemDecoration(ItemDecoration decor)
+        {
+        }
+
+        public void AddOnScrollListener(OnScrollListener listener)
+        {
+        }
+
+        public void RemoveOnScrollListener(OnScrollListener listener)
+        {
+        }
+
+        public virtual void SmoothScrollToPosition(int position)
+        {
+        }
+
+        public int GetChildAdapterPosition(View child) => NoPosition;
+
+        public int ComputeHorizontalScrollOffset() => 0;
+
+        public abstract class Adapter : Java.Lang.Object
+        {
+            public abstract int ItemCount { get; }
+
+            public virtual int GetItemViewType(int position) => 0;
+
+            public abstract ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType);
+
+            public abstract void OnBindViewHolder(ViewHolder holder, int position);
+
+            public void NotifyDataSetChanged()
+            {
+            }
+        }
+
+        public abstract class ViewHolder : Java.Lang.Object
+        {
+            public View ItemView { get; }
+
+            protected ViewHolder(View itemView)
+            {
+                ItemView = itemView;
+            }
+        }
+
+        public abstract class LayoutManager : Java.Lang.Object
+        {
+            public int ChildCount => 0;
+
+            public int ItemCount => 0;
+
+            public virtual bool CanScrollHorizontally() => false;
+
+            public View GetChildAt(int index) => null;
+
+            public int GetPosition(View view) => NoPosition;
+
+            public void StartSmoothScroll(SmoothScroller smoothScroller)
+            {
+            }
+
+            public virtual void SmoothScrollToPosition(RecyclerView recyclerView, State state, int position)
+            {
+            }
+        }
+
+        public class State
+        {
+        }
+
+        public abstract class ItemDecoration : Java.Lang.Object
+        {
+            public virtual void GetItemOffsets(Rect outRect, View view, RecyclerView parent, State state)
+            {
+            }
+        }
+
+        public class OnScrollListener : Java.Lang.Object
+        {
+            public virtual void OnScrolled(RecyclerView recyclerView, int dx, int dy)
+            {
+            }
+
+            public virtual void OnScrollStateChanged(RecyclerView recyclerView, int newState)
+            {
+            }
+        }
+
+        public abstract class SmoothScroller : Java.Lang.Object
+        {
+            public int TargetPosition { get; set; }
+        }
+    }
+
+    public class LinearLayoutManager : RecyclerView.LayoutManager
+    {
+        public const int Horizontal = 0;
+        public const int Vertical = 1;
+
+        public LinearLayoutManager(Context context, int orientation, bool reverseLayout)
+        {
+        }
+
+        public virtual PointF ComputeScrollVectorForPosition(int targetPosition) => new PointF();
+
+        public void ScrollToPositionWithOffset(int position, int offset)
+        {
+        }
+    }
+
+    public class LinearSmoothScroller : RecyclerView.SmoothScroller
+    {
+        public const int SnapToStart = -1;
+        public const int SnapToEnd = 1;
+
+        public LinearSmoothScroller(Context context)
+        {
+        }
+
+        protected LinearSmoothScroller(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer)
+        {
+        }
+
+        protected virtual int HorizontalSnapPreference => 0;
+
+        public virtual PointF ComputeScrollVectorForPosition(int targetPosition) => new PointF();
+    }
+
+    public abstract class OrientationHelper
+    {
+        public static OrientationHelper CreateHorizontalHelper(RecyclerView.LayoutManager layoutManager) => new Horizontal();
+
+        public abstract int StartAfterPadding { get; }
+
+        public abstract int GetDecoratedStart(View view);
+
+        private class Horizontal : OrientationHelper
+        {
+            public override int StartAfterPadding => 0;
+
+            public override int GetDecoratedStart(View view) => 0;
+        }
+    }
+
+    public abstract class SnapHelper : Java.Lang.Object
+    {
+        public virtual void AttachToRecyclerView(RecyclerView recyclerView)
+        {
+        }
+
+        public abstract int[] CalculateDistanceToFinalSnap(RecyclerView.LayoutManager layoutManager, View targetView);
+
+        public abstract View FindSnapView(RecyclerView.LayoutManager layoutManager);
+
+        public abstract int FindTargetSnapPosition(RecyclerView.LayoutManager layoutManager, int velocityX, int velocityY);
+    }
+
+    public class PagerSnapHelper : SnapHelper
+    {
+        public override int[] CalculateDistanceToFinalSnap(RecyclerView.LayoutManager layoutManager, View targetView) => new int[2];
+
+        public override View FindSnapView(RecyclerView.LayoutManager layoutManager) => null;
+
+        public override int FindTargetSnapPosition(RecyclerView.LayoutManager layoutManager, int velocityX, int velocityY) => RecyclerView.NoPosition;
+    }
+}
+
+namespace Google.Android.Material.ProgressIndicator
+{
+    public class LinearProgressIndicator : ProgressBar
+    {
+    }
+}
+
+namespace Android.Widget
+{
+    public class ProgressBar : View
+    {
+        public int Progress { get; set; }
+        public int Max { get; set; } = 100;
+    }
+}
+
+namespace Android.Support.Design.Widget
+{
+    using View = Android.Views.View;
+    using Android.Support.V4.View;
+
+    /// <summary>
+    /// A message at the bottom of the screen; showing it prints it. Its action runs when
+    /// something calls Tap, as a user's touch would.
+    /// </summary>
+    public class Snackbar
+    {
+        public const int LengthShort = -1;
+        public const int LengthLong = 0;
+
+        private Action<View> _action;
+
+        public string Text { get; }
+
+        public string ActionText { get; private set; }
+
+        public View View { get; } = new ViewGroup();
+
+        public static Snackbar Last { get; private set; }
+
+        private Snackbar(string text)
+        {
+            Text = text;
+            ((ViewGroup)View).AddView(new TextView { Text = text });
+        }
+
+        public static Snackbar Make(View view, string text, int duration) => new Snackbar(text);
+
+        public Snackbar SetAction(string text, Action<View> action)
+        {
+            ActionText = text;
+            _action = action;
+            return this;
+        }
+
+        public Snackbar SetActionTextColor(int color) => this;
+
+        public void Show()
+        {
+            Last = this;
+            Console.WriteLine($"[snackbar] {Text}{(ActionText != null ? $" [{ActionText}]" : string.Empty)}");
+        }
+
+        public void Dismiss()
+        {
+            if (Last == this)
+                Last = null;
+        }
+
+        public void Tap() => _action?.Invoke(View);
+    }
+
+    public class TabLayout : FrameLayout
+    {
+        public const int ModeScrollable = 0;
+        public const int ModeFixed = 1;
+        public const int GravityFill = 0;
+        public const int GravityCenter = 1;
+
+        public int TabMode { get; set; }
+
+        public int TabGravity { get; set; }
+
+        public ViewPager Pager { get; private set; }
+
+        public void SetupWithViewPager(ViewPager viewPager) => Pager = viewPager;
+    }
+
+    public class CollapsingToolbarLayout : FrameLayout
+    {
+        public bool TitleEnabled { get; set; }
+        public string Title { get; set; }
+    }
+
+    public class TextInputLayout : LinearLayout
+    {
+        public string Hint { get; set; }
+        public string Error { get; set; }
+    }
+
+    public class TextInputEditText : EditText
+    {
+    }
+
+    public class BottomNavigationView : FrameLayout
+    {
+    }
+}

@@ -1,0 +1,441 @@
+// Replacement of MvvmCross's binding engine and Android views (not served by any registry):
+// fluent bindings copy a view model's value into a view property, through a value converter when
+// one is named, and again each time the view model raises the property's change.
+using System.Collections;
+using System.Collections.Specialized;
+using System.ComponentModel;
+using System.Linq.Expressions;
+using System.Reflection;
+using Android.Content;
+using Android.Views;
+using MvvmCross.Binding;
+using MvvmCross.Binding.BindingContext;
+using MvvmCross.Converters;
+using MvvmCross.Platforms.Android.Binding.BindingContext;
+
+namespace MvvmCross.Binding
+{
+    public enum MvxBindingMode { Default, TwoWay, OneWay, OneTime, OneWayToSource }
+}
+
+namespace MvvmCross.ViewModels
+{
+    public interface IMvxDataConsumer
+    {
+        object DataContext { get; set; }
+    }
+}
+
+namespace MvvmCross.Binding.BindingContext
+{
+    using MvvmCross.ViewModels;
+
+    public interface IMvxBindingContext : IMvxDataConsumer
+    {
+        void RegisterBinding(object target, IDisposable binding);
+        void ClearAllBindings();
+    }
+
+    public interface IMvxBindingContextOwner
+    {
+        IMvxBindingContext BindingContext { get; set; }
+    }
+
+    /// <summary>
+    /// Keeps a data context and the bindings made against it, and rebinds them when it changes.
+    /// </summary>
+    public class MvxBindingContext : IMvxBindingContext
+    {
+        private object _dataContext;
+        private readonly List<IDisposable> _bindings = new List<IDisposable>();
+
+        public event EventHandler DataContextChanged;
+
+        public object DataContext
+        {
+            get => _dataContext;
+            set
+            {
+                _dataContext = value;
+                DataContextChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        public void RegisterBinding(object target, IDisposable binding) => _bindings.Add(binding);
+
+        public void ClearAllBindings()
+        {
+            foreach (var binding in _bindings)
+                binding.Dispose();
+            _bindings.Clear();
+        }
+    }
+
+    public class MvxTaskBasedBindingContext : MvxBindingContext, IDisposable
+    {
+        public void Dispose() => ClearAllBindings();
+    }
+
+    public static class MvxBindingContextOwnerExtensions
+    {
+        public static MvxFluentBindingDescriptionSet<TOwningTarget, TSource> CreateBindingSet<TOwningTarget, TSource>(this TOwningTarget target)
+            where TOwningTarget : class, IMvxBindingContextOwner
+            => new MvxFluentBindingDescriptionSet<TOwningTarget, TSource>(target);
+
+        public static MvxFluentBindingDescriptionSet<IMvxBindingContextOwner, TSource> CreateBindingSet<TSource>(this IMvxBindingContextOwner target)
+            => new MvxFluentBindingDescriptionSet<IMvxBindingContextOwner, TSource>(target);
+    }
+
+    /// <summary>
+    /// Applied by Apply, or on disposal.
+    /// </summary>
+    public class MvxFluentBindingDescriptionSet<TOwningTarget, TSource> : IDisposable where TOwningTarget : class, IMvxBindingContextOwner
+    {
+        private bool _applied;
+
+        public void Dispose()
+        {
+            if (!_applied)
+                Apply();
+        }
+
+        private readonly TOwningTarget _owner;
+        private readonly List<IMvxApplicableBinding> _bindings = new List<IMvxApplicableBinding>();
+
+        public MvxFluentBindingDescriptionSet(TOwningTarget owner)
+        {
+            _owner = owner;
+        }
+
+        public MvxFluentBindingDescription<TChildTarget, TSource> Bind<TChildTarget>(TChildTarget childTarget) where TChildTarget : class
+        {
+            var description = new MvxFluentBindingDescription<TChildTarget, TSource>(childTarget);
+            _bindings.Add(description);
+            return description;
+        }
+
+        public MvxFluentBindingDescription<TOwningTarget, TSource> Bind() => Bind(_owner);
+
+        public void Apply()
+        {
+            _applied = true;
+            foreach (var binding in _bindings)
+                _owner.BindingContext?.RegisterBinding(_owner, binding.Apply(_owner.BindingContext));
+        }
+    }
+
+    public interface IMvxApplicableBinding
+    {
+        IDisposable Apply(IMvxBindingContext context);
+    }
+
+    public class MvxFluentBindingDescription<TTarget, TSource> : IMvxApplicableBinding where TTarget : class
+    {
+        private readonly TTarget _target;
+        private PropertyInfo _targetProperty;
+        private string _sourcePath;
+        private IMvxValueConverter _converter;
+        private object _converterParameter;
+
+        public MvxFluentBindingDescription(TTarget target)
+        {
+            _target = target;
+        }
+
+        public MvxFluentBindingDescription<TTarget, TSource> For(Expression<Func<TTarget, object>> targetProperty)
+        {
+            _targetProperty = typeof(TTarget).GetProperty(MemberName(targetProperty.Body));
+            return this;
+        }
+
+        public MvxFluentBindingDescription<TTarget, TSource> For(string targetPropertyName)
+        {
+            _targetProperty = typeof(TTarget).GetProperty(targetPropertyName);
+            return this;
+        }
+
+        public MvxFluentBindingDescription<TTarget, TSource> To(Expression<Func<TSource, object>> sourceProperty)
+        {
+            _sourcePath = MemberPath(sourceProperty.Body);
+            return this;
+        }
+
+        public MvxFluentBindingDescription<TTarget, TSource> To(string sourcePath)
+        {
+            _sourcePath = sourcePath;
+            return this;
+        }
+
+        public MvxFluentBindingDescription<TTarget, TSource> OneWay() => this;
+
+        public MvxFluentBindingDescription<TTarget, TSource> TwoWay() => this;
+
+        public MvxFluentBindingDescription<TTarget, TSource> OneTime() => this;
+
+        public MvxFluentBindingDescription<TTarget, TSource> Mode(MvxBindingMode mode) => this;
+
+        public MvxFluentBindingDescription<TTarget, TSource> WithConversion(string converterName, object converterParameter = null)
+            => WithConversion(MvxValueConverterRegistry.Find(converterName), converterParameter);
+
+        public MvxFluentBindingDescription<TTarget, TSource> WithConversion(IMvxValueConverter converter, object converterParameter = null)
+        {
+            _converter = converter;
+            _converterParameter = converterParameter;
+            return this;
+        }
+
+        public MvxFluentBindingDescription<TTarget, TSource> WithConversion<TConverter>(object converterParameter = null) where TConverter : IMvxValueConverter, new()
+            => WithConversion(new TConverter(), converterParameter);
+
+        private static string MemberName(Expression expression)
+            => (expression is UnaryExpression unary ? unary.Operand : expression) is MemberExpression member ? member.Member.Name : null;
+
+        private static string MemberPath(Expression expression)
+        {
+            var parts = new List<string>();
+            var current = expression is UnaryExpression unary ? unary.Operand : expression;
+            while (current is MemberExpression member)
+            {
+                parts.Insert(0, member.Member.Name);
+                current = member.Expression;
+            }
+            return string.Join(".", parts);
+        }
+
+        /// <summary>
+        /// Copies the source value now and at each change of the first property of the path.
+        /// </summary>
+        public IDisposable Apply(IMvxBindingContext context)
+        {
+            void Update()
+            {
+                if (_targetProperty == null || !_targetProperty.CanWrite)
+                    return;
+                var value = Read(context.DataContext, _sourcePath);
+                if (_converter != null)
+                    value = _converter.Convert(value, _targetProperty.PropertyType, _converterParameter, System.Globalization.CultureInfo.CurrentUICulture);
+                try
+                {
+                    _targetProperty.SetValue(_target, value);
+                }
+                catch (ArgumentException)
+                {
+                }
+            }
+
+            Update();
+            var source = context.DataContext as INotifyPropertyChanged;
+            var first = _sourcePath?.Split('.')[0];
+            PropertyChangedEventHandler handler = (sender, e) =>
+            {
+                if (string.IsNullOrEmpty(e.PropertyName) || e.PropertyName == first)
+                    Update();
+            };
+            if (source != null)
+                source.PropertyChanged += handler;
+            return new Unsubscriber(() => { if (source != null) source.PropertyChanged -= handler; });
+        }
+
+        private static object Read(object source, string path)
+        {
+            if (string.IsNullOrEmpty(path))
+                return source;
+            foreach (var part in path.Split('.'))
+                source = source?.GetType().GetProperty(part)?.GetValue(source);
+            return source;
+        }
+
+        private class Unsubscriber(Action action) : IDisposable
+        {
+            public void Dispose() => action();
+        }
+    }
+
+    /// <summary>
+    /// Value converters by the name bindings give them: the class name less "ValueConverter" or
+    /// "Converter", found in the loaded assemblies.
+    /// </summary>
+    public static class MvxValueConverterRegistry
+    {
+        public static IMvxValueConverter Find(string name)
+        {
+            var type = AppDomain.CurrentDomain.GetAssemblies()
+                .SelectMany(a => { try { return a.GetTypes(); } catch (ReflectionTypeLoadException) { return new Type[0]; } })
+                .FirstOrDefault(t => !t.IsAbstract && typeof(IMvxValueConverter).IsAssignableFrom(t)
+                    && (t.Name == name + "ValueConverter" || t.Name == name + "Converter" || t.Name == name));
+            return type != null ? (IMvxValueConverter)Activator.CreateInstance(type) : null;
+        }
+    }
+}
+
+namespace MvvmCross.Binding.Extensions
+{
+    public static class MvxEnumerableExtensions
+    {
+        public static int Count(this IEnumerable items) => items?.Cast<object>().Count() ?? 0;
+
+        public static object ElementAt(this IEnumerable items, int position) => items?.Cast<object>().ElementAtOrDefault(position);
+
+        public static int GetPosition(this IEnumerable items, object item)
+        {
+            var position = 0;
+            foreach (var current in items ?? Enumerable.Empty<object>())
+            {
+                if (Equals(current, item))
+                    return position;
+                position++;
+            }
+            return -1;
+        }
+    }
+}
+
+namespace MvvmCross.WeakSubscription
+{
+    public static class MvxWeakSubscriptionExtensions
+    {
+        public static IDisposable WeakSubscribe(this INotifyCollectionChanged source, EventHandler<NotifyCollectionChangedEventArgs> eventHandler)
+        {
+            NotifyCollectionChangedEventHandler handler = (sender, e) => eventHandler(sender, e);
+            source.CollectionChanged += handler;
+            return new Subscription(() => source.CollectionChanged -= handler);
+        }
+
+        public static IDisposable WeakSubscribe(this INotifyPropertyChanged source, EventHandler<PropertyChangedEventArgs> eventHandler)
+        {
+            PropertyChangedEventHandler handler = (sender, e) => eventHandler(sender, e);
+            source.PropertyChanged += handler;
+            return new Subscription(() => source.PropertyChanged -= handler);
+        }
+
+        private class Subscription(Action dispose) : IDisposable
+        {
+            public void Dispose() => dispose();
+        }
+    }
+}
+
+namespace MvvmCross.Platforms.Android.Binding.BindingContext
+{
+    public interface IMvxLayoutInflaterHolder
+    {
+        LayoutInflater LayoutInflater { get; }
+    }
+
+    public class MvxSimpleLayoutInflaterHolder(LayoutInflater inflater) : IMvxLayoutInflaterHolder
+    {
+        public LayoutInflater LayoutInflater => inflater;
+    }
+
+    public interface IMvxAndroidBindingContext : IMvxBindingContext, IMvxLayoutInflaterHolder
+    {
+        IMvxLayoutInflaterHolder LayoutInflaterHolder { get; set; }
+        View BindingInflate(int resourceId, ViewGroup viewGroup);
+        View BindingInflate(int resourceId, ViewGroup viewGroup, bool attachToRoot);
+    }
+
+    public class MvxAndroidBindingContext : MvxBindingContext, IMvxAndroidBindingContext
+    {
+        public MvxAndroidBindingContext(Context droidContext, IMvxLayoutInflaterHolder layoutInflaterHolder, object source = null)
+        {
+            LayoutInflaterHolder = layoutInflaterHolder;
+            DataContext = source;
+        }
+
+        public IMvxLayoutInflaterHolder LayoutInflaterHolder { get; set; }
+
+        public LayoutInflater LayoutInflater => LayoutInflaterHolder?.LayoutInflater ?? new LayoutInflater();
+
+        public View BindingInflate(int resourceId, ViewGroup viewGroup) => BindingInflate(resourceId, viewGroup, viewGroup != null);
+
+        public View BindingInflate(int resourceId, ViewGroup viewGroup, bool attachToRoot) => LayoutInflater.Inflate(resourceId, viewGroup, attachToRoot);
+    }
+
+    public static class MvxAndroidBindingContextHelpers
+    {
+        public static IMvxAndroidBindingContext Current() => new MvxAndroidBindingContext(null, new MvxSimpleLayoutInflaterHolder(new LayoutInflater()));
+    }
+
+    public static class MvxBindingContextOwnerExtensions
+    {
+        public static View BindingInflate(this IMvxBindingContextOwner owner, int resourceId, ViewGroup viewGroup)
+            => ((IMvxAndroidBindingContext)owner.BindingContext).BindingInflate(resourceId, viewGroup);
+
+        public static View BindingInflate(this IMvxBindingContextOwner owner, int resourceId, ViewGroup viewGroup, bool attachToRoot)
+            => ((IMvxAndroidBindingContext)owner.BindingContext).BindingInflate(resourceId, viewGroup, attachToRoot);
+
+        public static void EnsureBindingContextIsSet(this IMvxBindingContextOwner owner, LayoutInflater inflater)
+        {
+            owner.BindingContext ??= new MvxAndroidBindingContext(null, new MvxSimpleLayoutInflaterHolder(inflater));
+        }
+    }
+}
+
+namespace MvvmCross.Platforms.Android.Binding.Target
+{
+    public abstract class MvxAndroidTargetBinding
+    {
+        protected MvxAndroidTargetBinding(object target)
+        {
+            Target = target;
+        }
+
+        public object Target { get; }
+
+        public abstract Type TargetValueType { get; }
+
+        public virtual MvxBindingMode DefaultMode => MvxBindingMode.OneWay;
+
+        public void SetValue(object value) => SetValueImpl(Target, value);
+
+        protected abstract void SetValueImpl(object target, object value);
+    }
+}
+
+namespace MvvmCross.Platforms.Android.Binding.Views
+{
+    /// <summary>
+    /// A view inflated from a template whose bindings read the item it shows.
+    /// </summary>
+    public class MvxListItemView : global::Android.Widget.FrameLayout, IMvxBindingContextOwner
+    {
+        public MvxListItemView(Context context, IMvxLayoutInflaterHolder layoutInflaterHolder, object dataContext, ViewGroup parent, int templateId) : base(context)
+        {
+            BindingContext = new MvxAndroidBindingContext(context, layoutInflaterHolder, dataContext);
+            TemplateId = templateId;
+            Content = ((IMvxAndroidBindingContext)BindingContext).BindingInflate(templateId, this);
+        }
+
+        public IMvxBindingContext BindingContext { get; set; }
+
+        public int TemplateId { get; }
+
+        public View Content { get; }
+
+        public object DataContext
+        {
+            get => BindingContext.DataContext;
+            set => BindingContext.DataContext = value;
+        }
+    }
+
+    public class MvxFrameControl : global::Android.Widget.FrameLayout, IMvxBindingContextOwner
+    {
+        public MvxFrameControl(Context context, global::Android.Util.IAttributeSet attrs) : base(context, attrs)
+        {
+        }
+
+        public IMvxBindingContext BindingContext { get; set; } = new MvxBindingContext();
+
+        public object DataContext
+        {
+            get => BindingContext.DataContext;
+            set => BindingContext.DataContext = value;
+        }
+    }
+
+    public static class MvxAttributeHelpers
+    {
+        public static int ReadListItemTemplateId(Context context, global::Android.Util.IAttributeSet attrs) => 0;
+    }
+}
