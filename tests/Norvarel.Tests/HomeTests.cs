@@ -1,0 +1,144 @@
+using Norvarel.Core;
+using Norvarel.Core.ViewModels.Auth;
+using Norvarel.Core.ViewModels.Home;
+using Norvarel.Core.ViewModels.Home.Pages;
+using Norvarel.Core.ViewModels.Match.Items;
+using Norvarel.Core.ViewModels.Media;
+using Norvarel.Droid.Phone.Controls;
+using Norvarel.Droid.Phone.Views.Media;
+using NorvarelPhone;
+using Xunit;
+
+namespace Norvarel.Tests;
+
+/// <summary>
+/// The Home tab's jobs, from the app's start against the API server replacement.
+/// </summary>
+public class HomeTests : IDisposable
+{
+    private readonly StringWriter _screen = new();
+    private readonly TextWriter _console = Console.Out;
+
+    public HomeTests()
+    {
+        AppSettings.Team = null;
+        AppSettings.TeamData = API.Models.TeamAvailableData.All;
+        AppSettings.OnboardingShown = true;
+        AppSettings.LastReviewRequested = DateTime.UtcNow;
+        new API.Services.ApiCache.ApiCache().ClearCache();
+        Console.SetOut(_screen);
+    }
+
+    public void Dispose() => Console.SetOut(_console);
+
+    private static async Task<HomeViewModel> OpenHome()
+    {
+        await PhoneHost.StartAsync();
+        await PhoneHost.StepAsync("back");
+        return Assert.IsType<HomeViewModel>(PhoneHost.Screen);
+    }
+
+    [Fact]
+    public async Task Dashboard_ShowsEveryBlockFromTheServer_AndABannerOpensItsUrl()
+    {
+        var home = await OpenHome();
+
+        Assert.Equal(new[] { "Season tickets on sale", "Match report" }, home.BannerItems.Select(b => b.Title));
+        Assert.Equal(new[] { "101", "102", "103" }, home.MatchesItems.Select(m => m.Id));
+        Assert.Equal(1, home.DefaultMatchItemIndex);
+        Assert.Equal(HomeViewModel.TableType.Regular, home.ChampionshipTableType);
+        Assert.Equal(3, home.TableItem.Items.Count);
+        Assert.Equal(new[] { 2, 3, 2, 2, 1, 2 }, new[] { home.StoryItems.Count, home.StatisticsItems.Count, home.BestPlayers.Count, home.PhotoItems.Count, home.VideoItems.Count, home.SponsorItems.Count });
+
+        await PhoneHost.StepAsync("BannerCommand:0");
+        Assert.Contains("[browser] https://tickets.hockeyclub.example/season", _screen.ToString());
+    }
+
+    [Fact]
+    public async Task ATeamInItsPlayOff_SeesTheBracket_AndLosesTheBlocksItLacks()
+    {
+        var home = await OpenHome();
+        await PhoneHost.StepAsync("SelectTeamCommand");
+        await PhoneHost.StepAsync("tap:1");
+        await Task.Delay(300);
+
+        Assert.Equal(HomeViewModel.TableType.Playoff, home.ChampionshipTableType);
+        Assert.Equal("Play-off 2026/27", home.PlayOffItem.Title);
+        Assert.NotNull(home.MatchesItems);
+        Assert.Null(home.StatisticsItems);
+    }
+
+    [Fact]
+    public async Task Stories_PlayVideoByVideo_MarkSeenStories_AndCloseAfterTheLast()
+    {
+        var home = await OpenHome();
+
+        await PhoneHost.StepAsync("StoryCommand:0");
+        var story = Assert.IsType<StoryViewModel>(PhoneHost.Screen);
+        Assert.Equal("Training day", story.Title);
+        Assert.Equal(2, story.Items.Count);
+
+        await PhoneHost.StepAsync("NextVideoCommand");
+        Assert.Same(story.Items[1], story.CurrentVideo);
+        await PhoneHost.StepAsync("NextVideoCommand");
+        Assert.Equal("Behind the bench", story.Title);
+        Assert.True(home.StoryItems[0].Seen);
+
+        await PhoneHost.StepAsync("NextVideoCommand");
+        Assert.Same(home, PhoneHost.Screen);
+        Assert.All(home.StoryItems, s => Assert.True(s.Seen));
+    }
+
+    [Fact]
+    public async Task MatchCard_OpensTicketsAndOdds_AndAskForSignInBeforePredicting()
+    {
+        var home = await OpenHome();
+        var upcoming = home.MatchesItems[1];
+
+        upcoming.MainButtonCommand.Execute(null);
+        upcoming.BetUrlCommand.Execute(null);
+        await Task.Delay(100);
+        Assert.Contains("[browser] https://tickets.hockeyclub.example/game/102", _screen.ToString());
+        Assert.Contains("[browser] https://bookmaker.example/game/102", _screen.ToString());
+
+        AppSettings.Authorized = false;
+        await ((MvvmCross.Commands.IMvxAsyncCommand)upcoming.NavigationCommand).ExecuteAsync();
+        Assert.IsType<AuthViewModel>(PhoneHost.Screen);
+    }
+
+    [Fact]
+    public async Task GoalHighlight_OpensFromTheGoal_NotFromAPenalty_AndCloses()
+    {
+        var home = await OpenHome();
+        var played = home.MatchesItems[0];
+        var goal = played.Events.OfType<MatchGoalItemVM>().First(g => !string.IsNullOrEmpty(g.HighlightUrl));
+        var penalty = played.Events.OfType<MatchRemovalItemVM>().First();
+
+        played.EventsSelectionChangedCommand.Execute(penalty);
+        await Task.Delay(100);
+        Assert.Same(home, PhoneHost.Screen);
+
+        played.EventsSelectionChangedCommand.Execute(goal);
+        await Task.Delay(100);
+        var viewer = Assert.IsType<VideoViewer2ViewModel>(PhoneHost.Screen);
+        var view = Assert.IsType<VideoViewer2Fragment>(PhoneHost.Presenter.Current.Fragment);
+        Assert.Equal("https://video.hockeyclub.example/goal/101-1", view.View.FindViewById<VideoWebView>(Droid.Resource.Id.video_web_view).Url);
+
+        await PhoneHost.StepAsync("CloseCommand");
+        Assert.Same(home, PhoneHost.Screen);
+    }
+
+    [Fact]
+    public async Task RatePrompt_ComesAfterThirtyDays_OpensTheStore_AndWaitsAgain()
+    {
+        AppSettings.LastReviewRequested = DateTime.UtcNow.AddDays(-29);
+        await OpenHome();
+        Assert.DoesNotContain("play.google.com", _screen.ToString());
+
+        AppSettings.LastReviewRequested = DateTime.UtcNow.AddDays(-31);
+        await OpenHome();
+        await Task.Delay(100);
+        Assert.Contains("[browser] https://play.google.com/store/apps/details?id=com.norvarel", _screen.ToString());
+        Assert.True(DateTime.UtcNow - AppSettings.LastReviewRequested < TimeSpan.FromMinutes(1));
+    }
+}
