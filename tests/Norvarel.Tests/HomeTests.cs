@@ -14,27 +14,11 @@ namespace Norvarel.Tests;
 /// <summary>
 /// The Home tab's jobs, from the app's start against the API server replacement.
 /// </summary>
-public class HomeTests : IDisposable
+public class HomeTests : AppTest
 {
-    private readonly StringWriter _screen = new();
-    private readonly TextWriter _console = Console.Out;
-
-    public HomeTests()
-    {
-        AppSettings.Team = null;
-        AppSettings.TeamData = API.Models.TeamAvailableData.All;
-        AppSettings.OnboardingShown = true;
-        AppSettings.LastReviewRequested = DateTime.UtcNow;
-        new API.Services.ApiCache.ApiCache().ClearCache();
-        Console.SetOut(_screen);
-    }
-
-    public void Dispose() => Console.SetOut(_console);
-
     private static async Task<HomeViewModel> OpenHome()
     {
-        await PhoneHost.StartAsync();
-        await PhoneHost.StepAsync("back");
+        await StartAsync();
         return Assert.IsType<HomeViewModel>(PhoneHost.Screen);
     }
 
@@ -51,7 +35,7 @@ public class HomeTests : IDisposable
         Assert.Equal(new[] { 2, 3, 2, 2, 1, 2 }, new[] { home.StoryItems.Count, home.StatisticsItems.Count, home.BestPlayers.Count, home.PhotoItems.Count, home.VideoItems.Count, home.SponsorItems.Count });
 
         await PhoneHost.StepAsync("BannerCommand:0");
-        Assert.Contains("[browser] https://tickets.hockeyclub.example/season", _screen.ToString());
+        Assert.Contains("[browser] https://tickets.hockeyclub.example/season", Printed);
     }
 
     [Fact]
@@ -98,10 +82,9 @@ public class HomeTests : IDisposable
         upcoming.MainButtonCommand.Execute(null);
         upcoming.BetUrlCommand.Execute(null);
         await Task.Delay(100);
-        Assert.Contains("[browser] https://tickets.hockeyclub.example/game/102", _screen.ToString());
-        Assert.Contains("[browser] https://bookmaker.example/game/102", _screen.ToString());
+        Assert.Contains("[browser] https://tickets.hockeyclub.example/game/102", Printed);
+        Assert.Contains("[browser] https://bookmaker.example/game/102", Printed);
 
-        AppSettings.Authorized = false;
         await ((MvvmCross.Commands.IMvxAsyncCommand)upcoming.NavigationCommand).ExecuteAsync();
         Assert.IsType<AuthViewModel>(PhoneHost.Screen);
     }
@@ -133,12 +116,12 @@ public class HomeTests : IDisposable
     {
         AppSettings.LastReviewRequested = DateTime.UtcNow.AddDays(-29);
         await OpenHome();
-        Assert.DoesNotContain("play.google.com", _screen.ToString());
+        Assert.DoesNotContain("play.google.com", Printed);
 
         AppSettings.LastReviewRequested = DateTime.UtcNow.AddDays(-31);
         await OpenHome();
         await Task.Delay(100);
-        Assert.Contains("[browser] https://play.google.com/store/apps/details?id=com.norvarel", _screen.ToString());
+        Assert.Contains("[browser] https://play.google.com/store/apps/details?id=com.norvarel", Printed);
         Assert.True(DateTime.UtcNow - AppSettings.LastReviewRequested < TimeSpan.FromMinutes(1));
     }
 }

@@ -1,0 +1,44 @@
+using Norvarel.Core;
+using NorvarelPhone;
+
+namespace Norvarel.Tests;
+
+/// <summary>
+/// Base of the tests that run the app from its start: a new install's settings, an empty cache,
+/// and what the app prints (browser, share, dialogs) kept in Screen.
+/// </summary>
+public abstract class AppTest : IDisposable
+{
+    private readonly StringWriter _printed = new();
+    private readonly TextWriter _console = Console.Out;
+
+    protected AppTest()
+    {
+        AppSettings.Team = null;
+        AppSettings.TeamData = API.Models.TeamAvailableData.All;
+        AppSettings.OnboardingShown = true;
+        AppSettings.LastReviewRequested = DateTime.UtcNow;
+        AppSettings.Authorized = false;
+        new API.Services.ApiCache.ApiCache().ClearCache();
+        Console.SetOut(_printed);
+    }
+
+    protected string Printed => _printed.ToString();
+
+    public void Dispose() => Console.SetOut(_console);
+
+    /// <summary>
+    /// Starts the app and closes the sign-in prompt, leaving the tabs.
+    /// </summary>
+    protected static async Task StartAsync()
+    {
+        await PhoneHost.StartAsync();
+        await PhoneHost.StepAsync("back");
+    }
+
+    protected static async Task<T> OpenAsync<T>(string jsonParameter = null)
+    {
+        await StartAsync();
+        return (T)await PhoneHost.OpenAsync(typeof(T).Name, jsonParameter);
+    }
+}

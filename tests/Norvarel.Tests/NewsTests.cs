@@ -1,0 +1,91 @@
+using Norvarel.Core.ViewModels.Menu;
+using Norvarel.Core.ViewModels.News;
+using Norvarel.Core.ViewModels.News.Filters;
+using Norvarel.Core.ViewModels.News.NewsContent;
+using Norvarel.Core.ViewModels.News.Items;
+using NorvarelPhone;
+using Xunit;
+
+namespace Norvarel.Tests;
+
+/// <summary>
+/// The news jobs, from the app's start against the API server replacement's 25 articles.
+/// </summary>
+public class NewsTests : AppTest
+{
+    private static List<NewsItemVM> Articles(NewsViewModel news) => news.NewsItems.OfType<NewsItemVM>().ToList();
+
+    [Fact]
+    public async Task Feed_PagesByLastIdToItsEnd_AndSearchesWithAnEmptyResult()
+    {
+        var news = await OpenAsync<NewsViewModel>();
+        Assert.Equal("600", Articles(news)[0].Id);
+        Assert.Equal(10, Articles(news).Count);
+        Assert.True(news.NewsItems.Count > 10);
+
+        await PhoneHost.StepAsync("MoreCommand");
+        await PhoneHost.StepAsync("MoreCommand");
+        Assert.Equal(25, Articles(news).Count);
+        await PhoneHost.StepAsync("MoreCommand");
+        Assert.Equal(25, Articles(news).Count);
+        Assert.False(news.CanLoadMore);
+
+        await PhoneHost.StepAsync("SearchText=Holm");
+        await PhoneHost.StepAsync("SearchCommand");
+        Assert.Equal(2, Articles(news).Count);
+        Assert.False(news.ResultsEmpty);
+
+        await PhoneHost.StepAsync("SearchText=curling");
+        await PhoneHost.StepAsync("SearchCommand");
+        Assert.True(news.ResultsEmpty);
+    }
+
+    [Fact]
+    public async Task Filters_AreAppliedOnLeavingTheirScreen()
+    {
+        var news = await OpenAsync<NewsViewModel>();
+
+        await PhoneHost.StepAsync("GoToFiltersCommand");
+        var filters = Assert.IsType<NewsFiltersViewModel>(PhoneHost.Screen);
+        Assert.Equal(3, filters.FilterItems.Count);
+        await PhoneHost.StepAsync("SelectedSeason=2025/26");
+        await PhoneHost.StepAsync("back");
+        await Task.Delay(300);
+
+        Assert.Same(news, PhoneHost.Screen);
+        Assert.Equal(Enumerable.Range(576, 10).Reverse().Select(i => i.ToString()), Articles(news).Select(a => a.Id));
+    }
+
+    [Fact]
+    public async Task Article_ShowsItsText_ChangesFont_AndShares()
+    {
+        await OpenAsync<NewsViewModel>();
+
+        await PhoneHost.StepAsync("GoToNewsContentCommand:0");
+        var article = Assert.IsType<NewsContentViewModel>(PhoneHost.Screen);
+        Assert.Equal("Norvarel beat Harbor Seals in overtime", article.NewsContent.Title);
+        Assert.Contains("<p>Norvarel beat Harbor Seals in overtime.</p>", article.NewsContentText);
+
+        await PhoneHost.StepAsync("ChangeFontCommand:3");
+        Assert.Contains("font-size: 20", article.NewsContentText);
+
+        await PhoneHost.StepAsync("ShareCommand");
+        Assert.Contains("[share] Norvarel beat Harbor Seals in overtime", Printed);
+    }
+
+    [Fact]
+    public async Task MenuSearch_FindsArticles_AndOpensOne()
+    {
+        await StartAsync();
+        await PhoneHost.StepAsync("tab:4");
+        var menu = Assert.IsType<MenuViewModel>(PhoneHost.Screen);
+
+        await PhoneHost.StepAsync("ShowSearchCommand");
+        await PhoneHost.StepAsync("SearchText=Norvarel Youth");
+        await PhoneHost.StepAsync("SearchCommand");
+        Assert.Equal(new[] { "595", "577" }, menu.NewsResults.Select(n => n.Id));
+
+        await PhoneHost.StepAsync("GoToNewsContentCommand:1");
+        Assert.Equal("Norvarel Youth in the final", Assert.IsType<NewsContentViewModel>(PhoneHost.Screen).NewsContent.Title);
+    }
+}
