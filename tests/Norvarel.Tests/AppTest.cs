@@ -1,5 +1,6 @@
 using Norvarel.Core;
 using NorvarelPhone;
+using Xunit;
 
 namespace Norvarel.Tests;
 
@@ -34,6 +35,16 @@ public abstract class AppTest : IDisposable
     {
         await PhoneHost.StartAsync();
         await PhoneHost.StepAsync("back");
+    }
+
+    /// <summary>
+    /// Waits up to five seconds for what a screen loads in the background.
+    /// </summary>
+    protected static async Task Until(Func<bool> condition)
+    {
+        for (int i = 0; i < 100 && !condition(); i++)
+            await Task.Delay(50);
+        Assert.True(condition());
     }
 
     protected static async Task<T> OpenAsync<T>(string jsonParameter = null)

@@ -29,13 +29,6 @@ public class ChampionshipTests : AppTest
         return page;
     }
 
-    private static async Task Until(Func<bool> condition)
-    {
-        for (int i = 0; i < 100 && !condition(); i++)
-            await Task.Delay(50);
-        Assert.True(condition());
-    }
-
     [Fact]
     public async Task Matches_ShowTheLastSeasonByMonth_FilterHomeAndAway_AndOpenOnlyPlayedGames()
     {

@@ -114,6 +114,8 @@ namespace Norvarel.Droid.Phone.Views.Match
 					return new MatchNewsFragment();
 				case PageType.Media:
 					return new MatchMediaFragment();
+				case PageType.Voting:
+					return new MatchVoteFragment();
 				default:
 					return new Fragment();
 			}
