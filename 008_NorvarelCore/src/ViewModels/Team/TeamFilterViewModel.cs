@@ -208,9 +208,8 @@ namespace Norvarel.Core.ViewModels.Team
         }
 
         /// <summary>
-        /// Resets all state, which includes clearing both filter values. MvvmCross calls Prepare
-        /// before Initialize, so values set in Prepare are cleared here and the first options
-        /// become the defaults again.
+        /// Resets the lists. MvvmCross calls Prepare before Initialize, so the filter values saved
+        /// by Prepare are kept, and the first options are the defaults only where none was saved.
         /// </summary>
         public override Task Initialize()
         {
@@ -218,8 +217,6 @@ namespace Norvarel.Core.ViewModels.Team
             _roleFilterItems = new List<TeamRoleFilterVM>();
             FilterItems = new MvxObservableCollection<string>();
             CurrentFilter = FilterType.None;
-            ChampionshipFilterValue = null;
-            RoleFilterValue = null;
             
             return LoadContent();
         }

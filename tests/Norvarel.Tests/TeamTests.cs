@@ -1,0 +1,145 @@
+using MvvmCross.Commands;
+using Norvarel.Core.ViewModels.Club;
+using Norvarel.Core.ViewModels.Club.Items;
+using Norvarel.Core.ViewModels.Media;
+using Norvarel.Core.ViewModels.News.NewsContent;
+using Norvarel.Core.ViewModels.Team;
+using Norvarel.Core.ViewModels.Team.Items;
+using Norvarel.Core.ViewModels.Team.Player;
+using NorvarelPhone;
+using Xunit;
+
+namespace Norvarel.Tests;
+
+/// <summary>
+/// The team, player and club jobs, from the app's start against the API server replacement.
+/// </summary>
+public class TeamTests : AppTest
+{
+    private static List<string> Groups(TeamPlayersViewModel players) => players.Items.OfType<TeamGroupItemVM>().Select(g => g.GroupName).ToList();
+
+    private static async Task<T> Select<T>(IMvxCommand selectionChanged, IEnumerable<object> pages, Func<T, bool> loaded)
+    {
+        var page = pages.OfType<T>().Single();
+        selectionChanged.Execute(page);
+        await Until(() => loaded(page));
+        return page;
+    }
+
+    [Fact]
+    public async Task Roster_ShowsGroups_AndItsFilterNarrowsThem_KeepingTheChoiceWhenReopened()
+    {
+        var team = await OpenAsync<TeamMainViewModel>();
+        Assert.Equal(3, team.Pages.Count);
+        var players = (TeamPlayersViewModel)team.Pages[0];
+        await Until(() => Groups(players).Count == 3);
+
+        await PhoneHost.StepAsync("FilterClickedCommand");
+        var filter = Assert.IsType<TeamFilterViewModel>(PhoneHost.Screen);
+        Assert.Equal("2026/27", filter.ChampionshipFilterValue.Title);
+        await PhoneHost.StepAsync("CurrentFilter=\"Role\"");
+        Assert.Equal(4, filter.FilterItems.Count);
+        await PhoneHost.StepAsync("SelectedFilterItem=Goalies");
+        await PhoneHost.StepAsync("FilterSelected");
+        Assert.Equal("All players", filter.RoleFilterValue.Title);
+        await PhoneHost.StepAsync("SelectedFilterItem=Forwards");
+        await PhoneHost.StepAsync("FilterSelected");
+        await PhoneHost.StepAsync("back");
+        await Until(() => Groups(players).SequenceEqual(new[] { "Forwards" }));
+
+        await PhoneHost.StepAsync("FilterClickedCommand");
+        filter = Assert.IsType<TeamFilterViewModel>(PhoneHost.Screen);
+        Assert.Equal("Forwards", filter.RoleFilterValue.Title);
+        await PhoneHost.StepAsync("CurrentFilter=\"Championship\"");
+        await PhoneHost.StepAsync("SelectedFilterItem=2025/26");
+        await PhoneHost.StepAsync("FilterSelected");
+        await PhoneHost.StepAsync("back");
+        await Until(() => players.Items.OfType<TeamGroupItemVM>().Single().Items.Count == 2);
+    }
+
+    [Fact]
+    public async Task CoachesAndStaff_ListTheirPeople_AndACoachOpensHisDetails()
+    {
+        var team = await OpenAsync<TeamMainViewModel>();
+        var staff = await Select<TeamPersonalViewModel>(team.SelectionChangedCommand, team.Pages, p => p.Persons?.Count > 0);
+        Assert.Equal(3, staff.Persons.Count);
+        var coaches = await Select<TeamCoachesViewModel>(team.SelectionChangedCommand, team.Pages, p => p.Coaches?.Count > 0);
+
+        await ((IMvxAsyncCommand)coaches.GoToPersonDetailsCommand).ExecuteAsync(coaches.Coaches.OfType<ClubPersonItemVM>().First());
+        var details = Assert.IsType<ClubPersonDetailsViewModel>(PhoneHost.Screen);
+        Assert.Equal("Anders Holt", details.FullName);
+        await Until(() => details.PersonDetails != null);
+        Assert.Equal("Born", details.PersonDetails.InfoFields.Single().Key);
+    }
+
+    [Fact]
+    public async Task PlayerPage_ShowsEachTabFromTheServer_AndFiltersStatisticsAndNews()
+    {
+        var team = await OpenAsync<TeamMainViewModel>();
+        var players = (TeamPlayersViewModel)team.Pages[0];
+        await Until(() => Groups(players).Count == 3);
+        var lund = players.Items.OfType<TeamGroupItemVM>().Last().Items[0];
+        await ((IMvxAsyncCommand)players.ItemSelectedCommand).ExecuteAsync(lund);
+        var player = Assert.IsType<PlayerMainViewModel>(PhoneHost.Screen);
+        Assert.Equal(("Erik Lund", "Forward", 7), (player.Name, player.Role, player.Items.Count));
+
+        var pages = player.Items.Cast<object>().ToList();
+        Assert.Equal(4, (await Select<PlayerInformationViewModel>(player.SelectionChangedCommand, pages, p => p.Items?.Count > 0)).Items.Count);
+        Assert.StartsWith("Erik Lund came", (await Select<PlayerAboutViewModel>(player.SelectionChangedCommand, pages, p => p.Text?.Length > 0)).Text);
+        var achievements = await Select<PlayerAchievementsViewModel>(player.SelectionChangedCommand, pages, p => p.CollectionItems?.Count > 0);
+        Assert.Equal((2, 1), (achievements.CollectionItems.Count, achievements.TableItems.Count));
+
+        var statistics = await Select<PlayerStatisticsViewModel>(player.SelectionChangedCommand, pages, p => p.StatisticsItems.Count > 0);
+        Assert.Equal(2, statistics.StatisticsItems.Count);
+        statistics.CurrentFilterType = PlayerStatisticsViewModel.FilterType.Type;
+        statistics.SelectedFilterItem = "Play-off";
+        await ((IMvxAsyncCommand)statistics.FilterSelectedCommand).ExecuteAsync();
+        Assert.Single(statistics.StatisticsItems);
+        statistics.CurrentFilterType = PlayerStatisticsViewModel.FilterType.Championship;
+        statistics.SelectedFilterItem = "2025/26";
+        await ((IMvxAsyncCommand)statistics.FilterSelectedCommand).ExecuteAsync();
+        Assert.Equal(("2025", "52"), (statistics.TypeFilterValue.Id, statistics.StatisticsItems[0].Items[0].Value));
+
+        var news = await Select<PlayerNewsViewModel>(player.SelectionChangedCommand, pages, p => p.NewsItems?.Count > 0);
+        Assert.Equal("Matches", news.CurrentFilter);
+        news.SelectedFilterItem = "Club";
+        await ((IMvxAsyncCommand)news.FilterSelected).ExecuteAsync();
+        Assert.Equal("Club", news.CurrentFilter);
+        await ((IMvxAsyncCommand)news.GoToNewsContentCommand).ExecuteAsync(news.NewsItems[0]);
+        Assert.IsType<NewsContentViewModel>(PhoneHost.Screen);
+        await PhoneHost.StepAsync("back");
+
+        var photos = await Select<PlayerPhotoViewModel>(player.SelectionChangedCommand, pages, p => p.Items?.Count > 0);
+        await ((IMvxAsyncCommand)photos.SelectionChangedCommand).ExecuteAsync(photos.Items[1]);
+        Assert.IsType<PhotoViewerViewModel>(PhoneHost.Screen);
+        await PhoneHost.StepAsync("back");
+
+        var videos = await Select<PlayerVideoViewModel>(player.SelectionChangedCommand, pages, p => p.Items?.Count > 0);
+        Assert.Equal(10, videos.Items.Count);
+    }
+
+    [Fact]
+    public async Task Club_ShowsHistoryByPeriod_AnEventsText_AchievementsAndHeads()
+    {
+        var club = await OpenAsync<ClubViewModel>();
+        var history = (ClubHistoryViewModel)club.Pages[0];
+        await Until(() => history.Events?.Count > 0);
+        Assert.Equal(3, history.Periods.Count);
+        Assert.Equal("First league title", history.Events[0].Title);
+
+        history.SelectPeriodCommand.Execute(history.Periods[0]);
+        await Until(() => history.Events[0].Title == "The club is founded");
+        history.SelectPeriodCommand.Execute(history.Periods[2]);
+        await Until(() => history.Events[0].Title == "First league title");
+        await ((IMvxAsyncCommand)history.GoToEventContentCommand).ExecuteAsync(history.Events[0]);
+        var content = Assert.IsType<ClubHistoryContentViewModel>(PhoneHost.Screen);
+        await Until(() => content.Text != null);
+        Assert.Contains("seventh game", content.Text);
+        await PhoneHost.StepAsync("back");
+
+        var achievements = await Select<ClubAchievementsViewModel>(club.SelectionChangedCommand, club.Pages, p => p.Achievements?.Count > 0);
+        Assert.Equal(3, achievements.Achievements.Count);
+        var heads = await Select<ClubHeadsViewModel>(club.SelectionChangedCommand, club.Pages, p => p.Persons?.Count > 0);
+        Assert.Equal("Henrik Falk", heads.Persons.Single().FullName);
+    }
+}
