@@ -113,6 +113,8 @@ namespace Norvarel.Droid.Phone.Views.Media
 					return new MediaInstagramFragment();
                 case PageType.Broadcast:
                     return new MediaBroadcastFragment();
+                case PageType.Broadcasts:
+                    return new MediaBroadcastsFragment();
 			}
 
 			return new MediaNorvarelTVFragment();

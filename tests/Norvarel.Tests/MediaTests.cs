@@ -1,0 +1,112 @@
+using MvvmCross.Commands;
+using Norvarel.Core.ViewModels.Media;
+using Norvarel.Core.ViewModels.Media.Items;
+using NorvarelPhone;
+using Xunit;
+
+namespace Norvarel.Tests;
+
+/// <summary>
+/// The media jobs, from the app's start against the API server replacement.
+/// </summary>
+public class MediaTests : AppTest
+{
+    private static async Task<T> Page<T>(MediaMainViewModel media, Func<T, bool> loaded)
+    {
+        var page = media.Items.OfType<T>().Single();
+        media.SelectionChangedCommand.Execute(page);
+        await Until(() => loaded(page));
+        return page;
+    }
+
+    private static List<string> Ids(IEnumerable<object> items) => items.OfType<MediaItemVM>().Select(i => i.Id).ToList();
+
+    [Fact]
+    public async Task PhotoAlbums_PageAndFilterByType_AndAnAlbumOpensItsPhotosFullScreen()
+    {
+        var media = await OpenAsync<MediaMainViewModel>("false");
+        Assert.Equal(new[] { PageType.Photo, PageType.NorvarelTV, PageType.Instagram, PageType.Broadcasts }, media.Items.Select(p => p.Type));
+        var photos = await Page<MediaPhotoViewModel>(media, p => p.PhotoAlbumItems.Count > 0);
+        Assert.Equal("720", Ids(photos.PhotoAlbumItems)[0]);
+        Assert.Equal(10, Ids(photos.PhotoAlbumItems).Count);
+        await ((IMvxAsyncCommand)photos.MoreCommand).ExecuteAsync();
+        Assert.Equal(14, Ids(photos.PhotoAlbumItems).Count);
+
+        photos.SelectedFilterItem = "Training";
+        await ((IMvxAsyncCommand)photos.FilterSelected).ExecuteAsync();
+        Assert.Equal(new[] { "719", "716", "713", "710", "707" }, Ids(photos.PhotoAlbumItems));
+
+        await ((IMvxAsyncCommand)photos.PhotoAlbumItems.OfType<MediaItemVM>().First().ShareCommand).ExecuteAsync();
+        Assert.Contains("https://hockeyclub.example/photo/719", Printed);
+
+        await ((IMvxAsyncCommand)photos.GoToAlbumCommand).ExecuteAsync(photos.PhotoAlbumItems[0]);
+        var album = Assert.IsType<PhotoAlbumViewModel>(PhoneHost.Screen);
+        await Until(() => album.Items?.Count == 4);
+        await PhoneHost.StepAsync("SelectionChangedCommand:2");
+        var viewer = Assert.IsType<PhotoViewerViewModel>(PhoneHost.Screen);
+        Assert.Equal("http://127.0.0.1/img/a719-3.jpg", viewer.SelectedItem);
+        await PhoneHost.StepAsync("BackNavigationCommand");
+        Assert.Same(album, PhoneHost.Screen);
+    }
+
+    [Fact]
+    public async Task Videos_FilterBySeasonAndCategory_AndOneOpensInTheViewer()
+    {
+        var media = await OpenAsync<MediaMainViewModel>("true");
+        Assert.True(media.Items[1].Selected);
+        var videos = await Page<MediaNorvarelTVViewModel>(media, p => p.VideoItems.Count > 0);
+        Assert.Equal(8, Ids(videos.VideoItems).Count);
+
+        videos.CurrentFilterType = MediaNorvarelTVViewModel.FilterType.Category;
+        videos.SelectedFilterItem = "Interviews";
+        await ((IMvxAsyncCommand)videos.FilterSelected).ExecuteAsync(null);
+        Assert.Equal(new[] { "859", "857", "855", "853" }, Ids(videos.VideoItems));
+        videos.CurrentFilterType = MediaNorvarelTVViewModel.FilterType.Season;
+        videos.SelectedFilterItem = "2025/26";
+        await ((IMvxAsyncCommand)videos.FilterSelected).ExecuteAsync(null);
+        Assert.Equal(new[] { "851", "849", "847" }, Ids(videos.VideoItems));
+
+        await ((IMvxAsyncCommand)videos.SelectionChangedCommand).ExecuteAsync(videos.VideoItems[0]);
+        var viewer = Assert.IsType<VideoViewerViewModel>(PhoneHost.Screen);
+        await Until(() => viewer.VideoUrl != null);
+        Assert.Equal("https://video.hockeyclub.example/851", viewer.VideoUrl);
+    }
+
+    [Fact]
+    public async Task Instagram_OpensAPhotoFullScreen()
+    {
+        var media = await OpenAsync<MediaMainViewModel>("false");
+        var instagram = await Page<MediaInstagramViewModel>(media, p => p.Items?.Count > 0);
+        Assert.Equal(6, instagram.Items.Count(i => i.ItemType == Core.Models.AFItemType.Content));
+        await ((IMvxAsyncCommand)instagram.SelectionChangedCommand).ExecuteAsync(instagram.Items[4]);
+        Assert.Equal("http://127.0.0.1/img/ig5.jpg", Assert.IsType<PhotoViewerViewModel>(PhoneHost.Screen).SelectedItem);
+    }
+
+    [Fact]
+    public async Task Broadcasts_FilterByYearAndMonth_AndOnePlaysWithItsClips()
+    {
+        var media = await OpenAsync<MediaMainViewModel>("false");
+        var broadcasts = await Page<MediaBroadcastsViewModel>(media, p => p.BroadcastsItems.Count > 0);
+        Assert.Equal(("2026", "12"), (broadcasts.YearsFilterValue.Id, broadcasts.MonthFilterValue.Id));
+        Assert.Equal(2, broadcasts.BroadcastsItems.Count);
+
+        broadcasts.CurrentFilterType = MediaBroadcastsViewModel.FilterType.Years;
+        broadcasts.SelectedFilterItem = "2025";
+        await ((IMvxAsyncCommand)broadcasts.FilterSelected).ExecuteAsync();
+        Assert.Equal("March", broadcasts.MonthFilterValue.Title);
+        broadcasts.CurrentFilterType = MediaBroadcastsViewModel.FilterType.Month;
+        Assert.Equal(new[] { "March", "February" }, broadcasts.FilterItems);
+        broadcasts.SelectedFilterItem = "February";
+        await ((IMvxAsyncCommand)broadcasts.FilterSelected).ExecuteAsync();
+        var only = Assert.IsType<BroadcastItemVM>(Assert.Single(broadcasts.BroadcastsItems));
+
+        await ((IMvxAsyncCommand)broadcasts.SelectionChangedCommand).ExecuteAsync(only);
+        var viewer = Assert.IsType<BroadcastViewerViewModel>(PhoneHost.Screen);
+        await Until(() => viewer.BroadcastUrl != null && viewer.Items.Count == 3);
+        Assert.Equal("https://video.hockeyclub.example/broadcast/946", viewer.BroadcastUrl);
+        viewer.PlayCommand.Execute(null);
+        Assert.True(viewer.IsPlaying);
+        viewer.SelectionChangedCommand.Execute(viewer.Items[2]);
+        Assert.Equal(("https://video.hockeyclub.example/broadcast/946/3", false), (viewer.BroadcastUrl, viewer.IsPlaying));
+    }
+}
