@@ -24,6 +24,11 @@ public sealed class LoopbackServer
 
     public Func<string, string, (int Status, string Body)>? Handler { get; set; }
 
+    /// <summary>
+    /// What the API server replacement printed: its SMS codes and e-mails.
+    /// </summary>
+    public static ConcurrentQueue<string> ServerOutput { get; } = new();
+
     private LoopbackServer()
     {
         Host = $"http://127.0.0.1:{FreePort()}/json/";
@@ -57,6 +62,8 @@ public sealed class LoopbackServer
         var server = Path.Combine(root.FullName, "stubs", "NorvarelServer", "bin", configuration, "net10.0", "NorvarelServer.dll");
         var process = Process.Start(new ProcessStartInfo("dotnet", $"\"{server}\" --port {port}") { RedirectStandardOutput = true })!;
         AppDomain.CurrentDomain.ProcessExit += (_, _) => process.Kill();
+        process.OutputDataReceived += (_, e) => { if (e.Data != null) ServerOutput.Enqueue(e.Data); };
+        process.BeginOutputReadLine();
         using var client = new HttpClient();
         for (var i = 0; i < 100; i++)
         {

@@ -1,4 +1,5 @@
 using System.Threading.Tasks;
+using Microsoft.Maui.ApplicationModel;
 using Norvarel.Core.Models;
 using Norvarel.Core.Services;
 
@@ -10,9 +11,15 @@ namespace Norvarel.Droid.Phone.Services
     class OAuthService :
         IOAuthService
     {
-        public Task<string> SignInTo(SocialType socialType)
+        /// <summary>
+        /// Signs in with the social network's SDK and gives its access token, or null when the
+        /// user does not sign in.
+        /// </summary>
+        public async Task<string> SignInTo(SocialType socialType)
         {
-            throw new System.NotImplementedException();
+            if (socialType == SocialType.Vkontakte)
+                return (await VKontakte.VKSdk.LoginAsync(Platform.CurrentActivity, "email"))?.AccessToken;
+            return (await Xamarin.Facebook.Login.LoginManager.Instance.LogInAsync(Platform.CurrentActivity, new[] { "email" }))?.AccessToken?.Token;
         }
     }
 }

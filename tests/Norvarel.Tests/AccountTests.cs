@@ -1,0 +1,191 @@
+using MvvmCross.Commands;
+using Norvarel.Core;
+using Norvarel.Core.Resources.Auth;
+using Norvarel.Core.ViewModels.Auth;
+using Norvarel.Core.ViewModels.Home;
+using Norvarel.Core.ViewModels.Profile;
+using Norvarel.Core.ViewModels.Profile.Delete;
+using NorvarelPhone;
+using Xunit;
+
+namespace Norvarel.Tests;
+
+/// <summary>
+/// Signing in, registering and leaving, from the app's start against the API server replacement's
+/// accounts; the SMS codes are read from what the server prints.
+/// </summary>
+public class AccountTests : AppTest
+{
+    private static async Task<AuthViewModel> OpenSignIn()
+    {
+        await PhoneHost.StartAsync();
+        return Assert.IsType<AuthViewModel>(PhoneHost.Screen);
+    }
+
+    private static async Task<string> SmsCode(string phone)
+    {
+        string line = null;
+        await Until(() => (line = LoopbackServer.ServerOutput.LastOrDefault(l => l.StartsWith($"[sms] {phone}: "))) != null);
+        return line[^4..];
+    }
+
+    private static async Task Run(object screen, string command)
+        => await ((IMvxAsyncCommand)screen.GetType().GetProperty(command)!.GetValue(screen)!).ExecuteAsync();
+
+    private static async Task AssertSignedInAs(string email)
+    {
+        await Until(() => PhoneHost.Screen is HomeViewModel);
+        Assert.True(AppSettings.Authorized);
+        Assert.Equal(email, AppSettings.UserEmail);
+        Assert.False(string.IsNullOrEmpty(API.ApiSettings.UserToken));
+    }
+
+    [Fact]
+    public async Task ByEmail_NeedsSixCharacters_RefusesAWrongPassword_ThenSignsIn()
+    {
+        await OpenSignIn();
+        await PhoneHost.StepAsync("PhoneOrEmail=fan@hockeyclub.example");
+        await PhoneHost.StepAsync("SignInCommand");
+        var signingIn = Assert.IsType<AuthSigningInViewModel>(PhoneHost.Screen);
+
+        signingIn.Email = "fan@hockeyclub.example";
+        signingIn.Password = "12345";
+        Assert.False(signingIn.DoneCommand.CanExecute(null));
+        signingIn.Password = "wrong1";
+        await Run(signingIn, "DoneCommand");
+        Assert.Contains($"[snackbar] {AuthResources.WrongPassOrEmailError}", Printed);
+        Assert.False(AppSettings.Authorized);
+
+        signingIn.Password = "secret1";
+        await Run(signingIn, "DoneCommand");
+        await AssertSignedInAs("fan@hockeyclub.example");
+    }
+
+    [Fact]
+    public async Task BySms_NormalisesThePhone_RefusesAWrongCode_ThenSignsIn()
+    {
+        var auth = await OpenSignIn();
+        auth.PhoneOrEmail = "+7 999 555-00-00";
+        await Run(auth, "SignInCommand");
+        Assert.Contains($"[snackbar] {AuthResources.PhoneNotConfirmed}", Printed);
+
+        auth.PhoneOrEmail = "8 999 000-00-01";
+        await Run(auth, "SignInCommand");
+        var code = Assert.IsType<AuthCodeViewModel>(PhoneHost.Screen);
+        Assert.Equal(("79990000001", true), (code.Phone, code.SignIn));
+        var sent = await SmsCode("79990000001");
+
+        code.Code = sent == "1111" ? "2222" : "1111";
+        await Run(code, "DoneCommand");
+        Assert.Contains($"[snackbar] {AuthResources.CodeError}", Printed);
+        code.Code = sent;
+        await Run(code, "DoneCommand");
+        await AssertSignedInAs("fan@hockeyclub.example");
+    }
+
+    [Fact]
+    public async Task Register_ConfirmsThePhone_ChecksTheForm_AndAsksToConfirmTheEmail()
+    {
+        var auth = await OpenSignIn();
+        await Run(auth, "RegisterCommand");
+        var phone = Assert.IsType<AuthPhoneViewModel>(PhoneHost.Screen);
+        phone.Phone = "999 555-01-01";
+        await Run(phone, "DoneCommand");
+        var code = Assert.IsType<AuthCodeViewModel>(PhoneHost.Screen);
+        Assert.False(code.SignIn);
+        code.Code = await SmsCode("79995550101");
+        await Run(code, "DoneCommand");
+
+        var register = Assert.IsType<AuthRegisterViewModel>(PhoneHost.Screen);
+        register.FirstNameForm.Text = "Robin";
+        register.LastNameForm.Text = "New";
+        register.EmailForm.Text = "fan@hockeyclub.example";
+        register.PasswordForm.Text = register.RepeatPasswordForm.Text = "abc";
+        register.AgreementPersonalData.IsChecked = true;
+        Assert.False(register.DoneCommand.CanExecute(null));
+        register.PasswordForm.Text = register.RepeatPasswordForm.Text = "abc123";
+        await Run(register, "DoneCommand");
+        Assert.Contains($"[snackbar] {AuthResources.RegisterEmailUniqueError}", Printed);
+
+        register.EmailForm.Text = "robin@hockeyclub.example";
+        await Run(register, "DoneCommand");
+        Assert.IsType<AuthConfirmEmailViewModel>(PhoneHost.Screen);
+        Assert.Contains(LoopbackServer.ServerOutput, l => l == "[mail] robin@hockeyclub.example: confirm your e-mail");
+
+        auth = await OpenSignIn();
+        auth.PhoneOrEmail = "robin@hockeyclub.example";
+        await Run(auth, "SignInCommand");
+        var signingIn = Assert.IsType<AuthSigningInViewModel>(PhoneHost.Screen);
+        signingIn.Email = "robin@hockeyclub.example";
+        signingIn.Password = "abc123";
+        await Run(signingIn, "DoneCommand");
+        Assert.Contains($"[snackbar] {AuthResources.CheckEmailConfirmation}", Printed);
+        Assert.False(AppSettings.Authorized);
+    }
+
+    [Fact]
+    public async Task Social_SignsInWithTheDevicesVkOrFacebookAccount_AndRefusesAnUnknownOne()
+    {
+        var auth = await OpenSignIn();
+        VKontakte.VKSdk.DeviceAccountToken = "vk-someone-else";
+        try
+        {
+            await Run(auth, "SignInVkCommand");
+            Assert.Contains($"[snackbar] {Core.Resources.Global.GlobalResources.Error}", Printed);
+            Assert.False(AppSettings.Authorized);
+        }
+        finally
+        {
+            VKontakte.VKSdk.DeviceAccountToken = "vk-device-account";
+        }
+
+        await Run(auth, "SignInFbCommand");
+        await AssertSignedInAs("fan@hockeyclub.example");
+    }
+
+    [Fact]
+    public async Task RestorePassword_RefusesAnUnknownEmail_AndSendsTheLinkToAKnownOne()
+    {
+        var auth = await OpenSignIn();
+        await Run(auth, "RecallPasswordCommand");
+        var restore = Assert.IsType<AuthRestorePasswordViewModel>(PhoneHost.Screen);
+        restore.Email = "nobody@hockeyclub.example";
+        await Run(restore, "DoneCommand");
+        Assert.Contains("[snackbar] No account with this e-mail", Printed);
+
+        restore.Email = "fan@hockeyclub.example";
+        await Run(restore, "DoneCommand");
+        Assert.Same(auth, PhoneHost.Screen);
+        Assert.Contains(LoopbackServer.ServerOutput, l => l.StartsWith("[mail] fan@hockeyclub.example: restore your password"));
+    }
+
+    [Fact]
+    public async Task Profile_SignsOut_AndDeletesTheAccountAfterItsSmsCode()
+    {
+        AppSettings.UserToken = "user-token-1";
+        AppSettings.UserEmail = "fan@hockeyclub.example";
+        var profile = await OpenAsync<ProfileViewModel>();
+        await Run(profile, "SignOutCommand");
+        Assert.False(AppSettings.Authorized);
+        Assert.Equal("", API.ApiSettings.UserToken);
+
+        AppSettings.UserToken = "user-token-2";
+        AppSettings.UserEmail = "leaver@hockeyclub.example";
+        profile = await OpenAsync<ProfileViewModel>();
+        await Run(profile, "DeleteAccountCommand");
+        var code = Assert.IsType<ProfileDeleteCodeViewModel>(PhoneHost.Screen);
+        var sent = await SmsCode("79990000002");
+        code.Code = sent == "1111" ? "2222" : "1111";
+        await Run(code, "DoneCommand");
+        Assert.IsType<ProfileDeleteCodeViewModel>(PhoneHost.Screen);
+        code.Code = sent;
+        await Run(code, "DoneCommand");
+
+        Assert.IsType<ProfileDeleteCompletedViewModel>(PhoneHost.Screen);
+        Assert.False(AppSettings.Authorized);
+        var auth = await OpenSignIn();
+        auth.PhoneOrEmail = "79990000002";
+        await Run(auth, "SignInCommand");
+        Assert.Contains($"[snackbar] {AuthResources.PhoneNotConfirmed}", Printed);
+    }
+}
