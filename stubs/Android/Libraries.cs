@@ -583,18 +583,24 @@ namespace Plugin.Media
     using Plugin.Media.Abstractions;
 
     /// <summary>
-    /// The device's photo picker: the user picks a small picture from the gallery.
+    /// The device's photo picker: it answers with the file it is given, or nothing (the user
+    /// cancels) when it is given none.
     /// </summary>
     public static class CrossMedia
     {
         public static IMedia Current { get; } = new Gallery();
+
+        /// <summary>
+        /// The file the user picks next.
+        /// </summary>
+        public static string PickedFile { get; set; }
 
         private class Gallery : IMedia
         {
             public bool IsPickPhotoSupported => true;
 
             public Task<MediaFile> PickPhotoAsync()
-                => Task.FromResult(new MediaFile("gallery/photo.png", Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAQAAAC1HAwCAAAAC0lEQVR42mNkYAAAAAYAAjCB0C8AAAAASUVORK5CYII=")));
+                => Task.FromResult(PickedFile == null ? null : new MediaFile(PickedFile, File.ReadAllBytes(PickedFile)));
         }
     }
 }

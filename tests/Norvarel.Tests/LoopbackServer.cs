@@ -86,26 +86,30 @@ public sealed class LoopbackServer
         {
             var context = await _listener.GetContextAsync();
             var request = context.Request;
-            var body = await new StreamReader(request.InputStream).ReadToEndAsync();
+            using var bytes = new MemoryStream();
+            await request.InputStream.CopyToAsync(bytes);
+            var body = Encoding.UTF8.GetString(bytes.ToArray());
             var url = request.Url!.PathAndQuery;
             Requests.Enqueue((request.HttpMethod, url, body));
 
-            var (status, answer) = Handler?.Invoke(url, body) ?? await Forward(request, url, body);
-            var bytes = Encoding.UTF8.GetBytes(answer);
+            var (status, answer) = Handler?.Invoke(url, body) ?? await Forward(request, url, bytes.ToArray());
             context.Response.StatusCode = status;
-            await context.Response.OutputStream.WriteAsync(bytes);
+            await context.Response.OutputStream.WriteAsync(Encoding.UTF8.GetBytes(answer));
             context.Response.Close();
         }
     }
 
-    private async Task<(int, string)> Forward(HttpListenerRequest request, string url, string body)
+    private async Task<(int, string)> Forward(HttpListenerRequest request, string url, byte[] body)
     {
         var message = new HttpRequestMessage(new HttpMethod(request.HttpMethod), url.TrimStart('/'));
         foreach (var header in new[] { "Team", "Language" })
             if (request.Headers[header] is { } value)
                 message.Headers.Add(header, value);
         if (request.HttpMethod == "POST")
-            message.Content = new StringContent(body, Encoding.UTF8, request.ContentType?.Split(';')[0] ?? "text/plain");
+        {
+            message.Content = new ByteArrayContent(body);
+            message.Content.Headers.ContentType = System.Net.Http.Headers.MediaTypeHeaderValue.Parse(request.ContentType ?? "text/plain");
+        }
         try
         {
             var response = await _server.SendAsync(message);
