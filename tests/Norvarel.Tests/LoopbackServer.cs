@@ -33,7 +33,10 @@ public sealed class LoopbackServer
     {
         Host = $"http://127.0.0.1:{FreePort()}/json/";
         Environment.SetEnvironmentVariable("NORVAREL_API_HOST", Host);
-        _server.BaseAddress = new Uri($"http://127.0.0.1:{StartServer()}/");
+        var serverPort = StartServer();
+        _server.BaseAddress = new Uri($"http://127.0.0.1:{serverPort}/");
+        // The light-show hub's stand-in runs in the server, spoken to directly (SignalR).
+        Environment.SetEnvironmentVariable("NORVAREL_LIGHTSHOW_HOST", $"http://127.0.0.1:{serverPort}/");
         _listener.Prefixes.Add(Host);
         _listener.Start();
         Task.Run(Serve);

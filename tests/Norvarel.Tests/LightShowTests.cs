@@ -1,0 +1,54 @@
+using MvvmCross.Commands;
+using Norvarel.Core.ViewModels.LightShow;
+using NorvarelPhone;
+using Xunit;
+
+namespace Norvarel.Tests;
+
+/// <summary>
+/// The light show, opened directly as the example does, against the server's events and its hub
+/// stand-in.
+/// </summary>
+public class LightShowTests : AppTest
+{
+    [Fact]
+    public async Task DuringAnEvent_ThePhoneTakesTheHubsColours_UntilStopped()
+    {
+        var show = await OpenAsync<LightShowViewModel>();
+        await Until(() => show.StartCommand.CanExecute(null));
+
+        await ((IMvxAsyncCommand)show.StartCommand).ExecuteAsync();
+        Assert.True(show.IsAnimationOn);
+        var seen = new HashSet<string>();
+        await Until(() =>
+        {
+            if (show.Color != null)
+                seen.Add(show.Color);
+            return seen.Count == 4;
+        });
+        Assert.Contains("#E30613", seen);
+
+        show.StopCommand.Execute(null);
+        Assert.False(show.IsAnimationOn);
+    }
+
+    [Fact]
+    public async Task WithNoEventNow_TheErrorScreenShows_AndCloses()
+    {
+        var show = await OpenAsync<LightShowViewModel>();
+        await Until(() => show.StartCommand.CanExecute(null));
+        LoopbackServer.Instance.Handler = (url, body) => (200, "[{\"id\":1,\"timeStart\":\"2026-09-05T16:00:00Z\",\"timeEnd\":\"2026-09-05T20:00:00Z\"}]");
+        try
+        {
+            await ((IMvxAsyncCommand)show.StartCommand).ExecuteAsync();
+        }
+        finally
+        {
+            LoopbackServer.Instance.Handler = null;
+        }
+        Assert.IsType<LightShowErrorViewModel>(PhoneHost.Screen);
+        Assert.False(show.IsAnimationOn);
+        await PhoneHost.StepAsync("CloseCommand");
+        Assert.Same(show, PhoneHost.Screen);
+    }
+}
