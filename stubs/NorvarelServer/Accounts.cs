@@ -163,14 +163,16 @@ class Accounts
                     return token;
                 case "info":
                     var info = Done();
-                    foreach (var key in new[] { "id", "first_name", "last_name", "email", "phone", "email_confirmed", "agree_email", "agree_sms", "date_birth" })
+                    foreach (var key in new[] { "id", "first_name", "last_name", "email", "phone", "email_confirmed", "agree_email", "agree_sms", "date_birth", "gender", "city" })
                         info[key] = user[key]?.DeepClone();
+                    if (form["balance"] == "1")
+                        info["bonus_card"] = user["bonus_card"]?.DeepClone();
                     return info;
                 case "edit":
                     var editErrors = FieldErrors(form, user);
                     if (editErrors.Count > 0)
                         return new JsonObject { ["code"] = 0, ["error"] = "1", ["errors"] = editErrors };
-                    foreach (var key in new[] { "first_name", "last_name", "email", "date_birth" }.Where(k => !string.IsNullOrEmpty(form[k])))
+                    foreach (var key in new[] { "first_name", "last_name", "email", "date_birth", "gender", "city" }.Where(k => !string.IsNullOrEmpty(form[k])))
                         user[key] = form[key].ToString();
                     foreach (var key in new[] { "agree_email", "agree_sms" }.Where(k => form.ContainsKey(k)))
                         user[key] = form[key] == "1" ? 1 : 0;

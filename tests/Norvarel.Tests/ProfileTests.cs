@@ -1,0 +1,120 @@
+using MvvmCross.Commands;
+using Norvarel.Core;
+using Norvarel.Core.ViewModels.Profile;
+using Norvarel.Core.ViewModels.Profile.Bonus;
+using Norvarel.Core.ViewModels.Profile.Loyalty;
+using Norvarel.Core.ViewModels.Profile.NorvarelPass;
+using Norvarel.Core.ViewModels.Profile.Purchases;
+using Norvarel.Core.ViewModels.Profile.Settings;
+using Norvarel.Core.ViewModels.Profile.Tickets;
+using NorvarelPhone;
+using Xunit;
+
+namespace Norvarel.Tests;
+
+/// <summary>
+/// The profile's jobs for a signed-in fan, from the app's start against the API server
+/// replacement's data for that account.
+/// </summary>
+public class ProfileTests : AppTest
+{
+    /// <summary>
+    /// The signed-in user's profile the app keeps once the menu has loaded it.
+    /// </summary>
+    private static API.Models.UserInfo UserInfo
+        => (API.Models.UserInfo)typeof(AppSettings).GetProperty("UserInfo", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic)!.GetValue(null);
+
+    private static async Task<T> OpenSignedIn<T>(string parameter = null)
+    {
+        AppSettings.UserToken = "user-token-1";
+        AppSettings.UserEmail = "fan@hockeyclub.example";
+        var screen = await OpenAsync<T>(parameter);
+        await Until(() => UserInfo != null);
+        return screen;
+    }
+
+    private static async Task Run(object command, object parameter = null)
+    {
+        if (command is IMvxAsyncCommand asyncCommand)
+            await asyncCommand.ExecuteAsync(parameter);
+        else
+            ((IMvxCommand)command).Execute(parameter);
+    }
+
+    [Fact]
+    public async Task Hub_OpensTheNorvarelPassCard_WithItsNumberAndBalance()
+    {
+        var profile = await OpenSignedIn<ProfileViewModel>();
+        await Run(profile.SelectionChangedCommand, profile.Items.First(i => i.Type == Core.ViewModels.Profile.Items.ProfileItemType.NorvarelPass));
+        var card = Assert.IsType<ProfileNorvarelPassViewModel>(PhoneHost.Screen);
+        await Until(() => card.CardNumber != null);
+        Assert.Equal(("Alex Fan", "2000000012345", 1250m), (card.FullName, card.CardNumber, card.Balance));
+    }
+
+    [Fact]
+    public async Task Purchases_ListTheOrders_AndAnOrderShowsItsProducts()
+    {
+        var purchases = await OpenSignedIn<ProfilePurchasesViewModel>();
+        await Until(() => purchases.Items?.Count == 2);
+        Assert.Equal(2, purchases.TotalPurchases);
+
+        await Run(purchases.SelectionChangedCommand, purchases.Items.First(i => i.Id == 501));
+        var order = Assert.IsType<ProfileOrderInfoViewModel>(PhoneHost.Screen);
+        await Until(() => order.Items?.Count > 0);
+        await Run(order.ProductsCommand);
+        var products = Assert.IsType<ProfileOrderListViewModel>(PhoneHost.Screen);
+        Assert.Equal(2, products.Items.Count);
+    }
+
+    [Fact]
+    public async Task Tickets_ShowAMatchTicketsQrCode_AndASeasonPassToPay()
+    {
+        var tickets = await OpenSignedIn<ProfileTicketsViewModel>();
+        await Until(() => tickets.Items?.Count == 2);
+
+        await Run(tickets.SelectionChangedCommand, tickets.Items[0]);
+        var match = Assert.IsType<ProfileTicketDetailsViewModel>(PhoneHost.Screen);
+        Assert.Equal("4600000801001", Assert.Single(match.Items.OfType<Core.ViewModels.Profile.Tickets.Items.ProfileTicketQRCodeItemVM>()).QRCode);
+        Assert.Single(match.Items.OfType<Core.ViewModels.Profile.Tickets.Items.ProfileTicketPaidItemVM>());
+        await PhoneHost.StepAsync("back");
+
+        await Run(tickets.SelectionChangedCommand, tickets.Items[1]);
+        var pass = Assert.IsType<ProfileTicketDetailsViewModel>(PhoneHost.Screen);
+        Assert.Single(pass.Items.OfType<Core.ViewModels.Profile.Tickets.Items.ProfileTicketToPayItemVM>());
+        await Run(pass.SelectionChangedCommand, pass.Items.OfType<Core.ViewModels.Profile.Tickets.Items.ProfileTicketNavigationItemVM>().First());
+        Assert.Equal(2, Assert.IsType<ProfileTicketMatchesViewModel>(PhoneHost.Screen).Items.Count);
+    }
+
+    [Fact]
+    public async Task Bonus_ShowsTheBalance_History_AndShopSuggestions_AndTheRules()
+    {
+        var bonus = await OpenSignedIn<ProfileBonusViewModel>();
+        await Until(() => bonus.Balance == 1250 && bonus.ShopItems?.Count == 2);
+        await Run(bonus.ShopSelectionChangedCommand, bonus.ShopItems[1]);
+        Assert.Contains("[browser] https://shop.hockeyclub.example/hat", Printed);
+        await Run(bonus.BonusHistoryCommand);
+        Assert.IsType<ProfileBonusHistoryViewModel>(PhoneHost.Screen);
+
+        var rules = await OpenAsync<ProfileLoyaltyViewModel>();
+        await Until(() => rules.Items?.Count == 2);
+        await Run(rules.SelectionChangedCommand, rules.Items[1]);
+        Assert.IsType<ProfileLoyaltyRuleViewModel>(PhoneHost.Screen);
+    }
+
+    [Fact]
+    public async Task Settings_ChangeThePasswordAndTheCity_RefusingAShortPassword()
+    {
+        var password = await OpenSignedIn<ProfileSettingsPasswordViewModel>();
+        password.Password = password.RepeatPassword = "abc";
+        Assert.False(password.DoneCommand.CanExecute(null));
+        password.Password = password.RepeatPassword = "secret1";
+        await Run(password.DoneCommand);
+
+        var city = await OpenAsync<ProfileSettingsCityViewModel>();
+        city.SearchText = "nor";
+        await Run(city.SearchCommand);
+        Assert.Equal(new[] { "Norvarel", "Norrby", "Northhaven" }, city.Items);
+        await Run(city.SelectCityCommand, "Norrby");
+        await Until(() => UserInfo?.City == "Norrby");
+    }
+}
