@@ -36,6 +36,7 @@ public static class PhoneHost
     public static async Task<IMvxViewModel> StartAsync()
     {
         MvxAndroidSetupSingleton.Reset();
+        Android.Content.ContentResolver.StartProviders(typeof(MainApplication).Assembly);
         new MainApplication().OnCreate();
         var splash = new SplashActivity();
         splash.Launch();

@@ -72,6 +72,29 @@ namespace Android.Content
     {
         public const string SchemeContent = "content";
 
+        /// <summary>
+        /// The content providers the system started, by authority.
+        /// </summary>
+        public static Dictionary<string, ContentProvider> Providers { get; } = new();
+
+        /// <summary>
+        /// Starts the providers an app declares, as the system does before its application.
+        /// </summary>
+        public static void StartProviders(System.Reflection.Assembly app)
+        {
+            foreach (var type in app.GetTypes())
+                foreach (ContentProviderAttribute declared in type.GetCustomAttributes(typeof(ContentProviderAttribute), false))
+                {
+                    var provider = (ContentProvider)Activator.CreateInstance(type);
+                    provider.OnCreate();
+                    foreach (var authority in declared.Authorities)
+                        Providers[authority] = provider;
+                }
+        }
+
+        public Android.Database.ICursor Query(Android.Net.Uri uri, string[] projection, string selection, string[] selectionArgs, string sortOrder)
+            => Providers[uri.Authority].Query(uri, projection, selection, selectionArgs, sortOrder);
+
         public void NotifyChange(Android.Net.Uri uri, object observer)
         {
         }
@@ -146,7 +169,10 @@ namespace Android.Content
     {
         public ContentProviderAttribute(string[] authorities)
         {
+            Authorities = authorities;
         }
+
+        public string[] Authorities { get; }
 
         public string Name { get; set; }
         public bool Enabled { get; set; }
@@ -261,7 +287,7 @@ namespace Android.Net
 
         public string Authority => _uri.IsAbsoluteUri ? _uri.Authority : string.Empty;
 
-        public string Path => _uri.IsAbsoluteUri ? _uri.AbsolutePath : _uri.OriginalString;
+        public string Path => System.Uri.UnescapeDataString(_uri.IsAbsoluteUri ? _uri.AbsolutePath : _uri.OriginalString);
 
         public IList<string> PathSegments => Path.Split('/', StringSplitOptions.RemoveEmptyEntries);
 

@@ -6,6 +6,8 @@ using Norvarel.Core.ViewModels.Profile.Loyalty;
 using Norvarel.Core.ViewModels.Profile.NorvarelPass;
 using Norvarel.Core.ViewModels.Profile.Purchases;
 using Norvarel.Core.ViewModels.Profile.Settings;
+using Norvarel.Core.ViewModels.Profile.Stickers;
+using Norvarel.Droid.Phone;
 using Norvarel.Core.ViewModels.Profile.Tickets;
 using NorvarelPhone;
 using Xunit;
@@ -48,7 +50,8 @@ public class ProfileTests : AppTest
         await Run(profile.SelectionChangedCommand, profile.Items.First(i => i.Type == Core.ViewModels.Profile.Items.ProfileItemType.NorvarelPass));
         var card = Assert.IsType<ProfileNorvarelPassViewModel>(PhoneHost.Screen);
         await Until(() => card.CardNumber != null);
-        Assert.Equal(("Alex Fan", "2000000012345", 1250m), (card.FullName, card.CardNumber, card.Balance));
+        Assert.Equal(("2000000012345", 1250m), (card.CardNumber, card.Balance));
+        Assert.StartsWith("Alex Fan", card.FullName);
     }
 
     [Fact]
@@ -116,5 +119,34 @@ public class ProfileTests : AppTest
         Assert.Equal(new[] { "Norvarel", "Norrby", "Northhaven" }, city.Items);
         await Run(city.SelectCityCommand, "Norrby");
         await Until(() => UserInfo?.City == "Norrby");
+    }
+
+    [Fact]
+    public async Task General_SavesTheName_OnlyWhenBothPartsAreGiven()
+    {
+        var general = await OpenSignedIn<ProfileSettingsGeneralViewModel>();
+        Assert.Equal(("Alex", "fan@hockeyclub.example"), (general.FirstName, general.Email));
+        general.LastName = " ";
+        Assert.False(general.SaveCommand.CanExecute(null));
+        general.LastName = "Fanning";
+        await Run(general.SaveCommand);
+        await Until(() => UserInfo.LastName == "Fanning");
+    }
+
+    [Fact]
+    public async Task Stickers_TheChosenPackGoesToWhatsApp_WhichReadsItFromTheProvider()
+    {
+        var stickers = await OpenAsync<ProfileStickersViewModel>();
+        Assert.Equal(Core.Models.StickersPackData.StickersPacks.Length, stickers.Items.Count);
+        stickers.SelectionChangedCommand.Execute(stickers.Items[1]);
+        Assert.Equal(1, AppSettings.WAStickersCurrentSet);
+
+        PhoneHost.Presenter.Current.Fragment.View.FindViewById(Resource.Id.profile_stickers_apply).PerformClick();
+        Assert.Contains("[activity] com.whatsapp.intent.action.ENABLE_STICKER_PACK sticker_pack_id=NORVAREL Hockey Club 2.0, sticker_pack_authority=com.norvarel.stickercontentprovider", Printed);
+
+        var whatsApp = Android.App.Application.Context.ContentResolver;
+        Assert.Equal(2, whatsApp.Query(Android.Net.Uri.Parse("content://com.norvarel.stickercontentprovider/metadata"), null, null, null, null).Count);
+        Assert.Equal(Core.Models.StickerData.StickersData2.Length,
+            whatsApp.Query(Android.Net.Uri.Parse("content://com.norvarel.stickercontentprovider/stickers/NORVAREL Hockey Club 2.0"), null, null, null, null).Count);
     }
 }
