@@ -9,6 +9,7 @@ class Accounts
     private readonly List<JsonObject> _users;
     private readonly Dictionary<string, string> _codes = new();
     private readonly HashSet<string> _verifiedPhones = new();
+    private readonly HashSet<string> _newsletter = new();
 
     public Accounts(string file)
     {
@@ -137,6 +138,13 @@ class Accounts
                     if (Find("email", email) == null)
                         return Done(0, "No account with this e-mail");
                     Console.WriteLine($"[mail] {email}: restore your password at {form["url"]}");
+                    return Done();
+                case "subscribe":
+                    if (string.IsNullOrEmpty(email) || !email.Contains('@') || !email.Contains('.'))
+                        return Done(0, "Wrong e-mail");
+                    if (!_newsletter.Add(email))
+                        return Done(0, "This e-mail is subscribed already");
+                    Console.WriteLine($"[mail] {email}: subscribed to the newsletter");
                     return Done();
                 case "register":
                     var errors = FieldErrors(form, null);

@@ -110,7 +110,7 @@ public class AccountTests : AppTest
         register.EmailForm.Text = "robin@hockeyclub.example";
         await Run(register, "DoneCommand");
         Assert.IsType<AuthConfirmEmailViewModel>(PhoneHost.Screen);
-        Assert.Contains(LoopbackServer.ServerOutput, l => l == "[mail] robin@hockeyclub.example: confirm your e-mail");
+        await Until(() => LoopbackServer.ServerOutput.Contains("[mail] robin@hockeyclub.example: confirm your e-mail"));
 
         auth = await OpenSignIn();
         auth.PhoneOrEmail = "robin@hockeyclub.example";
@@ -156,7 +156,7 @@ public class AccountTests : AppTest
         restore.Email = "fan@hockeyclub.example";
         await Run(restore, "DoneCommand");
         Assert.Same(auth, PhoneHost.Screen);
-        Assert.Contains(LoopbackServer.ServerOutput, l => l.StartsWith("[mail] fan@hockeyclub.example: restore your password"));
+        await Until(() => LoopbackServer.ServerOutput.Any(l => l.StartsWith("[mail] fan@hockeyclub.example: restore your password")));
     }
 
     [Fact]

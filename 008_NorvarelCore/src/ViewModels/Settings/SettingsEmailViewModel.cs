@@ -1,7 +1,10 @@
 using System.Threading.Tasks;
+using ConnectionBase.Exceptions;
+using MvvmCross;
 using MvvmCross.Commands;
 using Norvarel.API.Services;
 using Norvarel.Core.Resources.Settings;
+using Norvarel.Core.Services;
 using Norvarel.Core.ViewModels._base;
 
 namespace Norvarel.Core.ViewModels.Settings;
@@ -40,7 +43,34 @@ public class SettingsEmailViewModel : BaseViewModel
     /// Currently does nothing; the command completes immediately without using Email or
     /// PushService.
     /// </summary>
+    /// <summary>
+    /// Subscribes the e-mail to the newsletter; the screen closes after the "sent" alert, and a
+    /// refusal shows the server's message.
+    /// </summary>
     private async Task OnSubscribeExecute()
     {
+        Loading = true;
+        try
+        {
+            var result = await Mvx.IoCProvider.Resolve<ISubscriptionService>().SubscribeEmail(Email, OnUnbindCTS.Token);
+            if (result?.Code != 1)
+            {
+                await Mvx.IoCProvider.Resolve<IUserSnackbar>().Error(result?.Message ?? Resources.Global.GlobalResources.Error);
+            }
+            else
+            {
+                await Mvx.IoCProvider.Resolve<IUserSnackbar>().Alert(Resources.Global.GlobalResources.Sent);
+                await Close(this);
+            }
+        }
+        catch (ConnectionException e)
+        {
+            OnConnectionException(e);
+        }
+        catch (System.Exception e)
+        {
+            OnException(e);
+        }
+        Loading = false;
     }
 }

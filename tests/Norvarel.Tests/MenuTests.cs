@@ -1,0 +1,97 @@
+using MvvmCross.Commands;
+using Norvarel.Core;
+using Norvarel.Core.ViewModels.Auth;
+using Norvarel.Core.ViewModels.Championship;
+using Norvarel.Core.ViewModels.Menu;
+using Norvarel.Core.ViewModels.Menu.Items;
+using Norvarel.Core.ViewModels.Settings;
+using NorvarelPhone;
+using Xunit;
+
+namespace Norvarel.Tests;
+
+/// <summary>
+/// The menu tab's settings: language, the NorvarelPass site, push notifications and the
+/// newsletter, from the app's start against the API server replacement.
+/// </summary>
+public class MenuTests : AppTest
+{
+    private static async Task<MenuViewModel> OpenMenu()
+    {
+        await StartAsync();
+        await PhoneHost.StepAsync("tab:4");
+        return Assert.IsType<MenuViewModel>(PhoneHost.Screen);
+    }
+
+    [Fact]
+    public async Task Language_SwitchesTheAppAndReloadsItsScreens()
+    {
+        var menu = await OpenMenu();
+        await PhoneHost.StepAsync("tab:1");
+        var championship = Assert.IsType<ChampionshipViewModel>(PhoneHost.Screen);
+        var english = championship.Title;
+        try
+        {
+            menu.SetRussianLanguageCommand.Execute(null);
+            Assert.True(menu.IsRussianSelected);
+            Assert.Equal("ru", AppSettings.SettingsCulture.Name);
+            await Until(() => championship.Title != english && championship.DataLoadingStatus != Core.Models.DataLoadingStatus.Loading);
+        }
+        finally
+        {
+            menu.SetEnglishLanguageCommand.Execute(null);
+        }
+        await Until(() => championship.Title == english);
+    }
+
+    [Fact]
+    public async Task NorvarelPassItem_OpensTheSite()
+    {
+        var menu = await OpenMenu();
+        var item = menu.ItemGroups.SelectMany(g => g.Items).OfType<MenuItemVM>().First(i => i.Type == Core.ViewModels.Menu.Models.MenuItemType.NorvarelPass);
+        await ((IMvxAsyncCommand)menu.SelectionChangedCommand).ExecuteAsync(item);
+        Assert.Contains($"[browser] {AppSettings.NorvarelPassUrl}", Printed);
+    }
+
+    [Fact]
+    public async Task Notifications_TurnOffAndOn_ACategorySwitches_AndAUserCategoryAsksToSignIn()
+    {
+        var menu = await OpenMenu();
+        await Until(() => menu.NotificationSettings?.Count == 2);
+        var goals = menu.NotificationSettings[0].Items[1];
+        Assert.True(goals.Enabled);
+
+        menu.NotificationSettingStateChanged.Execute(goals);
+        await Until(() => !menu.Loading);
+        await StartAsync();
+        await PhoneHost.StepAsync("tab:4");
+        menu = Assert.IsType<MenuViewModel>(PhoneHost.Screen);
+        await Until(() => menu.NotificationSettings?.Count == 2);
+        Assert.False(menu.NotificationSettings[0].Items[1].Enabled);
+
+        var bonus = menu.NotificationSettings[1].Items[0];
+        Assert.True(bonus.UserRequired);
+        menu.NotificationSettingStateChanged.Execute(bonus);
+        await Until(() => PhoneHost.Screen is AuthViewModel);
+        Assert.False(bonus.Enabled);
+    }
+
+    [Fact]
+    public async Task Newsletter_SubscribesAnEmailOnce()
+    {
+        var settings = await OpenAsync<SettingsMainViewModel>();
+        await PhoneHost.StepAsync("EmailMailingCommand");
+        var email = Assert.IsType<SettingsEmailViewModel>(PhoneHost.Screen);
+        email.Email = "reader@hockeyclub.example";
+        await ((IMvxAsyncCommand)email.SubscribeCommand).ExecuteAsync();
+        await Until(() => PhoneHost.Screen == settings);
+        await Until(() => LoopbackServer.ServerOutput.Contains("[mail] reader@hockeyclub.example: subscribed to the newsletter"));
+
+        await PhoneHost.StepAsync("EmailMailingCommand");
+        email = Assert.IsType<SettingsEmailViewModel>(PhoneHost.Screen);
+        email.Email = "reader@hockeyclub.example";
+        await ((IMvxAsyncCommand)email.SubscribeCommand).ExecuteAsync();
+        Assert.Contains("[snackbar] This e-mail is subscribed already", Printed);
+        Assert.Same(email, PhoneHost.Screen);
+    }
+}
