@@ -14,6 +14,7 @@ using MvvmCross.Platforms.Android.Presenters;
 using MvvmCross.Plugin.Messenger;
 using Norvarel.Core.Messages;
 using Norvarel.Core.Models;
+using Norvarel.Core.Services;
 using Norvarel.Core.ViewModels;
 using Norvarel.Core.ViewModels.Auth;
 using Norvarel.Core.ViewModels.Championship;
@@ -80,6 +81,16 @@ namespace Norvarel.Droid.Phone
         {
             base.OnResume();
             IsActive = true;
+        }
+
+        /// <summary>
+        /// A link to the app, opened while it runs, shows its screen.
+        /// </summary>
+        protected override void OnNewIntent(Android.Content.Intent intent)
+        {
+            base.OnNewIntent(intent);
+            if (!string.IsNullOrEmpty(intent?.DataString))
+                Mvx.IoCProvider.Resolve<IDeeplinkNavigationVmService>().NavigateTo(intent.DataString);
         }
 
         protected override void OnPause()

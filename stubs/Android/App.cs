@@ -85,6 +85,19 @@ namespace Android.App
         {
         }
 
+        protected virtual void OnNewIntent(Intent intent)
+        {
+        }
+
+        /// <summary>
+        /// The system hands a running activity the intent that opens it again, such as a link.
+        /// </summary>
+        public void DeliverNewIntent(Intent intent)
+        {
+            Intent = intent;
+            OnNewIntent(intent);
+        }
+
         protected virtual void OnPause()
         {
         }

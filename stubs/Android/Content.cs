@@ -46,6 +46,18 @@ namespace Android.Content
             Action = action;
         }
 
+        public Intent(string action, Android.Net.Uri uri)
+        {
+            Action = action;
+            Data = uri;
+        }
+
+        public const string ActionView = "android.intent.action.VIEW";
+
+        public Android.Net.Uri Data { get; set; }
+
+        public string DataString => Data?.ToString();
+
         public Intent(Context packageContext, Type type)
         {
             Action = type.Name;
@@ -388,10 +400,14 @@ namespace Android.Webkit
 
     public class WebViewClient : Java.Lang.Object
     {
+        public virtual void OnPageFinished(WebView view, string url)
+        {
+        }
     }
 
     /// <summary>
-    /// Loads nothing: it keeps the url it was asked to load.
+    /// Loads nothing: it keeps the url it was asked to load, and tells its client the page is
+    /// finished.
     /// </summary>
     public class WebView : ViewGroup
     {
@@ -411,10 +427,13 @@ namespace Android.Webkit
         {
         }
 
+        private WebViewClient _client;
+
         public virtual void LoadUrl(string url)
         {
             Url = url;
             Console.WriteLine($"[web] {url}");
+            _client?.OnPageFinished(this, url);
         }
 
         public void LoadData(string data, string mimeType, string encoding)
@@ -425,8 +444,6 @@ namespace Android.Webkit
         {
         }
 
-        public void SetWebViewClient(WebViewClient client)
-        {
-        }
+        public void SetWebViewClient(WebViewClient client) => _client = client;
     }
 }

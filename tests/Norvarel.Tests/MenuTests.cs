@@ -94,4 +94,21 @@ public class MenuTests : AppTest
         Assert.Contains("[snackbar] This e-mail is subscribed already", Printed);
         Assert.Same(email, PhoneHost.Screen);
     }
+
+    [Fact]
+    public async Task TicketsAndShopTabs_ShowTheirPages_SignedInThroughTheMobileToken()
+    {
+        await StartAsync();
+        await PhoneHost.StepAsync("tab:3");
+        var tickets = Assert.IsType<Core.ViewModels.Tickets.TicketsViewModel>(PhoneHost.Screen);
+        await Until(() => Printed.Contains($"[web] {AppSettings.TicketsUrl}") && !tickets.Loading);
+
+        AppSettings.UserToken = "user-token-1";
+        AppSettings.UserEmail = "fan@hockeyclub.example";
+        await StartAsync();
+        await PhoneHost.StepAsync("tab:2");
+        var shop = Assert.IsType<Core.ViewModels.Shop.ShopViewModel>(PhoneHost.Screen);
+        await Until(() => shop.Url.StartsWith(AppSettings.NorvarelPassAuthMobileUrl + "shop&auth_token="));
+        Assert.Contains($"[web] {shop.Url}", Printed);
+    }
 }

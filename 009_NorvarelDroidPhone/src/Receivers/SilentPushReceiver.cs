@@ -13,6 +13,9 @@ namespace Norvarel.Droid.Phone.Receivers
         public override void OnReceive(Context context, Intent intent)
         {
             var payload = intent.GetStringExtra(".extra.payload");
+            // The payload is a deep link to the screen the push is about.
+            if (!string.IsNullOrEmpty(payload))
+                MvvmCross.Mvx.IoCProvider.Resolve<Core.Services.IDeeplinkNavigationVmService>().NavigateTo(payload);
         }
     }
 }
