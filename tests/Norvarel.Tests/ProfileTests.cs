@@ -107,17 +107,22 @@ public class ProfileTests : AppTest
     [Fact]
     public async Task Settings_ChangeThePasswordAndTheCity_RefusingAShortPassword()
     {
-        var password = await OpenSignedIn<ProfileSettingsPasswordViewModel>();
+        var settings = await OpenSignedIn<ProfileSettingsViewModel>();
+        await Run(settings.PasswordCommand);
+        var password = Assert.IsType<ProfileSettingsPasswordViewModel>(PhoneHost.Screen);
         password.Password = password.RepeatPassword = "abc";
         Assert.False(password.DoneCommand.CanExecute(null));
         password.Password = password.RepeatPassword = "secret1";
         await Run(password.DoneCommand);
 
-        var city = await OpenAsync<ProfileSettingsCityViewModel>();
+        await Until(() => PhoneHost.Screen == settings);
+        await Run(settings.CityCommand);
+        var city = Assert.IsType<ProfileSettingsCityViewModel>(PhoneHost.Screen);
         city.SearchText = "nor";
         await Run(city.SearchCommand);
         Assert.Equal(new[] { "Norvarel", "Norrby", "Northhaven" }, city.Items);
         await Run(city.SelectCityCommand, "Norrby");
+        await Until(() => settings.City == "Norrby");
         await Until(() => UserInfo?.City == "Norrby");
     }
 
