@@ -18,6 +18,8 @@ class Accounts
 
     public bool IsUser(string token) => Find("token", token) != null;
 
+    public JsonObject Account(string token) => Find("token", token);
+
     private JsonObject Find(string key, string value)
         => string.IsNullOrEmpty(value) ? null : _users.FirstOrDefault(u => u[key]?.ToString() == value);
 

@@ -1,0 +1,77 @@
+using MvvmCross.Commands;
+using Norvarel.Core;
+using Norvarel.Core.ViewModels.Prediction;
+using Norvarel.Core.ViewModels.Prediction.Pages;
+using NorvarelPhone;
+using Xunit;
+
+namespace Norvarel.Tests;
+
+/// <summary>
+/// The prediction tournament for a signed-in fan, from the app's start against the API server
+/// replacement, which keeps the predictions and computes the points and ratings.
+/// </summary>
+public class PredictionTests : AppTest
+{
+    private static async Task<PredictionTournamentViewModel> OpenTournament()
+    {
+        AppSettings.UserToken = "user-token-1";
+        AppSettings.UserEmail = "fan@hockeyclub.example";
+        var tournament = await OpenAsync<PredictionTournamentViewModel>();
+        await Until(() => tournament.Items?.Count == 3);
+        return tournament;
+    }
+
+    private static Task Run(IMvxCommand command, object parameter = null) => ((IMvxAsyncCommand)command).ExecuteAsync(parameter);
+
+    [Fact]
+    public async Task Predict_AScoreWithAFantasyTeam_ShowsOnTheTournament()
+    {
+        var tournament = await OpenTournament();
+        Assert.Equal(1, tournament.DefaultMatchItemIndex);
+
+        await Run(tournament.PredictCommand, tournament.Items[1]);
+        var predict = Assert.IsType<PredictionPredictViewModel>(PhoneHost.Screen);
+        predict.HomeScore = 2;
+        predict.GuestsScore = -1;
+        Assert.Equal(0, predict.GuestsScore);
+        predict.EndingType = 1;
+
+        await Run(predict.TeamCommand);
+        var team = Assert.IsType<PredictionTeamViewModel>(PhoneHost.Screen);
+        foreach (var player in team.Players)
+            team.SelectCommand.Execute(player);
+        Assert.Equal(PredictionTeamViewModel.MaxPlayers, team.Players.Count(p => p.Voted));
+        await Run(team.DoneCommand);
+        await Until(() => PhoneHost.Screen == predict && predict.FantasyPlayers?.Count == 3);
+
+        await Run(predict.DoneCommand);
+        await Until(() => PhoneHost.Screen == tournament && tournament.Items?[1].PredictionScore?.EndsWith("2:0") == true);
+    }
+
+    [Fact]
+    public async Task Ratings_History_AndRules_ComeFromThePlayedMatch()
+    {
+        var tournament = await OpenTournament();
+        await Run(tournament.RatingCommand);
+        var rating = Assert.IsType<PredictionRatingViewModel>(PhoneHost.Screen);
+        var season = (PredictionRatingAllViewModel)rating.Items[0];
+        await Until(() => season.Items?.Count == 3 && rating.UserRating != null);
+        Assert.Equal((1, 10), (rating.UserRating.Rank, rating.UserRating.Points));
+        Assert.Equal(new[] { 10, 9, 1 }, season.Items.Select(i => i.Points));
+
+        await Run(rating.SelectionChangedCommand, rating.Items[1]);
+        await Until(() => ((PredictionRatingMatchViewModel)rating.Items[1]).Items?.Count == 1);
+        await Run(rating.SelectionChangedCommand, rating.Items[2]);
+        await Until(() => ((PredictionRatingMonthViewModel)rating.Items[2]).Items?.Count == 1);
+
+        await PhoneHost.StepAsync("back");
+        await Run(tournament.HistoryCommand);
+        var history = Assert.IsType<PredictionHistoryViewModel>(PhoneHost.Screen);
+        await Until(() => history.Items?.Count == 1);
+        await PhoneHost.StepAsync("back");
+        await Run(tournament.RulesCommand);
+        var rules = Assert.IsType<PredictionRulesViewModel>(PhoneHost.Screen);
+        await Until(() => rules.Rules?.Contains("exact score") == true);
+    }
+}
