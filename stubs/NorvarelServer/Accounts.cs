@@ -23,7 +23,7 @@ class Accounts
     private JsonObject Find(string key, string value)
         => string.IsNullOrEmpty(value) ? null : _users.FirstOrDefault(u => u[key]?.ToString() == value);
 
-    private static JsonObject Done(int code = 1, string message = null) => new() { ["code"] = code, ["error"] = code == 1 ? "0" : "1", ["message"] = message };
+    public static JsonObject Done(int code = 1, string message = null) => new() { ["code"] = code, ["error"] = code == 1 ? "0" : "1", ["message"] = message };
 
     private static bool Confirmed(JsonObject user, string what) => user[what + "_confirmed"]?.GetValue<int>() == 1;
 

@@ -29,7 +29,7 @@ public class AccountTests : AppTest
         return line[^4..];
     }
 
-    private static async Task Run(object screen, string command)
+    private static async Task RunCommand(object screen, string command)
         => await ((IMvxAsyncCommand)screen.GetType().GetProperty(command)!.GetValue(screen)!).ExecuteAsync();
 
     private static async Task AssertSignedInAs(string email)
@@ -52,12 +52,12 @@ public class AccountTests : AppTest
         signingIn.Password = "12345";
         Assert.False(signingIn.DoneCommand.CanExecute(null));
         signingIn.Password = "wrong1";
-        await Run(signingIn, "DoneCommand");
+        await RunCommand(signingIn, "DoneCommand");
         Assert.Contains($"[snackbar] {AuthResources.WrongPassOrEmailError}", Printed);
         Assert.False(AppSettings.Authorized);
 
         signingIn.Password = "secret1";
-        await Run(signingIn, "DoneCommand");
+        await RunCommand(signingIn, "DoneCommand");
         await AssertSignedInAs("fan@hockeyclub.example");
     }
 
@@ -66,20 +66,20 @@ public class AccountTests : AppTest
     {
         var auth = await OpenSignIn();
         auth.PhoneOrEmail = "+7 999 555-00-00";
-        await Run(auth, "SignInCommand");
+        await RunCommand(auth, "SignInCommand");
         Assert.Contains($"[snackbar] {AuthResources.PhoneNotConfirmed}", Printed);
 
         auth.PhoneOrEmail = "8 999 000-00-01";
-        await Run(auth, "SignInCommand");
+        await RunCommand(auth, "SignInCommand");
         var code = Assert.IsType<AuthCodeViewModel>(PhoneHost.Screen);
         Assert.Equal(("79990000001", true), (code.Phone, code.SignIn));
         var sent = await SmsCode("79990000001");
 
         code.Code = sent == "1111" ? "2222" : "1111";
-        await Run(code, "DoneCommand");
+        await RunCommand(code, "DoneCommand");
         Assert.Contains($"[snackbar] {AuthResources.CodeError}", Printed);
         code.Code = sent;
-        await Run(code, "DoneCommand");
+        await RunCommand(code, "DoneCommand");
         await AssertSignedInAs("fan@hockeyclub.example");
     }
 
@@ -87,14 +87,14 @@ public class AccountTests : AppTest
     public async Task Register_ConfirmsThePhone_ChecksTheForm_AndAsksToConfirmTheEmail()
     {
         var auth = await OpenSignIn();
-        await Run(auth, "RegisterCommand");
+        await RunCommand(auth, "RegisterCommand");
         var phone = Assert.IsType<AuthPhoneViewModel>(PhoneHost.Screen);
         phone.Phone = "999 555-01-01";
-        await Run(phone, "DoneCommand");
+        await RunCommand(phone, "DoneCommand");
         var code = Assert.IsType<AuthCodeViewModel>(PhoneHost.Screen);
         Assert.False(code.SignIn);
         code.Code = await SmsCode("79995550101");
-        await Run(code, "DoneCommand");
+        await RunCommand(code, "DoneCommand");
 
         var register = Assert.IsType<AuthRegisterViewModel>(PhoneHost.Screen);
         register.FirstNameForm.Text = "Robin";
@@ -104,21 +104,21 @@ public class AccountTests : AppTest
         register.AgreementPersonalData.IsChecked = true;
         Assert.False(register.DoneCommand.CanExecute(null));
         register.PasswordForm.Text = register.RepeatPasswordForm.Text = "abc123";
-        await Run(register, "DoneCommand");
+        await RunCommand(register, "DoneCommand");
         Assert.Contains($"[snackbar] {AuthResources.RegisterEmailUniqueError}", Printed);
 
         register.EmailForm.Text = "robin@hockeyclub.example";
-        await Run(register, "DoneCommand");
+        await RunCommand(register, "DoneCommand");
         Assert.IsType<AuthConfirmEmailViewModel>(PhoneHost.Screen);
         await Until(() => LoopbackServer.ServerOutput.Contains("[mail] robin@hockeyclub.example: confirm your e-mail"));
 
         auth = await OpenSignIn();
         auth.PhoneOrEmail = "robin@hockeyclub.example";
-        await Run(auth, "SignInCommand");
+        await RunCommand(auth, "SignInCommand");
         var signingIn = Assert.IsType<AuthSigningInViewModel>(PhoneHost.Screen);
         signingIn.Email = "robin@hockeyclub.example";
         signingIn.Password = "abc123";
-        await Run(signingIn, "DoneCommand");
+        await RunCommand(signingIn, "DoneCommand");
         Assert.Contains($"[snackbar] {AuthResources.CheckEmailConfirmation}", Printed);
         Assert.False(AppSettings.Authorized);
     }
@@ -130,7 +130,7 @@ public class AccountTests : AppTest
         VKontakte.VKSdk.DeviceAccountToken = "vk-someone-else";
         try
         {
-            await Run(auth, "SignInVkCommand");
+            await RunCommand(auth, "SignInVkCommand");
             Assert.Contains($"[snackbar] {Core.Resources.Global.GlobalResources.Error}", Printed);
             Assert.False(AppSettings.Authorized);
         }
@@ -139,7 +139,7 @@ public class AccountTests : AppTest
             VKontakte.VKSdk.DeviceAccountToken = "vk-device-account";
         }
 
-        await Run(auth, "SignInFbCommand");
+        await RunCommand(auth, "SignInFbCommand");
         await AssertSignedInAs("fan@hockeyclub.example");
     }
 
@@ -147,14 +147,14 @@ public class AccountTests : AppTest
     public async Task RestorePassword_RefusesAnUnknownEmail_AndSendsTheLinkToAKnownOne()
     {
         var auth = await OpenSignIn();
-        await Run(auth, "RecallPasswordCommand");
+        await RunCommand(auth, "RecallPasswordCommand");
         var restore = Assert.IsType<AuthRestorePasswordViewModel>(PhoneHost.Screen);
         restore.Email = "nobody@hockeyclub.example";
-        await Run(restore, "DoneCommand");
+        await RunCommand(restore, "DoneCommand");
         Assert.Contains("[snackbar] No account with this e-mail", Printed);
 
         restore.Email = "fan@hockeyclub.example";
-        await Run(restore, "DoneCommand");
+        await RunCommand(restore, "DoneCommand");
         Assert.Same(auth, PhoneHost.Screen);
         await Until(() => LoopbackServer.ServerOutput.Any(l => l.StartsWith("[mail] fan@hockeyclub.example: restore your password")));
     }
@@ -165,27 +165,27 @@ public class AccountTests : AppTest
         AppSettings.UserToken = "user-token-1";
         AppSettings.UserEmail = "fan@hockeyclub.example";
         var profile = await OpenAsync<ProfileViewModel>();
-        await Run(profile, "SignOutCommand");
+        await RunCommand(profile, "SignOutCommand");
         Assert.False(AppSettings.Authorized);
         Assert.Equal("", API.ApiSettings.UserToken);
 
         AppSettings.UserToken = "user-token-2";
         AppSettings.UserEmail = "leaver@hockeyclub.example";
         profile = await OpenAsync<ProfileViewModel>();
-        await Run(profile, "DeleteAccountCommand");
+        await RunCommand(profile, "DeleteAccountCommand");
         var code = Assert.IsType<ProfileDeleteCodeViewModel>(PhoneHost.Screen);
         var sent = await SmsCode("79990000002");
         code.Code = sent == "1111" ? "2222" : "1111";
-        await Run(code, "DoneCommand");
+        await RunCommand(code, "DoneCommand");
         Assert.IsType<ProfileDeleteCodeViewModel>(PhoneHost.Screen);
         code.Code = sent;
-        await Run(code, "DoneCommand");
+        await RunCommand(code, "DoneCommand");
 
         Assert.IsType<ProfileDeleteCompletedViewModel>(PhoneHost.Screen);
         Assert.False(AppSettings.Authorized);
         var auth = await OpenSignIn();
         auth.PhoneOrEmail = "79990000002";
-        await Run(auth, "SignInCommand");
+        await RunCommand(auth, "SignInCommand");
         Assert.Contains($"[snackbar] {AuthResources.PhoneNotConfirmed}", Printed);
     }
 }

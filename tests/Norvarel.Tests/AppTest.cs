@@ -1,3 +1,4 @@
+using MvvmCross.Commands;
 using Norvarel.Core;
 using NorvarelPhone;
 using Xunit;
@@ -45,6 +46,17 @@ public abstract class AppTest : IDisposable
         for (int i = 0; i < 100 && !condition(); i++)
             await Task.Delay(50);
         Assert.True(condition());
+    }
+
+    /// <summary>
+    /// Runs a screen's command as a tap would, waiting for an async one to finish.
+    /// </summary>
+    protected static async Task Run(object command, object parameter = null)
+    {
+        if (command is IMvxAsyncCommand asyncCommand)
+            await asyncCommand.ExecuteAsync(parameter);
+        else
+            ((IMvxCommand)command).Execute(parameter);
     }
 
     protected static async Task<T> OpenAsync<T>(string jsonParameter = null)

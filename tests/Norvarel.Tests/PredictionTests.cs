@@ -1,4 +1,3 @@
-using MvvmCross.Commands;
 using Norvarel.Core;
 using Norvarel.Core.ViewModels.Prediction;
 using Norvarel.Core.ViewModels.Prediction.Pages;
@@ -21,8 +20,6 @@ public class PredictionTests : AppTest
         await Until(() => tournament.Items?.Count == 3);
         return tournament;
     }
-
-    private static Task Run(IMvxCommand command, object parameter = null) => ((IMvxAsyncCommand)command).ExecuteAsync(parameter);
 
     [Fact]
     public async Task Predict_AScoreWithAFantasyTeam_ShowsOnTheTournament()

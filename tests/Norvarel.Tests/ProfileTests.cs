@@ -1,4 +1,3 @@
-using MvvmCross.Commands;
 using Norvarel.Core;
 using Norvarel.Core.ViewModels.Profile;
 using Norvarel.Core.ViewModels.Profile.Bonus;
@@ -33,14 +32,6 @@ public class ProfileTests : AppTest
         var screen = await OpenAsync<T>(parameter);
         await Until(() => UserInfo != null);
         return screen;
-    }
-
-    private static async Task Run(object command, object parameter = null)
-    {
-        if (command is IMvxAsyncCommand asyncCommand)
-            await asyncCommand.ExecuteAsync(parameter);
-        else
-            ((IMvxCommand)command).Execute(parameter);
     }
 
     [Fact]
