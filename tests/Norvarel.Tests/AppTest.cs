@@ -21,6 +21,7 @@ public abstract class AppTest : IDisposable
         AppSettings.OnboardingShown = true;
         AppSettings.LastReviewRequested = DateTime.UtcNow;
         AppSettings.Authorized = false;
+        AppSettings.IgnoreFirstAuth = false;
         new API.Services.ApiCache.ApiCache().ClearCache();
         Console.SetOut(_printed);
     }

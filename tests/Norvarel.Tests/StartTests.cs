@@ -16,18 +16,8 @@ namespace Norvarel.Tests;
 /// <summary>
 /// The app's own start, played as Android would, against the API server replacement.
 /// </summary>
-public class StartTests
+public class StartTests : AppTest
 {
-    /// <summary>
-    /// What a new install starts with: no team chosen, every section on, nothing cached.
-    /// </summary>
-    public StartTests()
-    {
-        AppSettings.Team = null;
-        AppSettings.TeamData = API.Models.TeamAvailableData.All;
-        new API.Services.ApiCache.ApiCache().ClearCache();
-    }
-
     [Fact]
     public async Task FirstRunOpensOnboarding_ItsSkipIsKept_AndTheNextRunOpensMainWithItsTabs()
     {
