@@ -80,7 +80,7 @@ namespace Android.Content
         public override string ToString() => $"{Action} {string.Join(", ", Extras.Select(e => e.Key + "=" + e.Value))}";
     }
 
-    public class ContentResolver
+    public class ContentResolver : Java.Lang.Object
     {
         public const string SchemeContent = "content";
 

@@ -2,7 +2,7 @@
 // Java peers are plain .NET objects here.
 namespace Java.Lang
 {
-    public interface IObject : IDisposable
+    public interface IObject : IDisposable, Android.Runtime.IJavaObject
     {
     }
 
@@ -22,6 +22,21 @@ namespace Java.Lang
         {
             Handle = handle;
         }
+
+        protected virtual IntPtr ThresholdClass => IntPtr.Zero;
+
+        protected virtual Type ThresholdType => GetType();
+
+        protected void SetHandle(IntPtr value, Android.Runtime.JniHandleOwnership transfer) => Handle = value;
+
+        /// <summary>
+        /// The .NET peer of a Java object; with no Java VM there is none.
+        /// </summary>
+        public static T GetObject<T>(IntPtr handle, Android.Runtime.JniHandleOwnership transfer) where T : class, Android.Runtime.IJavaObject => null;
+
+        public static T GetObject<T>(IntPtr jnienv, IntPtr handle, Android.Runtime.JniHandleOwnership transfer) where T : class, Android.Runtime.IJavaObject => null;
+
+        public virtual bool Equals(Object obj) => ReferenceEquals(this, obj);
 
         public void Dispose() => Dispose(true);
 
@@ -46,11 +61,24 @@ namespace Java.Lang
         public override string ToString() => _value;
     }
 
-    public class Throwable : System.Exception
+    public class Throwable : System.Exception, Android.Runtime.IJavaObject
     {
+        public IntPtr Handle { get; private set; }
+
         public Throwable()
         {
         }
+
+        public Throwable(IntPtr handle, Android.Runtime.JniHandleOwnership transfer)
+        {
+            Handle = handle;
+        }
+
+        protected virtual IntPtr ThresholdClass => IntPtr.Zero;
+
+        protected virtual Type ThresholdType => GetType();
+
+        protected void SetHandle(IntPtr value, Android.Runtime.JniHandleOwnership transfer) => Handle = value;
 
         public Throwable(string message) : base(message)
         {
@@ -66,6 +94,10 @@ namespace Java.Lang
         public Exception(string message) : base(message)
         {
         }
+
+        public Exception(IntPtr handle, Android.Runtime.JniHandleOwnership transfer) : base(handle, transfer)
+        {
+        }
     }
 
     public class RuntimeException : Exception
@@ -75,6 +107,10 @@ namespace Java.Lang
         }
 
         public RuntimeException(string message) : base(message)
+        {
+        }
+
+        public RuntimeException(IntPtr handle, Android.Runtime.JniHandleOwnership transfer) : base(handle, transfer)
         {
         }
     }
@@ -105,6 +141,10 @@ namespace Java.IO
 {
     public class IOException : Java.Lang.Exception
     {
+        public IOException(IntPtr handle, Android.Runtime.JniHandleOwnership transfer) : base(handle, transfer)
+        {
+        }
+
         public IOException(string message) : base(message)
         {
         }
@@ -157,6 +197,8 @@ namespace Android.Runtime
         }
 
         public bool DoNotGenerateAcw { get; set; }
+
+        public bool GenerateJavaPeer { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Parameter | AttributeTargets.ReturnValue)]
@@ -168,7 +210,7 @@ namespace Android.Runtime
     /// There is no Java VM: class and field look-ups give empty handles and setting a field does
     /// nothing.
     /// </summary>
-    public static class JNIEnv
+    public static partial class JNIEnv
     {
         public static IntPtr FindClass(Type type) => IntPtr.Zero;
 

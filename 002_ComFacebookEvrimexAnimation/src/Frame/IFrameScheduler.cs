@@ -4,7 +4,12 @@ using Android.Runtime;
 namespace Com.Facebook.Evrimex.Animation.Frame {
 // Metadata.xml XPath interface reference: path="/api/package[@name='com.facebook.evrimex.animation.frame']/interface[@name='FrameScheduler']"
 [global::Android.Runtime.Register ("com/facebook/evrimex/animation/frame/FrameScheduler", DoNotGenerateAcw=true)]
-public interface IFrameScheduler : IJavaObject {
+public interface IFrameScheduler : IJavaObject, IDisposable {
+	/// <summary>
+	/// Bound to the Java method isInfiniteAnimation rather than a get-prefixed name. The
+	/// signature "()Z" maps the Java boolean to a C# bool. The registered name must stay
+	/// isInfiniteAnimation for the binding to resolve.
+	/// </summary>
 	// Metadata.xml XPath method reference: path="/api/package[@name='com.facebook.evrimex.animation.frame']/interface[@name='FrameScheduler']/method[@name='isInfiniteAnimation' and count(parameter)=0]"
 	[Register ("isInfiniteAnimation", "()Z", "GetIsInfiniteAnimationHandler:Com.Facebook.Evrimex.Animation.Frame.IFrameSchedulerInvoker, Evrimex.Animated.Drawable")]
 	bool IsInfiniteAnimation {
@@ -13,6 +18,11 @@ public interface IFrameScheduler : IJavaObject {
 		get;
 	}
 
+	/// <summary>
+	/// Bound to getLoopDurationMs with signature "()J", so the value is a 64-bit long. Using a
+	/// 32-bit int here would not match the Java return type. Like the other scheduler methods,
+	/// it dispatches through IFrameSchedulerInvoker.
+	/// </summary>
 	// Metadata.xml XPath method reference: path="/api/package[@name='com.facebook.evrimex.animation.frame']/interface[@name='FrameScheduler']/method[@name='getLoopDurationMs' and count(parameter)=0]"
 	[Register ("getLoopDurationMs", "()J", "GetGetLoopDurationMsHandler:Com.Facebook.Evrimex.Animation.Frame.IFrameSchedulerInvoker, Evrimex.Animated.Drawable")]
 	long LoopDurationMs {

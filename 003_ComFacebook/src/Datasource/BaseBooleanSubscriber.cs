@@ -52,7 +52,7 @@ namespace Com.Facebook.Datasource
 					// The local reference passes to this wrapper, which turns it into a global
 					// one, so it must not be freed here.
 					SetHandle (
-							JNIEnv.StartCreateInstance (GetType (), "()V", null),
+							JNIEnv.StartCreateInstance (GetType (), "()V"),
 							JniHandleOwnership.TransferLocalRef);
 					JNIEnv.FinishCreateInstance (Handle, "()V");
 					return;

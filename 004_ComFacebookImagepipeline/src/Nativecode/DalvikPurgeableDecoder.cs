@@ -61,8 +61,8 @@ public abstract class DalvikPurgeableDecoder : global::Java.Lang.Object {
             // Any managed subclass is created through its own Java type so its overrides are
             // reachable from Java.
             if (GetType () != typeof (DalvikPurgeableDecoder)) {
-                SetHandle (JNIEnv.StartCreateInstance (GetType (), __id, null), JniHandleOwnership.TransferLocalRef);
-                JNIEnv.FinishCreateInstance (Handle, __id, null);
+                SetHandle (JNIEnv.StartCreateInstance (GetType (), __id), JniHandleOwnership.TransferLocalRef);
+                JNIEnv.FinishCreateInstance (Handle, __id);
                 return;
             }
 

@@ -54,9 +54,9 @@ public class RoundPostprocessor : global::Com.Facebook.Imagepipeline.Request.Bas
             // not be dispatched to managed code.
             if (GetType () != typeof (RoundPostprocessor)) {
                 SetHandle (
-                    JNIEnv.StartCreateInstance (GetType (), __id, null),
+                    JNIEnv.StartCreateInstance (GetType (), __id),
                     JniHandleOwnership.TransferLocalRef);
-                JNIEnv.FinishCreateInstance (Handle, __id, null);
+                JNIEnv.FinishCreateInstance (Handle, __id);
                 return;
             }
 

@@ -11,7 +11,7 @@ namespace Com.Facebook.Evrimex.Animation.Bitmap.Cache {
 	/// wrappers.
 	/// </summary>
 	[global::Android.Runtime.Register ("com/facebook/evrimex/animation/bitmap/cache/KeepLastFrameCache", DoNotGenerateAcw=true)]
-	public class KeepLastFrameCache : global::Java.Lang.Object, global::Com.Facebook.Evrimex.Animation.Bitmap.Cache.IBitmapFrameCache {
+	public class KeepLastFrameCache : global::Java.Lang.Object, global::Com.Facebook.Evrimex.Animation.Bitmap.IBitmapFrameCache {
 		/// <summary>
 		/// Holds the global class reference that JNIEnv.FindClass fills in on first use. Later
 		/// reads reuse it instead of repeating the lookup.
@@ -440,7 +440,7 @@ namespace Com.Facebook.Evrimex.Animation.Bitmap.Cache {
 		/// alive from this object.
 		/// </summary>
 		WeakReference? weak_implementor_SetFrameCacheListener;
-		public event EventHandler<global::Com.Facebook.Evrimex.Animation.Bitmap.Cache.FrameCachedEventArgs> FrameCached {
+		public event EventHandler<global::Com.Facebook.Evrimex.Animation.Bitmap.FrameCachedEventArgs> FrameCached {
 			add {
 				// On the first add, the factory creates the implementor and SetFrameCacheListener
 				// registers it. Later adds to either event reuse that same implementor and only
@@ -470,7 +470,7 @@ namespace Com.Facebook.Evrimex.Animation.Bitmap.Cache {
 		/// Shares its implementor and weak reference with FrameCached. Subscribing to either event
 		/// registers the same Java listener.
 		/// </summary>
-		public event EventHandler<global::Com.Facebook.Evrimex.Animation.Bitmap.Cache.FrameEvictedEventArgs> FrameEvicted {
+		public event EventHandler<global::Com.Facebook.Evrimex.Animation.Bitmap.FrameEvictedEventArgs> FrameEvicted {
 			add {
 				global::Java.Interop.EventHelper.AddEventHandler<global::Com.Facebook.Evrimex.Animation.Bitmap.IBitmapFrameCacheFrameCacheListener, global::Com.Facebook.Evrimex.Animation.Bitmap.IBitmapFrameCacheFrameCacheListenerImplementor> (
 						ref weak_implementor_SetFrameCacheListener,

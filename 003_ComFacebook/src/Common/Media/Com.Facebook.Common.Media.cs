@@ -68,7 +68,7 @@ namespace Com.Facebook.Common.Media {
 				if (ADDITIONAL_ALLOWED_MIME_TYPES_jfieldId == IntPtr.Zero)
 					ADDITIONAL_ALLOWED_MIME_TYPES_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "ADDITIONAL_ALLOWED_MIME_TYPES", "Ljava/util/Map;");
 				IntPtr __ret = JNIEnv.GetStaticObjectField (class_ref, ADDITIONAL_ALLOWED_MIME_TYPES_jfieldId);
-				Android.Runtime.JavaDictionary? dict = JavaDictionary.FromJniHandle (__ret, JniHandleOwnership.TransferLocalRef);
+				IDictionary? dict = JavaDictionary.FromJniHandle (__ret, JniHandleOwnership.TransferLocalRef);
 				return dict;
 			}
 		}

@@ -5,6 +5,10 @@ namespace Com.Facebook.Imagepipeline.Decoder {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.facebook.imagepipeline.decoder']/interface[@name='ImageDecoder']"
 	[Register ("com/facebook/imagepipeline/decoder/ImageDecoder", "", "Com.Facebook.Imagepipeline.Decoder.IImageDecoderInvoker")]
 	public partial interface IImageDecoder : global::Java.Lang.IObject {
+		/// <summary>
+		/// The int p1 sits between the encoded image and the quality info, matching the "I" in the Java
+		/// signature. That is why this call binds through the PPLILL_L delegate.
+		/// </summary>
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.facebook.imagepipeline.decoder']/interface[@name='ImageDecoder']/method[@name='decode' and count(parameter)=4 and parameter[1]/@type='com.facebook.imagepipeline.image.EncodedImage' and parameter[2]/@type='int' and parameter[3]/@type='com.facebook.imagepipeline.image.QualityInfo' and parameter[4]/@type='com.facebook.imagepipeline.common.ImageDecodeOptions']"
 		[Register ("decode", "(Lcom/facebook/imagepipeline/image/EncodedImage;ILcom/facebook/imagepipeline/image/QualityInfo;Lcom/facebook/imagepipeline/common/ImageDecodeOptions;)Lcom/facebook/imagepipeline/image/CloseableImage;", "GetDecode_Lcom_facebook_imagepipeline_image_EncodedImage_ILcom_facebook_imagepipeline_image_QualityInfo_Lcom_facebook_imagepipeline_common_ImageDecodeOptions_Handler:Com.Facebook.Imagepipeline.Decoder.IImageDecoderInvoker, Evrimex.ImagePipeline.Base")]
 		unsafe global::Com.Facebook.Imagepipeline.Image.CloseableImage? Decode (global::Com.Facebook.Imagepipeline.Image.EncodedImage? p0, int p1, global::Com.Facebook.Imagepipeline.Image.IQualityInfo? p2, global::Com.Facebook.Imagepipeline.Common.ImageDecodeOptions? p3);

@@ -2,6 +2,9 @@ using System;
 using Android.Runtime;
 
 namespace Com.Facebook.Imagepipeline.Image {
+	/// <summary>
+	/// Width and Height are Java ints, returned by getWidth and getHeight.
+	/// </summary>
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.facebook.imagepipeline.image']/interface[@name='ImageInfo']"
 	[Register ("com/facebook/imagepipeline/image/ImageInfo", "", "Com.Facebook.Imagepipeline.Image.IImageInfoInvoker")]
 	public partial interface IImageInfo : global::Java.Lang.IObject {

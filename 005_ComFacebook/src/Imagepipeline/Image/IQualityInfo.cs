@@ -2,9 +2,15 @@ using System;
 using Android.Runtime;
 
 namespace Com.Facebook.Imagepipeline.Image {
+	/// <summary>
+	/// Two bool getters and an int getter are bound here. Quality is a Java int ("I").
+	/// </summary>
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.facebook.imagepipeline.image']/interface[@name='QualityInfo']"
 	[Register ("com/facebook/imagepipeline/image/QualityInfo", "", "Com.Facebook.Imagepipeline.Image.IQualityInfoInvoker")]
 	public partial interface IQualityInfo : global::Java.Lang.IObject {
+		/// <summary>
+		/// The "is" prefix of the Java name is kept in the C# property name.
+		/// </summary>
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.facebook.imagepipeline.image']/interface[@name='QualityInfo']/method[@name='isOfFullQuality' and count(parameter)=0]"
 		[Register ("isOfFullQuality", "()Z", "GetIsOfFullQualityHandler:Com.Facebook.Imagepipeline.Image.IQualityInfoInvoker, Evrimex.ImagePipeline.Base")]
 		bool IsOfFullQuality {

@@ -21,6 +21,14 @@ namespace Com.Facebook.Imagepipeline.Transcoder
 		/// attribute, not the C# name, ties it to the Java method.
 		/// </summary>
 		string Identifier{
+			// The Java getter getIdentifier is exposed here as the read-only property Identifier, so
+			// the Register attribute goes on the get accessor rather than the property. It ties the
+			// getter to the Java method by name and JNI signature: "()Ljava/lang/String;" means no
+			// arguments and a java.lang.String result, surfaced as a nullable string. If the name or
+			// signature no longer matches the Java class, the method lookup fails at run time. The
+			// third argument names a handler on IImageTranscoderInvoker in the
+			// Evrimex.ImagePipeline.Base assembly, which Java uses to call a managed implementation of
+			// this property, so renaming or moving that invoker type breaks those calls.
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.facebook.imagepipeline.transcoder']/interface[@name='ImageTranscoder']/method[@name='getIdentifier' and count(parameter)=0]"
 			[Register ("getIdentifier", "()Ljava/lang/String;", "GetGetIdentifierHandler:Com.Facebook.Imagepipeline.Transcoder.IImageTranscoderInvoker, Evrimex.ImagePipeline.Base", GenerateJavaPeer=false)]
 			get;

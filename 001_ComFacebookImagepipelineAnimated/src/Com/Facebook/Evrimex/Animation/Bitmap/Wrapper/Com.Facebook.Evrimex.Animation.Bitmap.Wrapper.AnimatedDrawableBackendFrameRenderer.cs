@@ -5,7 +5,7 @@ namespace Com.Facebook.Evrimex.Animation.Bitmap.Wrapper
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.facebook.evrimex.animation.bitmap.wrapper']/class[@name='AnimatedDrawableBackendFrameRenderer']"
 	[global::Android.Runtime.Register ("com/facebook/evrimex/animation/bitmap/wrapper/AnimatedDrawableBackendFrameRenderer", DoNotGenerateAcw=true)]
-	public partial class AnimatedDrawableBackendFrameRenderer : global::Java.Lang.Object, global::Com.Facebook.Evrimex.Animation.Bitmap.Wrapper.IBitmapFrameRenderer {
+	public partial class AnimatedDrawableBackendFrameRenderer : global::Java.Lang.Object, global::Com.Facebook.Evrimex.Animation.Bitmap.IBitmapFrameRenderer {
 		/// <summary>
 		/// Cached JNI class reference, filled on first use of class_ref and reused after that.
 		/// </summary>
