@@ -542,7 +542,10 @@ namespace Com.Yandex.Mobile.Ads.Banner
         {
         }
 
-        public void LoadAd(AdRequest request) => _listener?.OnAdFailedToLoad(new AdRequestError { Code = 4, Description = "No fill" });
+        /// <summary>
+        /// Answers after the call returns, as a request over the network would.
+        /// </summary>
+        public void LoadAd(AdRequest request) => Task.Run(() => _listener?.OnAdFailedToLoad(new AdRequestError { Code = 4, Description = "No fill" }));
 
         public void Destroy()
         {

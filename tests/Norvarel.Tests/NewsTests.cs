@@ -3,6 +3,10 @@ using Norvarel.Core.ViewModels.News;
 using Norvarel.Core.ViewModels.News.Filters;
 using Norvarel.Core.ViewModels.News.NewsContent;
 using Norvarel.Core.ViewModels.News.Items;
+using Norvarel.Core.ViewModels._base.Frames;
+using Norvarel.Droid.Phone;
+using Norvarel.Droid.Phone.Controls.AdFox;
+using Norvarel.Droid.Phone.Views.AdFox;
 using NorvarelPhone;
 using Xunit;
 
@@ -14,6 +18,24 @@ namespace Norvarel.Tests;
 public class NewsTests : AppTest
 {
     private static List<NewsItemVM> Articles(NewsViewModel news) => news.NewsItems.OfType<NewsItemVM>().ToList();
+
+    [Fact]
+    public async Task Feed_ShowsAnAdAfterEveryThreeArticles_ThatFoldsAwayWhenTheAdServiceHasNone()
+    {
+        await StartAsync();
+        var news = await OpenAsync<NewsViewModel>();
+        var ads = news.NewsItems.Select((item, index) => (item, index)).Where(p => p.item is AFBannerFrame).ToList();
+        Assert.Equal(new[] { 3, 7, 11 }, ads.Select(p => p.index));
+
+        // The feed's template selector gives ad items the banner layout, whose AdFoxLayout is
+        // bound to the item's Parameters and Position.
+        var selector = new AdFoxTemplateSelector { BaseItemId = 1 };
+        Assert.Equal(Resource.Layout.AdFoxItemBanner22ApplicationListItem, selector.GetItemViewType(ads[0].item));
+        Assert.Equal(1, selector.GetItemViewType(news.NewsItems[0]));
+        var ad = (AFBannerFrame)ads[0].item;
+        var banner = new AdFoxLayout(Microsoft.Maui.ApplicationModel.Platform.CurrentActivity) { Parameters = ad.Parameters, AFItemType = ad.Position };
+        await Until(() => banner.LayoutParameters.Height == 1);
+    }
 
     [Fact]
     public async Task Feed_PagesByLastIdToItsEnd_AndSearchesWithAnEmptyResult()

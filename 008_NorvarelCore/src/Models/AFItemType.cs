@@ -17,5 +17,6 @@ public enum AFItemType
 /// </summary>
 public enum AFBannerPosition
 {
+    None,
     Feed
 }
