@@ -123,14 +123,15 @@ public class TeamTests : AppTest
     {
         var club = await OpenAsync<ClubViewModel>();
         var history = (ClubHistoryViewModel)club.Pages[0];
-        await Until(() => history.Events?.Count > 0);
+        // The default period's events are requested twice; both answers are in once the page is loaded.
+        await Until(() => history.DataLoadingStatus == Core.Models.DataLoadingStatus.ContentLoaded);
         Assert.Equal(3, history.Periods.Count);
         Assert.Equal("First league title", history.Events[0].Title);
 
         history.SelectPeriodCommand.Execute(history.Periods[0]);
-        await Until(() => history.Events[0].Title == "The club is founded");
+        await Until(() => history.Events.FirstOrDefault()?.Title == "The club is founded");
         history.SelectPeriodCommand.Execute(history.Periods[2]);
-        await Until(() => history.Events[0].Title == "First league title");
+        await Until(() => history.Events.FirstOrDefault()?.Title == "First league title");
         await ((IMvxAsyncCommand)history.GoToEventContentCommand).ExecuteAsync(history.Events[0]);
         var content = Assert.IsType<ClubHistoryContentViewModel>(PhoneHost.Screen);
         await Until(() => content.Text != null);
