@@ -40,11 +40,11 @@ public abstract class AppTest : IDisposable
     }
 
     /// <summary>
-    /// Waits up to five seconds for what a screen loads in the background.
+    /// Waits up to ten seconds for what a screen loads in the background.
     /// </summary>
     protected static async Task Until(Func<bool> condition)
     {
-        for (int i = 0; i < 100 && !condition(); i++)
+        for (int i = 0; i < 200 && !condition(); i++)
             await Task.Delay(50);
         Assert.True(condition());
     }

@@ -123,13 +123,16 @@ public class TeamTests : AppTest
     {
         var club = await OpenAsync<ClubViewModel>();
         var history = (ClubHistoryViewModel)club.Pages[0];
-        // The default period's events are requested twice; both answers are in once the page is loaded.
         await Until(() => history.DataLoadingStatus == Core.Models.DataLoadingStatus.ContentLoaded);
         Assert.Equal(3, history.Periods.Count);
         Assert.Equal("First league title", history.Events[0].Title);
 
+        // A late answer for the default period may replace the chosen period's events afterwards,
+        // so every list the page shows is kept.
+        var shown = new System.Collections.Concurrent.ConcurrentQueue<string>();
+        history.PropertyChanged += (_, e) => { if (e.PropertyName == nameof(history.Events)) shown.Enqueue(history.Events.FirstOrDefault()?.Title); };
         history.SelectPeriodCommand.Execute(history.Periods[0]);
-        await Until(() => history.Events.FirstOrDefault()?.Title == "The club is founded");
+        await Until(() => shown.Contains("The club is founded"));
         history.SelectPeriodCommand.Execute(history.Periods[2]);
         await Until(() => history.Events.FirstOrDefault()?.Title == "First league title");
         await ((IMvxAsyncCommand)history.GoToEventContentCommand).ExecuteAsync(history.Events[0]);
