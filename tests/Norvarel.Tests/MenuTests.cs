@@ -30,12 +30,17 @@ public class MenuTests : AppTest
         await PhoneHost.StepAsync("tab:1");
         var championship = Assert.IsType<ChampionshipViewModel>(PhoneHost.Screen);
         var english = championship.Title;
+        // A change while the tab is still loading is ignored, as the tab says, so each change
+        // waits for the tab's reload to end.
+        await Until(() => championship.DataLoadingStatus == Core.Models.DataLoadingStatus.Loaded);
+        var statuses = new System.Collections.Concurrent.ConcurrentQueue<Core.Models.DataLoadingStatus>();
+        championship.PropertyChanged += (_, e) => { if (e.PropertyName == nameof(championship.DataLoadingStatus)) statuses.Enqueue(championship.DataLoadingStatus); };
         try
         {
             menu.SetRussianLanguageCommand.Execute(null);
             Assert.True(menu.IsRussianSelected);
             Assert.Equal("ru", AppSettings.SettingsCulture.Name);
-            await Until(() => championship.Title != english && championship.DataLoadingStatus != Core.Models.DataLoadingStatus.Loading);
+            await Until(() => championship.Title != english && statuses.Contains(Core.Models.DataLoadingStatus.Loaded));
         }
         finally
         {
