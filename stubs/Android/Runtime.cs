@@ -46,7 +46,6 @@ namespace Android.Runtime
         public static long CallLongMethod(IntPtr jobject, IntPtr jmethod) => 0;
         public static unsafe long CallLongMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => 0;
         public static float CallFloatMethod(IntPtr jobject, IntPtr jmethod) => 0;
-        public static unsafe float CallFloatMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => 0;
 
         public static IntPtr CallNonvirtualObjectMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod) => IntPtr.Zero;
         public static unsafe IntPtr CallNonvirtualObjectMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => IntPtr.Zero;
@@ -59,7 +58,6 @@ namespace Android.Runtime
         public static long CallNonvirtualLongMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod) => 0;
         public static unsafe long CallNonvirtualLongMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => 0;
         public static float CallNonvirtualFloatMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod) => 0;
-        public static unsafe float CallNonvirtualFloatMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => 0;
 
         public static IntPtr CallStaticObjectMethod(IntPtr jclass, IntPtr jmethod) => IntPtr.Zero;
         public static unsafe IntPtr CallStaticObjectMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) => IntPtr.Zero;
@@ -68,9 +66,7 @@ namespace Android.Runtime
         public static unsafe void CallStaticVoidMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) { }
         public static bool CallStaticBooleanMethod(IntPtr jclass, IntPtr jmethod) => false;
         public static unsafe bool CallStaticBooleanMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) => false;
-        public static int CallStaticIntMethod(IntPtr jclass, IntPtr jmethod) => 0;
         public static unsafe int CallStaticIntMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) => 0;
-        public static float CallStaticFloatMethod(IntPtr jclass, IntPtr jmethod) => 0;
         public static unsafe float CallStaticFloatMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) => 0;
 
         public static int GetIntField(IntPtr jobject, IntPtr jfieldID) => 0;
@@ -101,16 +97,14 @@ namespace Android.Runtime
     /// </summary>
     public struct JValue
     {
-        private readonly long _value;
-
-        public JValue(bool value) => _value = value ? 1 : 0;
-        public JValue(char value) => _value = value;
-        public JValue(int value) => _value = value;
-        public JValue(long value) => _value = value;
-        public JValue(float value) => _value = BitConverter.SingleToInt32Bits(value);
-        public JValue(double value) => _value = BitConverter.DoubleToInt64Bits(value);
-        public JValue(IntPtr value) => _value = (long)value;
-        public JValue(IJavaObject value) => _value = (long)(value?.Handle ?? IntPtr.Zero);
+        public JValue(bool value) { }
+        public JValue(char value) { }
+        public JValue(int value) { }
+        public JValue(long value) { }
+        public JValue(float value) { }
+        public JValue(double value) { }
+        public JValue(IntPtr value) { }
+        public JValue(IJavaObject value) { }
     }
 
     public static class JNINativeWrapper
@@ -280,19 +274,16 @@ namespace Java.Lang
         }
     }
 
-    public sealed class Integer(int value) : Object
+    public sealed class Integer : Object
     {
-        public int IntValue() => value;
     }
 
-    public sealed class Float(float value) : Object
+    public sealed class Float : Object
     {
-        public float FloatValue() => value;
     }
 
-    public sealed class Boolean(bool value) : Object
+    public sealed class Boolean : Object
     {
-        public bool BooleanValue() => value;
     }
 }
 
@@ -398,7 +389,6 @@ namespace Android.Animation
     {
         public interface IAnimatorUpdateListener : IJavaObject
         {
-            void OnAnimationUpdate(ValueAnimator animation);
         }
     }
 }
@@ -419,8 +409,7 @@ namespace Android.OS
     [Flags]
     public enum ParcelableWriteFlags
     {
-        None = 0,
-        ReturnValue = 1
+        None = 0
     }
 
     public interface IParcelableCreator : IJavaObject
