@@ -17,14 +17,16 @@ public class ChampionshipTests : AppTest
         await StartAsync();
         await PhoneHost.StepAsync("tab:1");
         var championship = Assert.IsType<ChampionshipViewModel>(PhoneHost.Screen);
-        await Until(() => championship.Pages?.Count > 0);
+        await Until(() => championship.SelectedPage != null);
         return championship;
     }
 
     private static async Task<T> ShowPage<T>(ChampionshipViewModel championship, Func<T, bool> loaded)
     {
         var page = championship.Pages.OfType<T>().Single();
-        championship.SelectionChangedCommand.Execute(page);
+        // The page shown first loads on its own; tapping it again would load it twice.
+        if (!((IChampionshipPageViewModel)page).IsSelected)
+            championship.SelectionChangedCommand.Execute(page);
         await Until(() => loaded(page));
         return page;
     }

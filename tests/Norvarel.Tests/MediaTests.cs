@@ -14,7 +14,9 @@ public class MediaTests : AppTest
     private static async Task<T> Page<T>(MediaMainViewModel media, Func<T, bool> loaded)
     {
         var page = media.Items.OfType<T>().Single();
-        media.SelectionChangedCommand.Execute(page);
+        // The tab shown first loads on its own; tapping it again would load it twice.
+        if (!((IMediaPageViewModel)page).Selected)
+            media.SelectionChangedCommand.Execute(page);
         await Until(() => loaded(page));
         return page;
     }
