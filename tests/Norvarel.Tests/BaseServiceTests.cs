@@ -28,7 +28,6 @@ public class BaseServiceTests : IDisposable
             Mvx.IoCProvider.RegisterSingleton<IConnectionService>(new ConnectionService(ApiSettings.RequestTimeoutInSeconds));
             new App().Initialize();
         }
-        _server.Handler = (_, _) => (200, "[]");
         _server.Requests.Clear();
     }
 
@@ -44,7 +43,7 @@ public class BaseServiceTests : IDisposable
     public async Task Get_AppendsTokenAndVersion_AndServesTheSecondCallFromCache()
     {
         Assert.StartsWith("http://127.0.0.1:", ApiSettings.Host);
-        _server.Handler = (_, _) => (200, "[{\"id\":\"7\",\"title\":\"Hello\"}]");
+        _server.Handler = (url, _) => url.StartsWith("/json/news/") ? (200, "[{\"id\":\"7\",\"title\":\"Hello\"}]") : null;
         var news = Mvx.IoCProvider.Resolve<INewsService>();
 
         var first = await news.GetNews(3, seasonId: "s1");
@@ -62,7 +61,7 @@ public class BaseServiceTests : IDisposable
     [Fact]
     public async Task Get_OpensTheQueryWithTheToken_WhenTheUrlHasNone()
     {
-        _server.Handler = (_, _) => (200, "{\"seasons\":[]}");
+        _server.Handler = (url, _) => url.StartsWith("/json/media/videos/filters/") ? (200, "{\"seasons\":[]}") : null;
 
         await Mvx.IoCProvider.Resolve<IMediaService>().GetVideoFilters(CancellationToken.None);
 
@@ -72,14 +71,14 @@ public class BaseServiceTests : IDisposable
     [Fact]
     public async Task FailedGet_ThrowsConnectionException_AndIsNotCached()
     {
-        _server.Handler = (_, _) => (404, "{\"message\":\"no such album\"}");
+        _server.Handler = (url, _) => url.StartsWith("/json/media/photoalbums/missing/") ? (404, "{\"message\":\"no such album\"}") : null;
         var media = Mvx.IoCProvider.Resolve<IMediaService>();
 
         var error = await Assert.ThrowsAsync<ConnectionException>(() => media.GetPhotoAlbum("missing", CancellationToken.None));
         Assert.Equal(HttpStatusCode.NotFound, error.Result.ResponseCode);
         Assert.Contains("no such album", error.Result.Error);
 
-        _server.Handler = (_, _) => (200, "{\"title\":\"Found\"}");
+        _server.Handler = (url, _) => url.StartsWith("/json/media/photoalbums/missing/") ? (200, "{\"title\":\"Found\"}") : null;
         var album = await media.GetPhotoAlbum("missing", CancellationToken.None);
 
         Assert.Equal("Found", album.Title);
@@ -89,7 +88,7 @@ public class BaseServiceTests : IDisposable
     [Fact]
     public async Task CachedPost_IsKeyedByUrlAndBodyHash()
     {
-        _server.Handler = (_, body) => (200, $"{{\"code\":1,\"message\":\"{body}\"}}");
+        _server.Handler = (url, body) => url.StartsWith("/json/user/info/") ? (200, $"{{\"code\":1,\"message\":\"{body}\"}}") : null;
         var service = (BaseService)Mvx.IoCProvider.Resolve<INewsService>();
         var url = ApiSettings.ApiHost + "user/info/";
         Task<UserResponse> Send(string body) => service.Post<UserResponse>(url, new FormUrlEncodedContent(new Dictionary<string, string> { ["user"] = body }), responseCaching: true, cacheLifetimeSeconds: 60);

@@ -37,7 +37,7 @@ public class LightShowTests : AppTest
     {
         var show = await OpenAsync<LightShowViewModel>();
         await Until(() => show.StartCommand.CanExecute(null));
-        LoopbackServer.Instance.Handler = (url, body) => (200, "[{\"id\":1,\"timeStart\":\"2026-09-05T16:00:00Z\",\"timeEnd\":\"2026-09-05T20:00:00Z\"}]");
+        LoopbackServer.Instance.Handler = (url, body) => url.StartsWith("/json/lightshow/events/") ? (200, "[{\"id\":1,\"timeStart\":\"2026-09-05T16:00:00Z\",\"timeEnd\":\"2026-09-05T20:00:00Z\"}]") : null;
         try
         {
             await ((IMvxAsyncCommand)show.StartCommand).ExecuteAsync();

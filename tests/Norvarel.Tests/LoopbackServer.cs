@@ -7,8 +7,8 @@ using System.Text;
 namespace Norvarel.Tests;
 
 /// <summary>
-/// A listener on 127.0.0.1 that records every request the app sends. A test may answer through
-/// Handler; otherwise the request goes on to the API server replacement, which this class starts
+/// A listener on 127.0.0.1 that records every request the app sends. A test may answer its own
+/// requests through Handler (null lets one pass); otherwise the request goes on to the API server replacement, which this class starts
 /// from its build output. NORVAREL_API_HOST points the app here before ApiSettings is read.
 /// </summary>
 public sealed class LoopbackServer
@@ -22,7 +22,7 @@ public sealed class LoopbackServer
 
     public ConcurrentQueue<(string Method, string Url, string Body)> Requests { get; } = new();
 
-    public Func<string, string, (int Status, string Body)>? Handler { get; set; }
+    public Func<string, string, (int Status, string Body)?>? Handler { get; set; }
 
     /// <summary>
     /// What the API server replacement printed: its SMS codes and e-mails.
