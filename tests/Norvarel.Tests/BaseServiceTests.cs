@@ -88,7 +88,7 @@ public class BaseServiceTests : IDisposable
     [Fact]
     public async Task CachedPost_IsKeyedByUrlAndBodyHash()
     {
-        _server.Handler = (url, body) => url.StartsWith("/json/user/info/") ? (200, $"{{\"code\":1,\"message\":\"{body}\"}}") : null;
+        _server.Handler = (path, body) => path.StartsWith("/json/user/info/") ? (200, $"{{\"code\":1,\"message\":\"{body}\"}}") : null;
         var service = (BaseService)Mvx.IoCProvider.Resolve<INewsService>();
         var url = ApiSettings.ApiHost + "user/info/";
         Task<UserResponse> Send(string body) => service.Post<UserResponse>(url, new FormUrlEncodedContent(new Dictionary<string, string> { ["user"] = body }), responseCaching: true, cacheLifetimeSeconds: 60);

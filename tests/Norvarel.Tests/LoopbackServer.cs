@@ -8,8 +8,9 @@ namespace Norvarel.Tests;
 
 /// <summary>
 /// A listener on 127.0.0.1 that records every request the app sends. A test may answer its own
-/// requests through Handler (null lets one pass); otherwise the request goes on to the API server replacement, which this class starts
-/// from its build output. NORVAREL_API_HOST points the app here before ApiSettings is read.
+/// requests through Handler (null lets one pass); every other request goes on to the API server
+/// replacement, which this class starts from its build output. NORVAREL_API_HOST points the app
+/// here before ApiSettings is read.
 /// </summary>
 public sealed class LoopbackServer
 {

@@ -40,10 +40,6 @@ public class SettingsEmailViewModel : BaseViewModel
     }
 
     /// <summary>
-    /// Currently does nothing; the command completes immediately without using Email or
-    /// PushService.
-    /// </summary>
-    /// <summary>
     /// Subscribes the e-mail to the newsletter; the screen closes after the "sent" alert, and a
     /// refusal shows the server's message.
     /// </summary>
