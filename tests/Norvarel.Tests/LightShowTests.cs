@@ -16,8 +16,16 @@ public class LightShowTests : AppTest
     {
         var show = await OpenAsync<LightShowViewModel>();
         await Until(() => show.StartCommand.CanExecute(null));
-
-        await ((IMvxAsyncCommand)show.StartCommand).ExecuteAsync();
+        var now = DateTime.UtcNow;
+        LoopbackServer.Instance.Handler = (url, body) => url.StartsWith("/json/lightshow/events/") ? (200, $"[{{\"id\":1,\"timeStart\":\"{now.AddHours(-1):s}Z\",\"timeEnd\":\"{now.AddHours(1):s}Z\"}}]") : null;
+        try
+        {
+            await ((IMvxAsyncCommand)show.StartCommand).ExecuteAsync();
+        }
+        finally
+        {
+            LoopbackServer.Instance.Handler = null;
+        }
         Assert.True(show.IsAnimationOn);
         var seen = new HashSet<string>();
         await Until(() =>

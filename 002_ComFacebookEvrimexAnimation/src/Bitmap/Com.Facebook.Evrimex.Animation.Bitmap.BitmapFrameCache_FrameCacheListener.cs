@@ -7,7 +7,7 @@ using Java.Interop;
 namespace Com.Facebook.Evrimex.Animation.Bitmap {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.facebook.evrimex.animation.bitmap']/interface[@name='BitmapFrameCache.FrameCacheListener']"
 	[Register ("com/facebook/evrimex/animation/bitmap/BitmapFrameCache$FrameCacheListener", DoNotGenerateAcw=true)]
-	public partial interface IBitmapFrameCacheFrameCacheListener : IJavaObject, IDisposable {
+	public partial interface IBitmapFrameCacheFrameCacheListener : IJavaObject {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.facebook.evrimex.animation.bitmap']/interface[@name='BitmapFrameCache.FrameCacheListener']/method[@name='onFrameCached' and count(parameter)=2 and parameter[1][@type='com.facebook.evrimex.animation.bitmap.BitmapFrameCache'] and parameter[2][@type='int']]"
 		[Register ("onFrameCached", "(Lcom/facebook/evrimex/animation/bitmap/BitmapFrameCache;I)V", "GetOnFrameCached_Lcom_facebook_evrimex_animation_bitmap_BitmapFrameCache_IHandler:Com.Facebook.Evrimex.Animation.Bitmap.IBitmapFrameCacheFrameCacheListenerInvoker, Evrimex.Animated.Drawable")]

@@ -1,4 +1,3 @@
-using Norvarel.API.Models;
 using System;
 using System.Globalization;
 using MvvmCross.Converters;

@@ -1,4 +1,7 @@
 using Norvarel.Core;
+using Norvarel.Core.ApplicationProject;
+using Norvarel.Core.ApplicationProject.Resources;
+using Norvarel.Core.Utils.Extensions;
 using MvvmCross.Converters;
 
 namespace Norvarel.Droid.Phone.ValueConverters

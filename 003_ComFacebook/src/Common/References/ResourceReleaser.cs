@@ -6,20 +6,13 @@ namespace Com.Facebook.Common.References;
 /**
  * Callback for when a resource is no longer needed.
  */
-/// <summary>
-/// <para>Used to release resources on behalf of a ref-counted object. </para>
-/// </summary>
-/// <java-name>com/facebook/common/references/ResourceReleaser</java-name>
 [Register("com/facebook/common/references/ResourceReleaser", "", "Com.Facebook.Common.References.IResourceReleaserInvoker")]
-[global::Java.Interop.JavaTypeParameters (new string [] {"T"})]
 public interface IResourceReleaser : IJavaObject, IDisposable
 {
     /**
      * Callback for when a resource is no longer needed.
      * The value being released is possibly null.
      */
-    // The Java type parameter T is erased to java.lang.Object in the signature, so any T must
-    // be passed as a Java.Lang.Object.
     [Register("release", "(Ljava/lang/Object;)V", "GetRelease_Ljava_lang_Object_Handler:Com.Facebook.Common.References.IResourceReleaserInvoker, Evrimex.Core")]
     void Release(Java.Lang.Object p0);
 }

@@ -1,3 +1,7 @@
+// Plain stand-in of AdViewWrapper, the banner view of the Java ad-wrapper library whose listener
+// 006 binds (IAdEventListenerWrapper) and whose view the bound jar does not carry; 009's AdFoxLayout
+// extends it. It is compiled into 006 (YaMobileAds), beside that listener, and loads its banner
+// through the Yandex ads SDK stand-in of stubs/Android.
 using System.Collections.Generic;
 using Android.Content;
 using Android.Util;
@@ -8,8 +12,7 @@ using Com.Yandex.Mobile.Ads.Common;
 namespace Com.Meldevo.Yandexadwrapperlib
 {
 	/// <summary>
-	/// Banner view of the ad wrapper library, which the bound jar does not carry: a Yandex banner
-	/// loaded with AdFox parameters, whose outcome goes to the listener set with
+	/// A Yandex banner loaded with AdFox parameters, whose outcome goes to the listener set with
 	/// SetAdEventListener.
 	/// </summary>
 	public class AdViewWrapper : FrameLayout, IBannerAdEventListener
