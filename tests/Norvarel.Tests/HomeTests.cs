@@ -27,8 +27,10 @@ public class HomeTests : AppTest
     {
         var home = await OpenHome();
 
+        Assert.Equal(1, home.Team?.Id);
         Assert.Equal(new[] { "Season tickets on sale", "Match report" }, home.BannerItems.Select(b => b.Title));
         Assert.Equal(new[] { "101", "102", "103" }, home.MatchesItems.Select(m => m.Id));
+        Assert.Equal("2 min", home.MatchesItems.OfType<Core.ViewModels.Match.Items.MatchItemVM>().SelectMany(m => m.Events ?? new()).OfType<Core.ViewModels.Match.Items.MatchRemovalItemVM>().First().Length);
         Assert.Equal(1, home.DefaultMatchItemIndex);
         Assert.Equal(HomeViewModel.TableType.Regular, home.ChampionshipTableType);
         Assert.Equal(3, home.TableItem.Items.Count);
@@ -50,6 +52,11 @@ public class HomeTests : AppTest
         Assert.Equal("Play-off 2026/27", home.PlayOffItem.Title);
         Assert.NotNull(home.MatchesItems);
         Assert.Null(home.StatisticsItems);
+
+        await PhoneHost.StepAsync("tab:4");
+        var menu = Assert.IsType<Core.ViewModels.Menu.MenuViewModel>(PhoneHost.Screen);
+        await Until(() => menu.ItemGroups.SelectMany(g => g.Items).OfType<Core.ViewModels.Menu.Items.MenuItemVM>().Any(i => i.Type == Core.ViewModels.Menu.Models.MenuItemType.Championship));
+        Assert.DoesNotContain(menu.ItemGroups.SelectMany(g => g.Items).OfType<Core.ViewModels.Menu.Items.MenuItemVM>(), i => i.Type == Core.ViewModels.Menu.Models.MenuItemType.Team);
     }
 
     [Fact]

@@ -104,11 +104,12 @@ public class MediaTests : AppTest
 
         await ((IMvxAsyncCommand)broadcasts.SelectionChangedCommand).ExecuteAsync(only);
         var viewer = Assert.IsType<BroadcastViewerViewModel>(PhoneHost.Screen);
-        await Until(() => viewer.BroadcastUrl != null && viewer.Items.Count == 3);
+        await Until(() => viewer.BroadcastUrl != null && viewer.Items.Count == 4 && viewer.Items[0].Title == "Broadcast 946");
+        Assert.Equal(new[] { "Period 1", "Period 2", "Period 3" }, viewer.Items.Skip(1).Select(i => i.Title));
         Assert.Equal("https://video.hockeyclub.example/broadcast/946", viewer.BroadcastUrl);
         viewer.PlayCommand.Execute(null);
         Assert.True(viewer.IsPlaying);
-        viewer.SelectionChangedCommand.Execute(viewer.Items[2]);
+        viewer.SelectionChangedCommand.Execute(viewer.Items[3]);
         Assert.Equal(("https://video.hockeyclub.example/broadcast/946/3", false), (viewer.BroadcastUrl, viewer.IsPlaying));
     }
 }

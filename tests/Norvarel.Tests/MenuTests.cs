@@ -79,6 +79,7 @@ public class MenuTests : AppTest
         menu.NotificationSettingStateChanged.Execute(bonus);
         await Until(() => PhoneHost.Screen is AuthViewModel);
         Assert.False(bonus.Enabled);
+        Assert.Contains("[confirm] This category needs an account. Sign in?", Printed);
     }
 
     [Fact]

@@ -60,6 +60,11 @@ public class NewsTests : AppTest
         await PhoneHost.StepAsync("SearchText=curling");
         await PhoneHost.StepAsync("SearchCommand");
         Assert.True(news.ResultsEmpty);
+
+        await PhoneHost.StepAsync("SearchText=\"\"");
+        await PhoneHost.StepAsync("SearchCommand");
+        Assert.Equal(10, Articles(news).Count);
+        Assert.True(news.CanLoadMore);
     }
 
     [Fact]
@@ -104,6 +109,8 @@ public class NewsTests : AppTest
 
         await PhoneHost.StepAsync("ShowSearchCommand");
         await PhoneHost.StepAsync("SearchText=Norvarel Youth");
+        await PhoneHost.StepAsync("SearchCommand");
+        Assert.Equal(new[] { "595", "577" }, menu.NewsResults.Select(n => n.Id));
         await PhoneHost.StepAsync("SearchCommand");
         Assert.Equal(new[] { "595", "577" }, menu.NewsResults.Select(n => n.Id));
 

@@ -44,6 +44,13 @@ public class PredictionTests : AppTest
 
         await Run(predict.DoneCommand);
         await Until(() => PhoneHost.Screen == tournament && tournament.Items?[1].PredictionScore?.EndsWith("2:0") == true);
+
+        await Run(tournament.PredictCommand, tournament.Items[1]);
+        var again = Assert.IsType<PredictionPredictViewModel>(PhoneHost.Screen);
+        Assert.Equal("Ends with Regular time", tournament.Items[1].EndingType);
+        Assert.Equal((2, 0, 1, 3), (again.HomeScore, again.GuestsScore, again.EndingType, again.FantasyPlayers.Count));
+        await Run(again.TeamCommand);
+        Assert.Equal(3, Assert.IsType<PredictionTeamViewModel>(PhoneHost.Screen).Players.Count(p => p.Voted));
     }
 
     [Fact]
@@ -52,6 +59,7 @@ public class PredictionTests : AppTest
         var tournament = await OpenTournament();
         await Run(tournament.RatingCommand);
         var rating = Assert.IsType<PredictionRatingViewModel>(PhoneHost.Screen);
+        Assert.Equal(new[] { "Table", "Match results", "Month winners" }, rating.Items.Select(i => ((Core.ViewModels._base.BaseViewModel)i).Title));
         var season = (PredictionRatingAllViewModel)rating.Items[0];
         await Until(() => season.Items?.Count == 3 && rating.UserRating != null);
         Assert.Equal((1, 10), (rating.UserRating.Rank, rating.UserRating.Points));

@@ -127,6 +127,11 @@ public class ProfileTests : AppTest
         general.LastName = "Fanning";
         await Run(general.SaveCommand);
         await Until(() => UserInfo.LastName == "Fanning");
+
+        Assert.Equal("Male", general.Gender);
+        general.SelectedGender = "Female";
+        await Run(general.SetGenderCommand);
+        Assert.Equal(("female", "Female"), (UserInfo.Gender, general.Gender));
     }
 
     [Fact]
@@ -134,15 +139,15 @@ public class ProfileTests : AppTest
     {
         var stickers = await OpenAsync<ProfileStickersViewModel>();
         Assert.Equal(Core.Models.StickersPackData.StickersPacks.Length, stickers.Items.Count);
-        stickers.SelectionChangedCommand.Execute(stickers.Items[1]);
-        Assert.Equal(1, AppSettings.WAStickersCurrentSet);
+        stickers.SelectionChangedCommand.Execute(stickers.Items[2]);
+        Assert.Equal(2, AppSettings.WAStickersCurrentSet);
 
         PhoneHost.Presenter.Current.Fragment.View.FindViewById(Resource.Id.profile_stickers_apply).PerformClick();
-        Assert.Contains("[activity] com.whatsapp.intent.action.ENABLE_STICKER_PACK sticker_pack_id=NORVAREL Hockey Club 2.0, sticker_pack_authority=com.norvarel.stickercontentprovider", Printed);
+        Assert.Contains("[activity] com.whatsapp.intent.action.ENABLE_STICKER_PACK sticker_pack_id=NORVAREL Hockey Club 3.0, sticker_pack_authority=com.norvarel.stickercontentprovider", Printed);
 
         var whatsApp = Android.App.Application.Context.ContentResolver;
-        Assert.Equal(2, whatsApp.Query(Android.Net.Uri.Parse("content://com.norvarel.stickercontentprovider/metadata"), null, null, null, null).Count);
-        Assert.Equal(Core.Models.StickerData.StickersData2.Length,
-            whatsApp.Query(Android.Net.Uri.Parse("content://com.norvarel.stickercontentprovider/stickers/NORVAREL Hockey Club 2.0"), null, null, null, null).Count);
+        Assert.Equal(5, whatsApp.Query(Android.Net.Uri.Parse("content://com.norvarel.stickercontentprovider/metadata"), null, null, null, null).Count);
+        Assert.Equal(Core.Models.StickerData.StickersData3.Length,
+            whatsApp.Query(Android.Net.Uri.Parse("content://com.norvarel.stickercontentprovider/stickers/NORVAREL Hockey Club 3.0"), null, null, null, null).Count);
     }
 }

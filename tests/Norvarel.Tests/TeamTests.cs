@@ -146,4 +146,58 @@ public class TeamTests : AppTest
         var heads = await Select<ClubHeadsViewModel>(club.SelectionChangedCommand, club.Pages, p => p.Persons?.Count > 0);
         Assert.Equal("Henrik Falk", heads.Persons.Single().FullName);
     }
+
+    [Fact]
+    public async Task AnEmptyAnswer_EmptiesTheListShown_InsteadOfKeepingThePreviousOne()
+    {
+        var empty = new List<string>();
+        LoopbackServer.Instance.Handler = (url, body) => empty.Any(url.Contains) ? (200, "[]") : null;
+        try
+        {
+            var team = await OpenAsync<TeamMainViewModel>();
+            var players = (TeamPlayersViewModel)team.Pages[0];
+            await Until(() => Groups(players).Count == 3);
+            empty.Add("rolesId=");
+            await PhoneHost.StepAsync("FilterClickedCommand");
+            await PhoneHost.StepAsync("CurrentFilter=\"Role\"");
+            await PhoneHost.StepAsync("SelectedFilterItem=Forwards");
+            await PhoneHost.StepAsync("FilterSelected");
+            await PhoneHost.StepAsync("back");
+            await Until(() => players.Items.Count == 0);
+
+            var club = (ClubViewModel)await PhoneHost.OpenAsync(nameof(ClubViewModel));
+            var history = (ClubHistoryViewModel)club.Pages[0];
+            await Until(() => history.DataLoadingStatus == Core.Models.DataLoadingStatus.ContentLoaded);
+            empty.Add($"/club/history/{history.Periods[1].Id}/");
+            history.SelectPeriodCommand.Execute(history.Periods[1]);
+            await Until(() => history.Events.Count == 0);
+
+            var help = (Core.ViewModels.Help.HelpViewModel)await PhoneHost.OpenAsync("HelpViewModel");
+            await Until(() => help.Items.Count > 0);
+            await PhoneHost.StepAsync("SearchText=nothing-like-this");
+            await PhoneHost.StepAsync("SearchCommand");
+            Assert.Empty(help.Items);
+
+            await PhoneHost.StepAsync("tab:1");
+            var championship = Assert.IsType<Core.ViewModels.Championship.ChampionshipViewModel>(PhoneHost.Screen);
+            await Until(() => championship.SelectedPage != null);
+            var table = championship.Pages.OfType<Core.ViewModels.Championship.ChampionshipTableViewModel>().Single();
+            championship.SelectionChangedCommand.Execute(table);
+            await Until(() => table.ChampionshipItems?.Count == 3);
+            empty.Add("/championship/table/");
+            table.NextChampionshipCommand.Execute();
+            await Until(() => table.ChampionshipItems.Count == 0 && table.DataLoadingStatus == Core.Models.DataLoadingStatus.NotLoaded);
+
+            var playOff = championship.Pages.OfType<Core.ViewModels.Championship.ChampionshipPlayOffViewModel>().Single();
+            championship.SelectionChangedCommand.Execute(playOff);
+            await Until(() => playOff.ChampionshipPlayOffItems?.Count == 1);
+            empty.Add("/gamesseries/");
+            await Run(playOff.SeasonChangedCommand);
+            Assert.Empty(playOff.ChampionshipPlayOffItems);
+        }
+        finally
+        {
+            LoopbackServer.Instance.Handler = null;
+        }
+    }
 }

@@ -46,7 +46,7 @@ namespace Norvarel.API.Models
 
         [EnumMember(Value = "championship")]
         Championship = 1UL << 10,
-        TeamMatches = Championship,
+        TeamMatches = Team,
         [EnumMember(Value = "championship/matches")]
         ChampionshipMatches = 1UL << 11,
         ChampionshipGames = ChampionshipMatches,

@@ -80,27 +80,27 @@ namespace Norvarel.Droid.Phone.Providers
             get
             {
                 if (stickersPacks == null)
-				stickersPacks = new WAStickers[] { GetStickers(true), GetStickers(false) };
+				stickersPacks = StickersPackData.StickersPacks.Select(GetStickers).ToArray();
 
                 return stickersPacks;
 			}
         }
 
 
-        // firstPack selects StickersData or StickersData2 and the matching identifier and name.
-        // Publisher, store links, tray image and image data version are the same for both packs.
-        WAStickers GetStickers(bool firstPack)
+        // Publisher and store links are the same for every pack.
+        WAStickers GetStickers(StickersPackData pack)
         {
-            var data = firstPack ? StickerData.StickersData : StickerData.StickersData2;
+            var data = pack.StickersData;
             var model = new WAStickers
             {
                 iOSAppStoreLink = AppSettings.iOSAppStoreLink,
                 AndroidPlayStoreLink = AppSettings.AndroidPlayStoreLink,
-                Identifier = firstPack ? AppSettings.WAStickersIdentifier : AppSettings.WAStickersIdentifier2,
-                Name = firstPack ? AppSettings.WAStickersName : AppSettings.WAStickersName2,
+                Identifier = pack.Identifier,
+                Name = pack.Name,
                 Publisher = AppSettings.WAStickersPublisher,
-                TrayImage = "logoNORVAREL.png",
-                ImageDataVersion = AppSettings.WAStickersImageVersion,
+                TrayImage = pack.Logo,
+                ImageDataVersion = pack.Version,
+                Animated = pack.Animated,
                 Stickers = new WASticker[data.Length]
             };
 

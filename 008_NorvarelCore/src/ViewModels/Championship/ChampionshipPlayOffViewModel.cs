@@ -134,8 +134,7 @@ namespace Norvarel.Core.ViewModels.Championship
             {
                 var games
                     = await ChampionshipApiService.GetGamesSeries(SelectedChampionshipSeason.Id, OnUnbindCTS.Token);
-                // An empty result keeps the previous season's series on screen.
-                if (!games.IsNullOrEmpty())
+                if (games != null)
                 {
                     ChampionshipPlayOffItems = new MvxObservableCollection<ChampionshipPlayOffItemVM>(
                         games.Select(g => new ChampionshipPlayOffItemVM(g.Title, SelectedChampionshipSeason.Id, g.Stages)));

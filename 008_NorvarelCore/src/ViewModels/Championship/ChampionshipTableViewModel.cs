@@ -112,7 +112,7 @@ public class ChampionshipTableViewModel : BaseViewModel, IChampionshipPageViewMo
         try
         {
             List<ChampionshipTableItem> items = await ChampionshipApiService.GetTable(id, OnUnbindCTS.Token);
-            if (!items.IsNullOrEmpty())
+            if (items != null)
             {
                 ChampionshipItems = new(items.Select(i => new ScoreTableItemVM(i)));
             }
@@ -127,8 +127,7 @@ public class ChampionshipTableViewModel : BaseViewModel, IChampionshipPageViewMo
         }
         finally
         {
-            // Set in finally so a failed request still ends the loading state; an earlier table
-            // stays shown if the new one is empty.
+            // Set in finally so a failed request still ends the loading state.
             DataLoadingStatus = ChampionshipItems.IsNullOrEmpty() ? DataLoadingStatus.NotLoaded : DataLoadingStatus.Loaded;
             Loading = false;
         }

@@ -148,10 +148,10 @@ namespace Norvarel.Core.ViewModels.Club
         {
             try
             {
-                // SelectedPeriod must be set before this call. An empty or null result keeps the
-                // previous period's events on screen.
+                // SelectedPeriod must be set before this call. A null result keeps the previous
+                // period's events on screen.
                 var events = await ClubApiService.GetPeriodEvents(SelectedPeriod.Id, OnUnbindCTS.Token);
-                if (!events.IsNullOrEmpty())
+                if (events != null)
                 {
                     Events = new MvxObservableCollection<HistoryEventItemVM>(events.Select(e => new HistoryEventItemVM(e)));
                 }

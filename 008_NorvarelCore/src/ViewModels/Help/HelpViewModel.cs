@@ -168,9 +168,7 @@ namespace Norvarel.Core.ViewModels.Help
             {
                 var result = await HelpApiService.Search(SearchText, OnUnbindCTS.Token);
 
-                // When a search finds nothing, Items keeps what it showed before: earlier results
-                // or the browse list.
-                if (!result.Items.IsNullOrEmpty())
+                if (result.Items != null)
                 {
                     var items = result.Items.Select(q => new QuestionItemVM(q) as IAdFoxViewModel).ToList();
                     InvokeOnMainThread(() =>

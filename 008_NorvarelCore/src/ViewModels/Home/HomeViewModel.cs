@@ -130,6 +130,7 @@ namespace Norvarel.Core.ViewModels.Home
         public override async Task Initialize()
         {
             await base.Initialize();
+            await base.ReloadContent();
 
             // A team or language change reloads the whole tab.
             _languageToken = Messenger.Subscribe<LanguageChangedMessage>(async message =>

@@ -155,9 +155,6 @@ namespace Norvarel.Core.ViewModels.Media
                     BroadcastUrl = broadcast.VideoUrl;
                     BroadcastPreviewUrl = broadcast.PreviewPhotoUrl;
 
-                    // If LoadClips has already replaced Items, this overwrites the first clip's
-                    // title and model with the broadcast's, so the result depends on which request
-                    // finishes last.
                     InvokeOnMainThread(() =>
                     {
                         Items[0].Title = broadcast.Title;
@@ -195,12 +192,10 @@ namespace Norvarel.Core.ViewModels.Media
                         return SetupItem(clip);
                     });
 
-                    // Replaces the whole collection, which drops the placeholder and its
-                    // selection; selecting the first clip restores the one-selected rule.
+                    // Replaces the whole collection, keeping the broadcast entry first and selected.
                     InvokeOnMainThread(() =>
                     {
-                        Items = new MvxObservableCollection<BroadcastClipItemVM>(items);
-                        Items[0].IsSelected = true;
+                        Items = new MvxObservableCollection<BroadcastClipItemVM>(Items.Take(1).Concat(items));
                     });
                 }
             }

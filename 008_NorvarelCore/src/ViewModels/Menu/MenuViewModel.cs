@@ -730,12 +730,13 @@ namespace Norvarel.Core.ViewModels.Menu
         {
             try
             {
-                var news = await NewsApiService.GetNews(FETCH_NEWS_COUNT, _searchText, null, null, null, null, null, _lastNewsId, OnUnbindCTS.Token);
+                var news = await NewsApiService.GetNews(FETCH_NEWS_COUNT, _searchText, null, null, null, null, null, null, OnUnbindCTS.Token);
 
-                // Unlike paging, a search replaces the collection. A null or empty result sets it
-                // to null, which ResultsEmpty treats as no results.
+                // Unlike paging, a search starts from the top and replaces the collection. A null or
+                // empty result sets it to null, which ResultsEmpty treats as no results.
                 if (!news.IsNullOrEmpty())
                 {
+                    CanLoadMore = news.Count >= FETCH_NEWS_COUNT;
                     _lastNewsId = news.Last().Id;
 
                     InvokeOnMainThread(() =>

@@ -229,6 +229,7 @@ namespace Norvarel.Core.ViewModels.News
 				// never mixes with older results.
 				if (!models.IsNullOrEmpty())
 				{
+					CanLoadMore = models.Count >= FETCH_NEWS_COUNT;
 					_lastId = models.Last().Id;
 
                     var items = models.Select(SetupItem).ToList();

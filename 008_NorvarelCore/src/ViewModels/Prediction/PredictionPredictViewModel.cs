@@ -55,9 +55,18 @@ namespace Norvarel.Core.ViewModels.Prediction
             PredictionService = predictionService;
         }
 
+        /// <summary>
+        /// A match already predicted starts from the saved score, ending and fantasy team.
+        /// </summary>
         public override void Prepare(MatchItemVM parameter)
         {
             Match = parameter;
+            if (parameter.Model is not API.Models.PredictionMatch saved || saved.UserTeamA == null || saved.UserTeamB == null)
+                return;
+            HomeScore = saved.UserTeamA.Value;
+            GuestsScore = saved.UserTeamB.Value;
+            EndingType = int.TryParse(saved.UserEndingType, out var endingType) ? endingType : 1;
+            FantasyPlayers = saved.FantasyHockeyPlayers?.Select(p => new PredictionPlayerItemVM(p, false)).ToList() ?? FantasyPlayers;
         }
 
         public override Task Initialize()

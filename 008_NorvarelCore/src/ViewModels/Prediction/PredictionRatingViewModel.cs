@@ -33,9 +33,9 @@ namespace Norvarel.Core.ViewModels.Prediction
             Title = PredictionResources.Predictions;
             Items = new List<IPredictionRatingPageViewModel>
             {
-                new PredictionRatingAllViewModel(predictionService, item => UserRating = item),
-                new PredictionRatingMatchViewModel(predictionService),
-                new PredictionRatingMonthViewModel(predictionService)
+                new PredictionRatingAllViewModel(predictionService, item => UserRating = item) { Title = PredictionResources.PredictTable },
+                new PredictionRatingMatchViewModel(predictionService) { Title = PredictionResources.MatchResults },
+                new PredictionRatingMonthViewModel(predictionService) { Title = PredictionResources.MonthWinners }
             };
         }
 

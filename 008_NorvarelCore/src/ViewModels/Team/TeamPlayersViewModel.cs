@@ -102,9 +102,9 @@ public class TeamPlayersViewModel : BaseViewModel, ITeamPageViewModel
             var teamRaw = !string.IsNullOrEmpty(_champFilter?.Id) || !string.IsNullOrEmpty(_rolesFilter?.Id)
                 ? await TeamService.GetTeamWithFilter(_champFilter?.Id, _rolesFilter?.Id, OnUnbindCTS.Token)
                 : await TeamService.GetTeam(OnUnbindCTS.Token);
-            // An empty or null result leaves the current Items in place, so a filter that matches
-            // nothing still shows the previous list.
-            if (!teamRaw.IsNullOrEmpty())
+            // A null result leaves the current Items in place; a filter that matches nothing shows
+            // an empty list.
+            if (teamRaw != null)
             {
                 var groups = teamRaw!
                     .Select(SetupItem)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 using ConnectionBase.Exceptions;
 using MvvmCross;
@@ -40,6 +41,11 @@ namespace Norvarel.Core.ViewModels.Profile.Settings
 
         public string[] GenderItems { get; } = { ProfileResources.GenderMale, ProfileResources.GenderFemale };
 
+        /// <summary>
+        /// The API's values of GenderItems, in the same order.
+        /// </summary>
+        static readonly string[] GenderValues = { "male", "female" };
+
         public string SelectedGender { get; set; }
 
         public DateTime? Birthday
@@ -68,7 +74,7 @@ namespace Norvarel.Core.ViewModels.Profile.Settings
             _lastName = info?.LastName;
             Email = info?.Email;
             Phone = info?.Phone;
-            _gender = info?.Gender;
+            _gender = GenderItems.ElementAtOrDefault(Array.IndexOf(GenderValues, info?.Gender)) ?? info?.Gender;
             _birthday = info?.Birthday;
         }
 
@@ -77,7 +83,7 @@ namespace Norvarel.Core.ViewModels.Profile.Settings
             if (string.IsNullOrEmpty(SelectedGender) || SelectedGender == Gender)
                 return;
 
-            if (await Save(new Dictionary<string, string> { ["gender"] = SelectedGender }))
+            if (await Save(new Dictionary<string, string> { ["gender"] = GenderValues[Array.IndexOf(GenderItems, SelectedGender)] }))
                 Gender = SelectedGender;
         }
 

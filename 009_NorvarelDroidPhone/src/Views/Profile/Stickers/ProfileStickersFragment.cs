@@ -137,10 +137,9 @@ namespace Norvarel.Droid.Phone.Views.Profile.Stickers
         private async void AddToWhatsAppClicked(object sender, EventArgs ev)
         {
             var intent = new Android.Content.Intent();
-            // WAStickersCurrentSet 0 picks the first pack, and any other value picks the second
-            // pack's identifier and name.
-            var identifier = AppSettings.WAStickersCurrentSet == 0 ? AppSettings.WAStickersIdentifier : AppSettings.WAStickersIdentifier2;
-            var name = AppSettings.WAStickersCurrentSet == 0 ? AppSettings.WAStickersName : AppSettings.WAStickersName2;
+            // WAStickersCurrentSet is the index of the chosen pack.
+            var identifier = Core.Models.StickersPackData.StickersPacks[AppSettings.WAStickersCurrentSet].Identifier;
+            var name = Core.Models.StickersPackData.StickersPacks[AppSettings.WAStickersCurrentSet].Name;
             intent.SetAction("com.whatsapp.intent.action.ENABLE_STICKER_PACK");
             intent.PutExtra("sticker_pack_id", identifier);
             intent.PutExtra("sticker_pack_authority", "com.norvarel.stickercontentprovider");
