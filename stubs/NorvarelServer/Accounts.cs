@@ -4,17 +4,12 @@
 // when the sign-in is right but the e-mail or the phone is not confirmed yet.
 using System.Text.Json.Nodes;
 
-class Accounts
+class Accounts(string file, string site)
 {
-    private readonly List<JsonObject> _users;
+    private readonly List<JsonObject> _users = JsonNode.Parse(File.ReadAllText(file))!.AsArray().Select(u => u!.AsObject()).ToList();
     private readonly Dictionary<string, string> _codes = new();
     private readonly HashSet<string> _verifiedPhones = new();
     private readonly HashSet<string> _newsletter = new();
-
-    public Accounts(string file)
-    {
-        _users = JsonNode.Parse(File.ReadAllText(file))!.AsArray().Select(u => u!.AsObject()).ToList();
-    }
 
     public bool IsUser(string token) => Find("token", token) != null;
 
@@ -152,13 +147,21 @@ class Accounts
                     var errors = FieldErrors(form, null);
                     if (errors.Count > 0)
                         return new JsonObject { ["code"] = 0, ["error"] = "1", ["errors"] = errors };
+                    var key = Guid.NewGuid().ToString("N");
                     _users.Add(new JsonObject
                     {
+                        ["email_key"] = key,
                         ["id"] = _users.Count + 1, ["token"] = Guid.NewGuid().ToString("N"), ["email"] = email, ["password"] = form["password"].ToString(),
                         ["phone"] = phone, ["first_name"] = form["first_name"].ToString(), ["last_name"] = form["last_name"].ToString(),
                         ["agree_email"] = form["agree_email"] == "1" ? 1 : 0, ["agree_sms"] = form["agree_sms"] == "1" ? 1 : 0, ["email_confirmed"] = 0, ["phone_confirmed"] = 1,
                     });
-                    Console.WriteLine($"[mail] {email}: confirm your e-mail");
+                    Console.WriteLine($"[mail] {email}: confirm your e-mail at {site}/json/user/confirm?email={Uri.EscapeDataString(email)}&key={key}");
+                    return Done();
+                case "confirm":
+                    if (Find("email", email) is not { } confirming || string.IsNullOrEmpty(form["key"]) || confirming["email_key"]?.ToString() != form["key"])
+                        return Done(0, "Wrong link");
+                    confirming["email_confirmed"] = 1;
+                    confirming.Remove("email_key");
                     return Done();
             }
 

@@ -22,9 +22,11 @@ class Predictions(DataStore data, Accounts accounts)
 
     private JsonArray Games => data.Find("prediction/games", "", QueryCollection.Empty)!.AsArray();
 
+    private JsonArray Players(string game)
+        => data.Find("prediction/players", "", new QueryCollection(new Dictionary<string, Microsoft.Extensions.Primitives.StringValues> { ["game_id"] = game }))!.AsArray();
+
     private Dictionary<string, int> FantasyPoints(string game)
-        => data.Find("prediction/players", "", new QueryCollection(new Dictionary<string, Microsoft.Extensions.Primitives.StringValues> { ["game_id"] = game }))!
-            .AsArray().ToDictionary(p => p!["id"]!.ToString(), p => p!["fantasy_points"]!.GetValue<int>());
+        => Players(game).ToDictionary(p => p!["id"]!.ToString(), p => p!["fantasy_points"]!.GetValue<int>());
 
     /// <summary>
     /// The prediction's points for a played game: (score and ending, fantasy).
@@ -80,8 +82,7 @@ class Predictions(DataStore data, Accounts accounts)
             match["userTeamA"] = p.Home;
             match["userTeamB"] = p.Guests;
             match["userEndingType"] = p.Ending.ToString();
-            var fantasy = FantasyPoints(id);
-            match["fantasy_hockey"] = new JsonArray(p.Players.Select(x => (JsonNode)new JsonObject { ["id"] = x, ["fantasy_points"] = fantasy.GetValueOrDefault(x) }).ToArray());
+            match["fantasy_hockey"] = new JsonArray(Players(id).Where(x => p.Players.Contains(x!["id"]!.ToString())).Select(x => x!.DeepClone()).ToArray());
             if (game["result"] != null)
             {
                 var points = Points(id, p, game["result"]!);

@@ -84,7 +84,7 @@ public class AccountTests : AppTest
     }
 
     [Fact]
-    public async Task Register_ConfirmsThePhone_ChecksTheForm_AndAsksToConfirmTheEmail()
+    public async Task Register_ConfirmsThePhone_ChecksTheForm_AndSignsInOnceTheEmailIsConfirmed()
     {
         var auth = await OpenSignIn();
         await RunCommand(auth, "RegisterCommand");
@@ -110,7 +110,8 @@ public class AccountTests : AppTest
         register.EmailForm.Text = "robin@hockeyclub.example";
         await RunCommand(register, "DoneCommand");
         Assert.IsType<AuthConfirmEmailViewModel>(PhoneHost.Screen);
-        await Until(() => LoopbackServer.ServerOutput.Contains("[mail] robin@hockeyclub.example: confirm your e-mail"));
+        string mail = null;
+        await Until(() => (mail = LoopbackServer.ServerOutput.LastOrDefault(l => l.StartsWith("[mail] robin@hockeyclub.example: confirm your e-mail at "))) != null);
 
         auth = await OpenSignIn();
         auth.PhoneOrEmail = "robin@hockeyclub.example";
@@ -121,6 +122,15 @@ public class AccountTests : AppTest
         await RunCommand(signingIn, "DoneCommand");
         Assert.Contains($"[snackbar] {AuthResources.CheckEmailConfirmation}", Printed);
         Assert.False(AppSettings.Authorized);
+
+        Assert.Contains("\"code\":1", await new HttpClient().GetStringAsync(mail.Split(" at ")[1]));
+        await RunCommand(signingIn, "DoneCommand");
+        await AssertSignedInAs("robin@hockeyclub.example");
+
+        // A new account has no bonus card of its own, and sees nobody else's balance.
+        var bonus = (Core.ViewModels.Profile.Bonus.ProfileBonusViewModel)await PhoneHost.OpenAsync("ProfileBonusViewModel");
+        await Until(() => !bonus.Loading && bonus.ShopItems != null);
+        Assert.True(bonus.Balance == 0);
     }
 
     [Fact]
