@@ -118,6 +118,8 @@ namespace Norvarel.Droid.Phone
         {
             RunOnUiThread(() =>
             {
+                // The screens pushed above the tabs close, as when a tab activity clears its stack.
+                Presenter?.CloseAllPushed();
                 SelectTab(message.TabType switch
                 {
                     TabType.Championship => 1,

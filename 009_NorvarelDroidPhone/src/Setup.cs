@@ -56,6 +56,10 @@ namespace Norvarel.Droid.Phone
         {
             base.InitializeLastChance(iocProvider);
 
+            // On Android MainViewModel shows onboarding and the sign-in prompt over the tabs
+            // itself, so it is the first screen of every run.
+            iocProvider.RegisterSingleton<IMvxAppStart>(new MvxAppStart<Norvarel.Core.ViewModels.MainViewModel>());
+
             var lookup = iocProvider.Resolve<IViewModelLookupService>();
             ((MvxNavigationService)iocProvider.Resolve<IMvxNavigationService>()).Routes = path =>
             {

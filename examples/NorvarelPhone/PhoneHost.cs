@@ -41,8 +41,10 @@ public static class PhoneHost
         var splash = new SplashActivity();
         splash.Launch();
         await splash.Started;
+        // A first run's onboarding waits for the user before the tabs open.
         if (Microsoft.Maui.ApplicationModel.Platform.CurrentActivity is MainActivity main)
-            await main.InitialViewModelsShown;
+            while (!main.InitialViewModelsShown.IsCompleted && Screen is not Norvarel.Core.ViewModels.Onboarding.OnboardingViewModel)
+                await Task.Delay(50);
         return Screen;
     }
 
@@ -67,8 +69,10 @@ public static class PhoneHost
 
     /// <summary>
     /// One touch on the screen: "Name=value" sets a property (value as JSON, else text),
-    /// "NameCommand" or "NameCommand:json" runs a command, "tap:N" taps item N of the dialog
-    /// shown, "snackbar" taps the snackbar's action, "back" presses back.
+    /// "NameCommand" or "NameCommand:json" runs a command, "NameCommand:List[N].Items[M]" runs it
+    /// on an item inside a group, "List[N].NameCommand" runs an item's own command, "tap:N" taps
+    /// item N of the dialog shown, "tab:N" taps tab N, "snackbar" taps the snackbar's action,
+    /// "back" presses back.
     /// </summary>
     public static async Task StepAsync(string step)
     {
@@ -93,8 +97,9 @@ public static class PhoneHost
         else
         {
             var name = step.Split(':', 2)[0];
-            var command = (ICommand)screen.GetType().GetProperty(name)!.GetValue(screen)!;
-            var parameter = step.Contains(':') ? JsonConvert.DeserializeObject(step.Split(':', 2)[1]) : null;
+            var command = (ICommand)Resolve(screen, name);
+            var argument = step.Contains(':') ? step.Split(':', 2)[1] : null;
+            var parameter = argument == null ? null : char.IsLetter(argument[0]) && argument.Contains('[') ? Resolve(screen, argument) : JsonConvert.DeserializeObject(argument);
             if (parameter is long index && CollectionItem(screen, (int)index, command) is { } item)
                 parameter = item;
             if (command is IMvxAsyncCommand asyncCommand)
@@ -124,6 +129,21 @@ public static class PhoneHost
         return screen.GetType().GetProperties()
             .Select(p => p.GetValue(screen) as IList)
             .FirstOrDefault(l => l != null && l.Count > index && itemType.IsInstanceOfType(l[index]))?[index];
+    }
+
+    /// <summary>
+    /// The value at a path of properties and list indexes, such as "ItemGroups[1].Items[0]".
+    /// </summary>
+    private static object Resolve(object value, string path)
+    {
+        foreach (var part in path.Split('.'))
+        {
+            var name = part.Split('[')[0];
+            value = value.GetType().GetProperty(name)!.GetValue(value);
+            if (part.Contains('['))
+                value = ((IList)value)[int.Parse(part[(name.Length + 1)..^1])];
+        }
+        return value;
     }
 
     private static object Parse(string text, Type type)

@@ -1,7 +1,9 @@
 // Plays the Android host for the app: starts it, opens the screen named on the command line,
 // touches it, and prints what the screen shows after each step.
 //
-//   dotnet run --project examples/NorvarelPhone -- [ViewModelName [JsonParameter]] [step ...]
+//   dotnet run --project examples/NorvarelPhone -- [ViewModelName [JsonParameter]] [step ...] [-]
+//
+// A "-" reads further steps from standard input, one a line, such as a code the server printed.
 //
 // The app talks to the API host in NORVAREL_API_HOST (see README).
 using NorvarelPhone;
@@ -18,9 +20,16 @@ if (steps.Count > 0 && steps[0].EndsWith("ViewModel"))
     steps.RemoveRange(0, parameter == null ? 1 : 2);
 }
 
-foreach (var step in steps)
+foreach (var step in steps.TakeWhile(s => s != "-").Concat(steps.Contains("-") ? ReadSteps() : new string[0]))
 {
     Console.WriteLine($"> {step}");
     await PhoneHost.StepAsync(step);
     Console.WriteLine(PhoneHost.Describe(PhoneHost.Screen));
+}
+
+static IEnumerable<string> ReadSteps()
+{
+    for (var line = Console.ReadLine(); line != null; line = Console.ReadLine())
+        if (line.Trim() != "")
+            yield return line.Trim();
 }

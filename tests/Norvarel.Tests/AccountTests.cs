@@ -59,6 +59,8 @@ public class AccountTests : AppTest
         signingIn.Password = "secret1";
         await RunCommand(signingIn, "DoneCommand");
         await AssertSignedInAs("fan@hockeyclub.example");
+        // The finished sign-in screens are closed: Back has nothing to return to.
+        Assert.False(PhoneHost.Presenter.CanPop());
     }
 
     [Fact]

@@ -45,8 +45,10 @@ public class HomeTests : AppTest
     {
         var home = await OpenHome();
         await PhoneHost.StepAsync("SelectTeamCommand");
+        Assert.Equal(new[] { "Norvarel", "Norvarel-2", "Norvarel Youth" }, ((Norvarel.Droid.Phone.Controls.TeamDialog.TeamDialog)Android.App.Dialog.Current).Items.Select(i => i.Title));
         await PhoneHost.StepAsync("tap:1");
         await Task.Delay(300);
+        Assert.Equal("2", MvvmCross.Mvx.IoCProvider.Resolve<ConnectionBase.Services.IConnectionService>().Headers["Team"]);
 
         Assert.Equal(HomeViewModel.TableType.Playoff, home.ChampionshipTableType);
         Assert.Equal("Play-off 2026/27", home.PlayOffItem.Title);

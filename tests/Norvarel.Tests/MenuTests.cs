@@ -109,9 +109,17 @@ public class MenuTests : AppTest
         var tickets = Assert.IsType<Core.ViewModels.Tickets.TicketsViewModel>(PhoneHost.Screen);
         await Until(() => Printed.Contains($"[web] {AppSettings.TicketsUrl}") && !tickets.Loading);
 
-        AppSettings.UserToken = "user-token-1";
-        AppSettings.UserEmail = "fan@hockeyclub.example";
-        await StartAsync();
+        // Signing in during the run: the tab, shown again, loads its signed-in address.
+        await PhoneHost.StepAsync("tab:4");
+        await PhoneHost.StepAsync("ProfileCommand");
+        await PhoneHost.StepAsync("PhoneOrEmail=fan@hockeyclub.example");
+        await PhoneHost.StepAsync("SignInCommand");
+        await PhoneHost.StepAsync("Email=fan@hockeyclub.example");
+        await PhoneHost.StepAsync("Password=secret1");
+        await PhoneHost.StepAsync("DoneCommand");
+        await Until(() => AppSettings.Authorized);
+        await PhoneHost.StepAsync("tab:3");
+        await Until(() => tickets.Url?.StartsWith(AppSettings.NorvarelPassAuthMobileUrl) == true);
         await PhoneHost.StepAsync("tab:2");
         var shop = Assert.IsType<Core.ViewModels.Shop.ShopViewModel>(PhoneHost.Screen);
         await Until(() => shop.Url.StartsWith(AppSettings.NorvarelPassAuthMobileUrl + "shop&auth_token="));

@@ -1,13 +1,9 @@
-using Android.App;
-using ConnectionBase.Services;
-using MvvmCross;
 using Norvarel.Core;
 using Norvarel.Core.ViewModels;
 using Norvarel.Core.ViewModels.Auth;
 using Norvarel.Core.ViewModels.Home;
 using Norvarel.Core.ViewModels.Onboarding;
 using Norvarel.Droid.Phone;
-using Norvarel.Droid.Phone.Controls.TeamDialog;
 using NorvarelPhone;
 using Xunit;
 
@@ -19,19 +15,20 @@ namespace Norvarel.Tests;
 public class StartTests : AppTest
 {
     [Fact]
-    public async Task FirstRunOpensOnboarding_ItsSkipIsKept_AndTheNextRunOpensMainWithItsTabs()
+    public async Task FirstRun_GoesFromOnboardingToTheSignInPromptToTheTabs()
     {
         AppSettings.OnboardingShown = false;
 
         var onboarding = Assert.IsType<OnboardingViewModel>(await PhoneHost.StartAsync());
+        Assert.IsType<MainActivity>(Microsoft.Maui.ApplicationModel.Platform.CurrentActivity);
         await PhoneHost.StepAsync("NextCommand");
         Assert.Equal(1, onboarding.CurrentPage);
         await PhoneHost.StepAsync("SkipCommand");
         Assert.True(AppSettings.OnboardingShown);
 
         // Not signed in: the sign-in prompt is over the tabs; back shows Home.
-        Assert.IsType<AuthViewModel>(await PhoneHost.StartAsync());
-        Assert.IsType<MainActivity>(Microsoft.Maui.ApplicationModel.Platform.CurrentActivity);
+        Assert.IsType<AuthViewModel>(PhoneHost.Screen);
+        await ((MainActivity)Microsoft.Maui.ApplicationModel.Platform.CurrentActivity).InitialViewModelsShown;
         var tabs = PhoneHost.Presenter.FragmentsBackStack.Where(f => f.NavigationType == Core.Models.NavigationType.Root).Select(f => f.ViewModel.GetType());
         Assert.Equal(MainActivity.Tabs, tabs);
         await PhoneHost.StepAsync("back");
@@ -41,23 +38,14 @@ public class StartTests : AppTest
     }
 
     [Fact]
-    public async Task TeamSelector_ListsTheServersTeams_AndSwitchesTheTeam()
+    public async Task BackFromAScreenOpenedOnATab_ReturnsToThatTab()
     {
-        AppSettings.OnboardingShown = true;
-        await PhoneHost.StartAsync();
+        await StartAsync();
+        await PhoneHost.StepAsync("tab:4");
+        var menu = Assert.IsType<Core.ViewModels.Menu.MenuViewModel>(PhoneHost.Screen);
+        await PhoneHost.StepAsync("SelectionChangedCommand:ItemGroups[0].Items[1]");
+        Assert.IsType<Core.ViewModels.News.NewsViewModel>(PhoneHost.Screen);
         await PhoneHost.StepAsync("back");
-        var home = Assert.IsType<HomeViewModel>(PhoneHost.Screen);
-        Assert.NotNull(home.StoryItems);
-
-        await PhoneHost.StepAsync("SelectTeamCommand");
-        var dialog = Assert.IsType<TeamDialog>(Dialog.Current);
-        Assert.Equal(new[] { "Norvarel", "Norvarel-2", "Norvarel Youth" }, dialog.Items.Select(i => i.Title));
-        await PhoneHost.StepAsync("tap:2");
-
-        Assert.Equal("Norvarel Youth", home.Team.Title);
-        Assert.Equal("3", Mvx.IoCProvider.Resolve<IConnectionService>().Headers["Team"]);
-        Assert.Equal(API.Models.TeamAvailableData.Home | API.Models.TeamAvailableData.News, AppSettings.TeamData);
-        // The youth team has no banners: the reloaded tab drops them.
-        Assert.Null(home.BannerItems);
+        Assert.Same(menu, PhoneHost.Screen);
     }
 }

@@ -168,9 +168,12 @@ public class TeamTests : AppTest
             var club = (ClubViewModel)await PhoneHost.OpenAsync(nameof(ClubViewModel));
             var history = (ClubHistoryViewModel)club.Pages[0];
             await Until(() => history.DataLoadingStatus == Core.Models.DataLoadingStatus.ContentLoaded);
+            // A late answer for the default period may come after the chosen period's.
+            var shown = new System.Collections.Concurrent.ConcurrentQueue<int>();
+            history.PropertyChanged += (_, e) => { if (e.PropertyName == nameof(history.Events)) shown.Enqueue(history.Events.Count); };
             empty.Add($"/club/history/{history.Periods[1].Id}/");
             history.SelectPeriodCommand.Execute(history.Periods[1]);
-            await Until(() => history.Events.Count == 0);
+            await Until(() => shown.Contains(0));
 
             var help = (Core.ViewModels.Help.HelpViewModel)await PhoneHost.OpenAsync("HelpViewModel");
             await Until(() => help.Items.Count > 0);

@@ -38,6 +38,11 @@ namespace Norvarel.Droid.Phone.Base
         /// </summary>
         public FragmentBackStackEntry Current { get; private set; }
 
+        /// <summary>
+        /// The tab shown last, which Back returns to when the pushed screens run out.
+        /// </summary>
+        FragmentBackStackEntry _tab;
+
         public CommonAndroidViewPresenter(int contentLayoutId, IEnumerable<Assembly> androidViewAssemblies, int contentModalsLayoutId = -1) : base(androidViewAssemblies)
         {
         }
@@ -64,18 +69,33 @@ namespace Norvarel.Droid.Phone.Base
             // A new root tab is kept behind the screen shown, unless nothing is shown yet.
             if (navigationType != NavigationType.Root || Current == null)
                 Current = entry;
+            if (navigationType == NavigationType.Root)
+                _tab ??= entry;
 
             base.ShowFragment(fragment, attribute, request);
         }
 
         /// <summary>
-        /// Shows the tab of this view-model type over the other screens.
+        /// Shows the tab of this view-model type over the other screens; its view model appears
+        /// again, as a fragment shown again does.
         /// </summary>
         public void ShowRoot(Type viewModelType)
         {
             var root = FragmentsBackStack.FirstOrDefault(f => f.NavigationType == NavigationType.Root && f.ViewModel.GetType() == viewModelType);
-            if (root != null)
-                Current = root;
+            if (root == null || root == Current)
+                return;
+            Current = _tab = root;
+            root.ViewModel.ViewAppearing();
+            root.ViewModel.ViewAppeared();
+        }
+
+        /// <summary>
+        /// Closes every screen pushed over the tabs, as a tab activity clearing its stack does.
+        /// </summary>
+        public void CloseAllPushed()
+        {
+            foreach (var entry in FragmentsBackStack.Where(f => f.NavigationType != NavigationType.Root).Reverse().ToList())
+                _ = Close(entry.ViewModel);
         }
 
         public override async Task<bool> Close(IMvxViewModel viewModel)
@@ -92,8 +112,7 @@ namespace Norvarel.Droid.Phone.Base
             ft.Commit();
 
             if (Current == entry)
-                Current = FragmentsBackStack.LastOrDefault(f => f.NavigationType != NavigationType.Root)
-                    ?? FragmentsBackStack.FirstOrDefault(f => f.NavigationType == NavigationType.Root);
+                Current = FragmentsBackStack.LastOrDefault(f => f.NavigationType != NavigationType.Root) ?? _tab;
 
             return await base.Close(viewModel);
         }
