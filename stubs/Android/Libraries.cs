@@ -137,10 +137,7 @@ namespace Com.Google.Android.Exoplayer2
 
     public interface IPlayer
     {
-        public const int StateIdle = 1;
-        public const int StateBuffering = 2;
         public const int StateReady = 3;
-        public const int StateEnded = 4;
 
         public class Commands : Java.Lang.Object
         {
@@ -461,7 +458,6 @@ namespace Com.Yandex.Mobile.Ads.Common
     public class AdSize : Java.Lang.Object
     {
         public static AdSize BANNER320x100 { get; } = new AdSize { Width = 320, Height = 100 };
-        public static AdSize BANNER320x50 { get; } = new AdSize { Width = 320, Height = 50 };
 
         public int Width { get; private set; }
         public int Height { get; private set; }

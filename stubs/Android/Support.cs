@@ -42,11 +42,6 @@ namespace Android.App
 
         public EventHandler<DateSetEventArgs> DateSet { get; }
 
-        /// <summary>
-        /// The user picks a date, as a tap on the dialog's OK would.
-        /// </summary>
-        public void Pick(DateTime date) => DateSet?.Invoke(this, new DateSetEventArgs(date));
-
         public class DateSetEventArgs(DateTime date) : EventArgs
         {
             public DateTime Date => date;
@@ -195,10 +190,6 @@ namespace Android.Support.V4.App
 
         public virtual bool OnOptionsItemSelected(IMenuItem item) => false;
 
-        public virtual void OnActivityResult(int requestCode, int resultCode, Intent data)
-        {
-        }
-
         public void StartActivity(Intent intent) => Console.WriteLine($"[activity] {intent}");
 
         public void StartActivityForResult(Intent intent, int requestCode) => StartActivity(intent);
@@ -243,8 +234,6 @@ namespace Android.Support.V4.App
         public IList<Fragment> Fragments => Added.ToList();
 
         public FragmentTransaction BeginTransaction() => new FragmentTransaction(this);
-
-        public Fragment FindFragmentByTag(string tag) => Added.FirstOrDefault(f => f.Tag == tag);
     }
 
     public class FragmentTransaction : Java.Lang.Object
@@ -299,8 +288,6 @@ namespace Android.Support.V4.App
             return this;
         }
 
-        public FragmentTransaction SetCustomAnimations(int enter, int exit, int popEnter, int popExit) => this;
-
         public FragmentTransaction AddToBackStack(string name) => this;
 
         public int Commit()
@@ -310,8 +297,6 @@ namespace Android.Support.V4.App
             _steps.Clear();
             return 0;
         }
-
-        public int CommitAllowingStateLoss() => Commit();
     }
 
     public abstract class FragmentStatePagerAdapter : Android.Support.V4.View.PagerAdapter
@@ -494,10 +479,6 @@ namespace Android.Support.V7.App
         public void SetDisplayShowTitleEnabled(bool enabled)
         {
         }
-
-        public void SetDisplayHomeAsUpEnabled(bool enabled)
-        {
-        }
     }
 
     public class AppCompatActivity : Android.Support.V4.App.FragmentActivity
@@ -585,8 +566,6 @@ namespace Android.Support.V7.Widget
 
         public event EventHandler<NavigationClickEventArgs> NavigationClick;
 
-        public void PerformNavigationClick() => NavigationClick?.Invoke(this, new NavigationClickEventArgs());
-
         public class NavigationClickEventArgs : EventArgs
         {
         }
@@ -598,12 +577,6 @@ namespace Android.Support.V7.Widget
         {
             bool OnQueryTextChange(string newText);
             bool OnQueryTextSubmit(string query);
-        }
-
-        public void SetOnQueryTextListener(IOnQueryTextListener listener)
-        {
-            QueryTextChange += (sender, e) => listener.OnQueryTextChange(e.NewText);
-            QueryTextSubmit += (sender, e) => listener.OnQueryTextSubmit(e.Query);
         }
     }
 
@@ -639,11 +612,7 @@ namespace Android.Support.V7.Widget
         {
         }
 
-        public Adapter GetAdapter() => CurrentAdapter;
-
         public virtual Adapter CurrentAdapter { get; set; }
-
-        public void SetAdapter(Adapter adapter) => CurrentAdapter = adapter;
 
         public LayoutManager CurrentLayoutManager { get; private set; }
 
@@ -673,10 +642,6 @@ namespace Android.Support.V7.Widget
 
         public int ComputeHorizontalScrollOffset() => 0;
 
-        public bool NestedScrollingEnabled { get; set; }
-
-        public bool HasFixedSize { get; set; }
-
         public abstract class Adapter : Java.Lang.Object
         {
             public abstract int ItemCount { get; }
@@ -688,10 +653,6 @@ namespace Android.Support.V7.Widget
             public abstract void OnBindViewHolder(ViewHolder holder, int position);
 
             public void NotifyDataSetChanged()
-            {
-            }
-
-            public void NotifyItemChanged(int position)
             {
             }
 
@@ -774,10 +735,6 @@ namespace Android.Support.V7.Widget
             {
             }
 
-            public void DetachAndScrapAttachedViews(Recycler recycler)
-            {
-            }
-
             public virtual void ScrollToPosition(int position)
             {
             }
@@ -837,10 +794,6 @@ namespace Android.Support.V7.Widget
         public void ScrollToPositionWithOffset(int position, int offset)
         {
         }
-
-        public int FindFirstVisibleItemPosition() => 0;
-
-        public int FindLastVisibleItemPosition() => 0;
     }
 
     public class GridLayoutManager : LinearLayoutManager
@@ -1016,7 +969,6 @@ namespace AndroidX.RecyclerView.Widget
     public class LinearSmoothScroller : RecyclerView.SmoothScroller
     {
         public const int SnapToStart = -1;
-        public const int SnapToEnd = 1;
 
         public LinearSmoothScroller(Context context)
         {
@@ -1144,10 +1096,8 @@ namespace Android.Support.Design.Widget
 
     public class TabLayout : FrameLayout
     {
-        public const int ModeScrollable = 0;
         public const int ModeFixed = 1;
         public const int GravityFill = 0;
-        public const int GravityCenter = 1;
 
         public int TabMode { get; set; }
 

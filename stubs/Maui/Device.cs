@@ -96,7 +96,6 @@ namespace Microsoft.Maui.Devices
     public readonly record struct DevicePlatform(string Name)
     {
         public static DevicePlatform Android { get; } = new("Android");
-        public static DevicePlatform iOS { get; } = new("iOS");
 
         public override string ToString() => Name;
     }

@@ -15,7 +15,7 @@ using MvvmCross.Platforms.Android.Binding.BindingContext;
 
 namespace MvvmCross.Binding
 {
-    public enum MvxBindingMode { Default, TwoWay, OneWay, OneTime, OneWayToSource }
+    public enum MvxBindingMode { OneWay }
 }
 
 namespace MvvmCross.ViewModels
@@ -165,14 +165,6 @@ namespace MvvmCross.Binding.BindingContext
             _sourcePath = sourcePath;
             return this;
         }
-
-        public MvxFluentBindingDescription<TTarget, TSource> OneWay() => this;
-
-        public MvxFluentBindingDescription<TTarget, TSource> TwoWay() => this;
-
-        public MvxFluentBindingDescription<TTarget, TSource> OneTime() => this;
-
-        public MvxFluentBindingDescription<TTarget, TSource> Mode(MvxBindingMode mode) => this;
 
         public MvxFluentBindingDescription<TTarget, TSource> WithConversion(string converterName, object converterParameter = null)
             => WithConversion(MvxValueConverterRegistry.Find(converterName), converterParameter);

@@ -57,8 +57,6 @@ namespace MvvmCross.ViewModels
             return RaisePropertyChanged(name);
         }
 
-        public Task RaiseAllPropertiesChanged() => RaisePropertyChanged(string.Empty);
-
         protected void InvokeOnMainThread(Action action, bool maskExceptions = true)
         {
             try
