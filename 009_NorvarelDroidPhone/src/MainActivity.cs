@@ -5,6 +5,7 @@ using Android.App;
 using Android.Content.PM;
 using Android.OS;
 using Android.Views;
+using Android.Views.InputMethods;
 using Android.Widget;
 using MvvmCross;
 using MvvmCross.Commands;
@@ -148,15 +149,21 @@ namespace Norvarel.Droid.Phone
 
         public void HideKeyboard()
         {
+            var imm = (InputMethodManager)Application.Context.GetSystemService(Android.Content.Context.InputMethodService);
+            // Without a focused window token there is nothing to hide.
+            if (imm != null && Window?.CurrentFocus?.WindowToken != null)
+                imm.HideSoftInputFromWindow(Window.CurrentFocus.WindowToken, 0);
         }
 
         public void ShowKeyboard(View view)
         {
+            var imm = (InputMethodManager)Application.Context.GetSystemService(Android.Content.Context.InputMethodService);
+            imm?.ShowSoftInput(view, 0);
         }
 
         public void ShowToast(string message, ToastLength length = ToastLength.Short)
         {
-            Console.WriteLine($"[toast] {message}");
+            Toast.MakeText(this, message, length).Show();
         }
     }
 }

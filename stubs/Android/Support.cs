@@ -299,15 +299,40 @@ namespace Android.Support.V4.App
         }
     }
 
+    /// <summary>
+    /// Makes a page's fragment once and adds it to the fragment manager, as the pager shows it;
+    /// changed items make their pages again.
+    /// </summary>
     public abstract class FragmentStatePagerAdapter : Android.Support.V4.View.PagerAdapter
     {
+        private readonly FragmentManager _manager;
+        private readonly Dictionary<int, Fragment> _fragments = new Dictionary<int, Fragment>();
+
         protected FragmentStatePagerAdapter(FragmentManager fm)
         {
+            _manager = fm;
         }
 
         public abstract Fragment GetItem(int position);
 
-        public override Java.Lang.Object InstantiateItem(ViewGroup container, int position) => GetItem(position);
+        public override Java.Lang.Object InstantiateItem(ViewGroup container, int position)
+        {
+            if (_fragments.TryGetValue(position, out var made))
+                return made;
+            var fragment = _fragments[position] = GetItem(position);
+            _manager.BeginTransaction().Add(container.Id, fragment, null).Commit();
+            return fragment;
+        }
+
+        public override void NotifyDataSetChanged()
+        {
+            var transaction = _manager.BeginTransaction();
+            foreach (var fragment in _fragments.Values)
+                transaction.Remove(fragment);
+            transaction.Commit();
+            _fragments.Clear();
+            base.NotifyDataSetChanged();
+        }
 
         public override void DestroyItem(ViewGroup container, int position, Java.Lang.Object @object)
         {
@@ -396,6 +421,12 @@ namespace Android.Support.V4.View
             set
             {
                 _adapter = value;
+                if (value != null)
+                    value.DataSetChanged += (sender, e) =>
+                    {
+                        if (_adapter == value && value.Count > CurrentItem)
+                            value.InstantiateItem(this, CurrentItem);
+                    };
                 if (value != null && value.Count > 0)
                     value.InstantiateItem(this, CurrentItem);
             }

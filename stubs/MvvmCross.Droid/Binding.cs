@@ -150,7 +150,7 @@ namespace MvvmCross.Binding.BindingContext
 
         public MvxFluentBindingDescription<TTarget, TSource> For(string targetPropertyName)
         {
-            _targetProperty = typeof(TTarget).GetProperty(targetPropertyName);
+            _targetProperty = _target.GetType().GetProperty(targetPropertyName);
             return this;
         }
 
@@ -195,13 +195,15 @@ namespace MvvmCross.Binding.BindingContext
         }
 
         /// <summary>
-        /// Copies the source value now and at each change of the first property of the path.
+        /// Copies the source value now and at each change of the first property of the path; a
+        /// source the data context does not have leaves the target as it is.
         /// </summary>
         public IDisposable Apply(IMvxBindingContext context)
         {
+            var first = _sourcePath?.Split('.')[0];
             void Update()
             {
-                if (_targetProperty == null || !_targetProperty.CanWrite)
+                if (_targetProperty == null || !_targetProperty.CanWrite || first != null && context.DataContext?.GetType().GetProperty(first) == null)
                     return;
                 var value = Read(context.DataContext, _sourcePath);
                 if (_converter != null)
@@ -217,7 +219,6 @@ namespace MvvmCross.Binding.BindingContext
 
             Update();
             var source = context.DataContext as INotifyPropertyChanged;
-            var first = _sourcePath?.Split('.')[0];
             PropertyChangedEventHandler handler = (sender, e) =>
             {
                 if (string.IsNullOrEmpty(e.PropertyName) || e.PropertyName == first)
@@ -264,7 +265,7 @@ namespace MvvmCross.Binding.Extensions
 {
     public static class MvxEnumerableExtensions
     {
-        public static int Count(this IEnumerable items) => items?.Cast<object>().Count() ?? 0;
+        public static int Count(this IEnumerable items) => items == null ? 0 : Enumerable.Count(items.Cast<object>());
 
         public static object ElementAt(this IEnumerable items, int position) => items?.Cast<object>().ElementAtOrDefault(position);
 
@@ -340,7 +341,35 @@ namespace MvvmCross.Platforms.Android.Binding.BindingContext
 
         public View BindingInflate(int resourceId, ViewGroup viewGroup) => BindingInflate(resourceId, viewGroup, viewGroup != null);
 
-        public View BindingInflate(int resourceId, ViewGroup viewGroup, bool attachToRoot) => LayoutInflater.Inflate(resourceId, viewGroup, attachToRoot);
+        /// <summary>
+        /// Inflates the layout; each view it names with an MvxBind text is bound, when made, to
+        /// this context's data.
+        /// </summary>
+        public View BindingInflate(int resourceId, ViewGroup viewGroup, bool attachToRoot)
+        {
+            var view = LayoutInflater.Inflate(resourceId, viewGroup, attachToRoot);
+            if (view is ViewGroup root)
+                root.BoundViewMade += (child, text) => Bind(child, text);
+            return view;
+        }
+
+        /// <summary>
+        /// Binds a target as an MvxBind text says: "Target Source[, Converter=Name[,
+        /// ConverterParameter=Value]]", several separated by ";".
+        /// </summary>
+        public void Bind(object target, string text)
+        {
+            foreach (var part in text.Split(';', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries))
+            {
+                var pieces = part.Split(',', StringSplitOptions.TrimEntries);
+                var names = pieces[0].Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
+                var options = pieces.Skip(1).Select(p => p.Split('=', 2)).ToDictionary(p => p[0].Trim(), p => p[1].Trim());
+                var description = new MvxFluentBindingDescription<object, object>(target).For(names[0]).To(names.Length > 1 ? names[1] : null);
+                if (options.TryGetValue("Converter", out var converter))
+                    description.WithConversion(converter, options.GetValueOrDefault("ConverterParameter"));
+                RegisterBinding(target, description.Apply(this));
+            }
+        }
     }
 
     public static class MvxAndroidBindingContextHelpers

@@ -203,4 +203,24 @@ public class TeamTests : AppTest
             LoopbackServer.Instance.Handler = null;
         }
     }
+
+    [Fact]
+    public async Task TeamFromTheMenu_MakesItsPageFragmentsForItsPageViewModels_AndASwipeSelectsThePage()
+    {
+        await StartAsync();
+        await PhoneHost.StepAsync("tab:4");
+        var menu = Assert.IsType<Core.ViewModels.Menu.MenuViewModel>(PhoneHost.Screen);
+        var item = menu.ItemGroups.SelectMany(g => g.Items).OfType<Core.ViewModels.Menu.Items.MenuItemVM>().First(i => i.Type == Core.ViewModels.Menu.Models.MenuItemType.Team);
+        await Run(menu.SelectionChangedCommand, item);
+        var team = Assert.IsType<TeamMainViewModel>(PhoneHost.Screen);
+
+        var fragment = PhoneHost.Presenter.Current.Fragment;
+        var players = Assert.IsType<Norvarel.Droid.Phone.Views.Team.Pages.TeamPlayersFragment>(Assert.Single(fragment.ChildFragmentManager.Fragments));
+        Assert.Same(team.Pages[0], players.ViewModel);
+
+        var pager = fragment.View.FindViewById<Norvarel.Droid.Phone.Controls.BindableViewPager.BindableFragmentPager>(Norvarel.Droid.Phone.Resource.Id.view_pager);
+        pager.SetCurrentItem(2, true);
+        Assert.Same(team.Pages[2], team.SelectedPage);
+        Assert.Same(team.Pages[2], Assert.IsType<Norvarel.Droid.Phone.Views.Team.Pages.TeamPersonalFragment>(fragment.ChildFragmentManager.Fragments.Last()).ViewModel);
+    }
 }
