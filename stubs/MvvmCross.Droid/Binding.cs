@@ -349,13 +349,18 @@ namespace MvvmCross.Platforms.Android.Binding.BindingContext
         {
             var view = LayoutInflater.Inflate(resourceId, viewGroup, attachToRoot);
             if (view is ViewGroup root)
+            {
+                foreach (var (child, text) in root.BoundViews)
+                    Bind(child, text);
                 root.BoundViewMade += (child, text) => Bind(child, text);
+            }
             return view;
         }
 
         /// <summary>
         /// Binds a target as an MvxBind text says: "Target Source[, Converter=Name[,
-        /// ConverterParameter=Value]]", several separated by ";".
+        /// ConverterParameter=Value]]", several separated by ";"; a new data context (an item's
+        /// view taking another item) binds it again.
         /// </summary>
         public void Bind(object target, string text)
         {
@@ -367,7 +372,12 @@ namespace MvvmCross.Platforms.Android.Binding.BindingContext
                 var description = new MvxFluentBindingDescription<object, object>(target).For(names[0]).To(names.Length > 1 ? names[1] : null);
                 if (options.TryGetValue("Converter", out var converter))
                     description.WithConversion(converter, options.GetValueOrDefault("ConverterParameter"));
-                RegisterBinding(target, description.Apply(this));
+                var applied = description.Apply(this);
+                DataContextChanged += (sender, e) =>
+                {
+                    applied.Dispose();
+                    applied = description.Apply(this);
+                };
             }
         }
     }
@@ -457,6 +467,7 @@ namespace MvvmCross.Platforms.Android.Binding.Views
 
     public static class MvxAttributeHelpers
     {
-        public static int ReadListItemTemplateId(Context context, global::Android.Util.IAttributeSet attrs) => 0;
+        public static int ReadListItemTemplateId(Context context, global::Android.Util.IAttributeSet attrs)
+            => (attrs as global::Android.Util.AttributeSet)?.GetAttributeResourceValue("MvxItemTemplate") ?? 0;
     }
 }

@@ -272,9 +272,16 @@ namespace MvvmCross.Droid.Support.V7.RecyclerView
         {
         }
 
+        /// <summary>
+        /// The layout's MvxTemplateSelector ("Type, Assembly") and MvxItemTemplate pick the items'
+        /// layouts.
+        /// </summary>
         public MvxRecyclerView(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs, defStyle)
         {
             CurrentAdapter = new MvxRecyclerAdapter();
+            if ((attrs as AttributeSet)?["MvxTemplateSelector"] is string selector)
+                ItemTemplateSelector = (IMvxTemplateSelector)Activator.CreateInstance(Type.GetType(selector, true));
+            ItemTemplateId = MvvmCross.Platforms.Android.Binding.Views.MvxAttributeHelpers.ReadListItemTemplateId(context, attrs);
         }
 
         public MvxRecyclerView(Context context, IAttributeSet attrs, int defStyle, IMvxRecyclerAdapter adapter) : base(context, attrs, defStyle)

@@ -27,13 +27,19 @@ public class NewsTests : AppTest
         var ads = news.NewsItems.Select((item, index) => (item, index)).Where(p => p.item is AFBannerFrame).ToList();
         Assert.Equal(new[] { 3, 7, 11 }, ads.Select(p => p.index));
 
-        // The feed's template selector gives ad items the banner layout, whose AdFoxLayout is
-        // bound to the item's Parameters and Position.
-        var selector = new AdFoxTemplateSelector { BaseItemId = 1 };
-        Assert.Equal(Resource.Layout.AdFoxItemBanner22ApplicationListItem, selector.GetItemViewType(ads[0].item));
-        Assert.Equal(1, selector.GetItemViewType(news.NewsItems[0]));
-        var ad = (AFBannerFrame)ads[0].item;
-        var banner = new AdFoxLayout(Microsoft.Maui.ApplicationModel.Platform.CurrentActivity) { Parameters = ad.Parameters, AFItemType = ad.Position };
+        // The running feed's list takes the items and its layout's template selector, which gives
+        // ad items the banner layout, whose AdFoxLayout is bound to the item's Parameters and
+        // Position.
+        var list = PhoneHost.Presenter.Current.Fragment.View.FindViewById<MvvmCross.Droid.Support.V7.RecyclerView.MvxRecyclerView>(Resource.Id.news_list);
+        Assert.Same(news.NewsItems, list.ItemsSource);
+        Assert.IsType<AdFoxTemplateSelector>(list.ItemTemplateSelector);
+        var adapter = (Android.Support.V7.Widget.RecyclerView.Adapter)list.Adapter;
+        var viewType = adapter.GetItemViewType(ads[0].index);
+        Assert.Equal(Resource.Layout.AdFoxItemBanner22ApplicationListItem, viewType);
+        var holder = adapter.OnCreateViewHolder(list, viewType);
+        adapter.OnBindViewHolder(holder, ads[0].index);
+        var banner = Assert.IsType<AdFoxLayout>(((Android.Views.ViewGroup)holder.ItemView).GetChildAt(0));
+        Assert.Equal(((AFBannerFrame)ads[0].item).Parameters, banner.Parameters);
         await Until(() => banner.LayoutParameters.Height == 1);
     }
 
