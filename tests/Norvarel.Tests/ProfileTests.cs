@@ -42,6 +42,11 @@ public class ProfileTests : AppTest
         var card = Assert.IsType<ProfileNorvarelPassViewModel>(PhoneHost.Screen);
         await Until(() => card.CardNumber != null);
         Assert.Equal(("2000000012345", 1250m), (card.CardNumber, card.Balance));
+        // The card's barcode is drawn from its number.
+        var barcode = ((Android.Widget.ImageView)((Android.Views.ViewGroup)PhoneHost.Presenter.Current.Fragment.View).BoundViews.Single().View).Bitmap;
+        var bars = new ZXing.MultiFormatWriter().encode("2000000012345", ZXing.BarcodeFormat.CODE_128, barcode.Width, barcode.Height,
+            new Dictionary<ZXing.EncodeHintType, object> { [ZXing.EncodeHintType.MARGIN] = 0, [ZXing.EncodeHintType.PURE_BARCODE] = true });
+        Assert.All(Enumerable.Range(0, barcode.Width), x => Assert.Equal(bars[x, 0] ? (int)Android.Graphics.Color.Black : (int)Android.Graphics.Color.White, barcode.GetPixel(x, 0)));
         Assert.StartsWith("Alex Fan", card.FullName);
     }
 

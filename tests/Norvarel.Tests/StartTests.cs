@@ -43,6 +43,10 @@ public class StartTests : AppTest
         await StartAsync();
         await PhoneHost.StepAsync("tab:4");
         var menu = Assert.IsType<Core.ViewModels.Menu.MenuViewModel>(PhoneHost.Screen);
+        // The Menu's list holds its groups' items, and a tap runs the selection command.
+        var list = PhoneHost.Presenter.Current.Fragment.View.FindViewById<MvvmCross.Droid.Support.V7.RecyclerView.MvxRecyclerView>(Norvarel.Droid.Phone.Resource.Id.rv_programs);
+        Assert.Equal(menu.ItemGroups.SelectMany(g => g.Items), list.ItemsSource.Cast<object>());
+        Assert.Same(menu.SelectionChangedCommand, list.ItemClick);
         await PhoneHost.StepAsync("SelectionChangedCommand:ItemGroups[0].Items[1]");
         Assert.IsType<Core.ViewModels.News.NewsViewModel>(PhoneHost.Screen);
         await PhoneHost.StepAsync("back");
