@@ -274,11 +274,12 @@ namespace MvvmCross.Droid.Support.V7.RecyclerView
 
         /// <summary>
         /// The layout's MvxTemplateSelector ("Type, Assembly") and MvxItemTemplate pick the items'
-        /// layouts.
+        /// layouts; the items are laid out in a vertical list.
         /// </summary>
         public MvxRecyclerView(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs, defStyle)
         {
             CurrentAdapter = new MvxRecyclerAdapter();
+            SetLayoutManager(new Android.Support.V7.Widget.LinearLayoutManager(context));
             if ((attrs as AttributeSet)?["MvxTemplateSelector"] is string selector)
                 ItemTemplateSelector = (IMvxTemplateSelector)Activator.CreateInstance(Type.GetType(selector, true));
             ItemTemplateId = MvvmCross.Platforms.Android.Binding.Views.MvxAttributeHelpers.ReadListItemTemplateId(context, attrs);
