@@ -14,7 +14,7 @@ Console.WriteLine(PhoneHost.Describe(screen));
 var steps = args.ToList();
 if (steps.Count > 0 && steps[0].EndsWith("ViewModel"))
 {
-    var parameter = steps.Count > 1 && (steps[1].StartsWith("{") || steps[1].StartsWith("\"") || steps[1].StartsWith("[") || char.IsDigit(steps[1][0])) ? steps[1] : null;
+    var parameter = steps.Count > 1 && (steps[1].StartsWith("{") || steps[1].StartsWith("\"") || steps[1].StartsWith("[") || char.IsDigit(steps[1][0]) || steps[1] is "true" or "false") ? steps[1] : null;
     Console.WriteLine($"> open {steps[0]} {parameter}");
     Console.WriteLine(PhoneHost.Describe(await PhoneHost.OpenAsync(steps[0], parameter)));
     steps.RemoveRange(0, parameter == null ? 1 : 2);
