@@ -160,12 +160,24 @@ namespace Android.App
         {
         }
 
+        public Android.Views.View ContentView { get; private set; }
+
+        public void SetContentView(int layoutResID) => ContentView = new Android.Views.LayoutInflater().Inflate(layoutResID, null);
+
+        public T FindViewById<T>(int id) where T : Android.Views.View => ContentView?.FindViewById<T>(id);
+
+        /// <summary>
+        /// Shows the dialog, printing the items of its lists (the checked one marked with "*").
+        /// </summary>
         public virtual void Show()
         {
             if (!IsShowing)
                 OnCreate(null);
             IsShowing = true;
             Current = this;
+            for (var i = 0; ContentView is Android.Views.ViewGroup content && i < content.ChildCount; i++)
+                if (content.GetChildAt(i) is Android.Widget.ListView list && list.Adapter != null)
+                    Console.WriteLine("[dialog] " + string.Join(" | ", Enumerable.Range(0, list.Adapter.Count).Select(p => (p == list.CheckedItemPosition ? "* " : "") + list.Adapter.GetItem(p))));
         }
 
         public virtual void Dismiss()

@@ -25,6 +25,11 @@ namespace Android
             public const int White = 17170443;
             public const int Transparent = 17170445;
         }
+
+        public static class Layout
+        {
+            public const int SimpleListItemSingleChoice = 17367055;
+        }
     }
 }
 

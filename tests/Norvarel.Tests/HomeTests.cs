@@ -45,7 +45,7 @@ public class HomeTests : AppTest
     {
         var home = await OpenHome();
         await PhoneHost.StepAsync("SelectTeamCommand");
-        Assert.Equal(new[] { "Norvarel", "Norvarel-2", "Norvarel Youth" }, ((Norvarel.Droid.Phone.Controls.TeamDialog.TeamDialog)Android.App.Dialog.Current).Items.Select(i => i.Title));
+        Assert.Contains("[dialog] * Norvarel | Norvarel-2 | Norvarel Youth", Printed);
         await PhoneHost.StepAsync("tap:1");
         await Task.Delay(300);
         Assert.Equal("2", MvvmCross.Mvx.IoCProvider.Resolve<ConnectionBase.Services.IConnectionService>().Headers["Team"]);
