@@ -255,7 +255,7 @@ namespace MvvmCross.Binding.BindingContext
             var type = AppDomain.CurrentDomain.GetAssemblies()
                 .SelectMany(a => { try { return a.GetTypes(); } catch (ReflectionTypeLoadException) { return new Type[0]; } })
                 .FirstOrDefault(t => !t.IsAbstract && typeof(IMvxValueConverter).IsAssignableFrom(t)
-                    && (t.Name == name + "ValueConverter" || t.Name == name + "Converter" || t.Name == name));
+                    && (t.Name == name + "ValueConverter" || t.Name == name + "Converter" || t.Name == name || t.Name == "Mvx" + name + "ValueConverter"));
             return type != null ? (IMvxValueConverter)Activator.CreateInstance(type) : null;
         }
     }
@@ -469,5 +469,17 @@ namespace MvvmCross.Platforms.Android.Binding.Views
     {
         public static int ReadListItemTemplateId(Context context, global::Android.Util.IAttributeSet attrs)
             => (attrs as global::Android.Util.AttributeSet)?.GetAttributeResourceValue("MvxItemTemplate") ?? 0;
+    }
+}
+
+namespace MvvmCross.Plugin.Color.Platforms.Android
+{
+    /// <summary>
+    /// The Color plugin's "RGB" converter: a "#RRGGBB" (or "#AARRGGBB") text to the native colour.
+    /// </summary>
+    public class MvxRGBValueConverter : MvvmCross.Converters.MvxValueConverter<string, global::Android.Graphics.Color>
+    {
+        protected override global::Android.Graphics.Color Convert(string value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+            => string.IsNullOrEmpty(value) ? global::Android.Graphics.Color.Transparent : global::Android.Graphics.Color.ParseColor(value);
     }
 }

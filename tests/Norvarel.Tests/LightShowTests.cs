@@ -35,6 +35,9 @@ public class LightShowTests : AppTest
             return seen.Count == 4;
         });
         Assert.Contains("#E30613", seen);
+        // The colour view shows the show's colour.
+        var colorView = PhoneHost.Presenter.Current.Fragment.View.FindViewById(Norvarel.Droid.Phone.Resource.Id.colorView);
+        await Until(() => colorView.BackgroundColor.Argb == Android.Graphics.Color.ParseColor(show.Color).Argb);
 
         show.StopCommand.Execute(null);
         Assert.False(show.IsAnimationOn);
