@@ -43,7 +43,9 @@ public class ProfileTests : AppTest
         await Until(() => card.CardNumber != null);
         Assert.Equal(("2000000012345", 1250m), (card.CardNumber, card.Balance));
         // The card's barcode is drawn from its number.
-        var barcode = ((Android.Widget.ImageView)((Android.Views.ViewGroup)PhoneHost.Presenter.Current.Fragment.View).BoundViews.Single().View).Bitmap;
+        var image = (Android.Widget.ImageView)((Android.Views.ViewGroup)PhoneHost.Presenter.FragmentsBackStack.Single(f => f.ViewModel == card).Fragment.View).BoundViews.Single().View;
+        await Until(() => image.Bitmap != null);
+        var barcode = image.Bitmap;
         var bars = new ZXing.MultiFormatWriter().encode("2000000012345", ZXing.BarcodeFormat.CODE_128, barcode.Width, barcode.Height,
             new Dictionary<ZXing.EncodeHintType, object> { [ZXing.EncodeHintType.MARGIN] = 0, [ZXing.EncodeHintType.PURE_BARCODE] = true });
         Assert.All(Enumerable.Range(0, barcode.Width), x => Assert.Equal(bars[x, 0] ? (int)Android.Graphics.Color.Black : (int)Android.Graphics.Color.White, barcode.GetPixel(x, 0)));
