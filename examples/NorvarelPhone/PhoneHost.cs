@@ -83,7 +83,7 @@ public static class PhoneHost
             ((MainActivity)Microsoft.Maui.ApplicationModel.Platform.CurrentActivity).SelectTab(int.Parse(step[4..]));
         else if (step.StartsWith("tap:"))
         {
-            ((Norvarel.Droid.Phone.Controls.TeamDialog.TeamDialog)Dialog.Current).OnItemClick(int.Parse(step[4..]));
+            Dialog.Current.FindViewById<Android.Widget.ListView>(Norvarel.Droid.Phone.Resource.Id.team_list).PerformItemClick(int.Parse(step[4..]));
             await _pending;
         }
         else if (step == "snackbar")

@@ -196,7 +196,9 @@ namespace MvvmCross.Binding.BindingContext
 
         /// <summary>
         /// Copies the source value now and at each change of the first property of the path; a
-        /// source the data context does not have leaves the target as it is.
+        /// source the data context does not have leaves the target as it is. It listens before the
+        /// first copy, and one copy runs at a time, so a change made on another thread meanwhile is
+        /// not lost.
         /// </summary>
         public IDisposable Apply(IMvxBindingContext context)
         {
@@ -205,19 +207,21 @@ namespace MvvmCross.Binding.BindingContext
             {
                 if (_targetProperty == null || !_targetProperty.CanWrite || first != null && context.DataContext?.GetType().GetProperty(first) == null)
                     return;
-                var value = Read(context.DataContext, _sourcePath);
-                if (_converter != null)
-                    value = _converter.Convert(value, _targetProperty.PropertyType, _converterParameter, System.Globalization.CultureInfo.CurrentUICulture);
-                try
+                lock (this)
                 {
-                    _targetProperty.SetValue(_target, value);
-                }
-                catch (ArgumentException)
-                {
+                    var value = Read(context.DataContext, _sourcePath);
+                    if (_converter != null)
+                        value = _converter.Convert(value, _targetProperty.PropertyType, _converterParameter, System.Globalization.CultureInfo.CurrentUICulture);
+                    try
+                    {
+                        _targetProperty.SetValue(_target, value);
+                    }
+                    catch (ArgumentException)
+                    {
+                    }
                 }
             }
 
-            Update();
             var source = context.DataContext as INotifyPropertyChanged;
             PropertyChangedEventHandler handler = (sender, e) =>
             {
@@ -226,6 +230,7 @@ namespace MvvmCross.Binding.BindingContext
             };
             if (source != null)
                 source.PropertyChanged += handler;
+            Update();
             return new Unsubscriber(() => { if (source != null) source.PropertyChanged -= handler; });
         }
 
@@ -362,7 +367,7 @@ namespace MvvmCross.Platforms.Android.Binding.BindingContext
         /// ConverterParameter=Value]]", several separated by ";"; a new data context (an item's
         /// view taking another item) binds it again.
         /// </summary>
-        public void Bind(object target, string text)
+        private void Bind(object target, string text)
         {
             foreach (var part in text.Split(';', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries))
             {
