@@ -36,7 +36,13 @@ public class HomeTests : AppTest
         Assert.Equal(3, home.TableItem.Items.Count);
         Assert.Equal(new[] { 2, 3, 2, 2, 1, 2 }, new[] { home.StoryItems.Count, home.StatisticsItems.Count, home.BestPlayers.Count, home.PhotoItems.Count, home.VideoItems.Count, home.SponsorItems.Count });
 
-        await PhoneHost.StepAsync("BannerCommand:0");
+        // The pagers hold the items: matches open on the default match, a banner page's tap runs its banner.
+        var view = PhoneHost.Presenter.Current.Fragment.View;
+        var banners = view.FindViewById<Droid.Phone.Controls.BindableViewPager.BindableViewPager>(Droid.Phone.Resource.Id.bannerViewPager);
+        var matches = view.FindViewById<Droid.Phone.Controls.BindableViewPager.BindableViewPager>(Droid.Phone.Resource.Id.matchesViewPager);
+        await Until(() => banners.Adapter.Count == 2 && matches.Adapter.Count == 3 && matches.CurrentItem == 1);
+        ((Android.Views.View)banners.Adapter.InstantiateItem(banners, 0)).PerformClick();
+        await Until(() => Printed.Contains("[browser]"));
         Assert.Contains("[browser] https://tickets.hockeyclub.example/season", Printed);
     }
 

@@ -47,6 +47,7 @@ public class MediaTests : AppTest
         await PhoneHost.StepAsync("SelectionChangedCommand:2");
         var viewer = Assert.IsType<PhotoViewerViewModel>(PhoneHost.Screen);
         Assert.Equal("http://127.0.0.1/img/a719-3.jpg", viewer.SelectedItem);
+        Assert.Equal(4, PhoneHost.Presenter.Current.Fragment.View.FindViewById<Droid.Phone.Controls.BindableViewPager.BindableViewPager>(Droid.Phone.Resource.Id.view_pager).Adapter.Count);
         await PhoneHost.StepAsync("BackNavigationCommand");
         Assert.Same(album, PhoneHost.Screen);
     }

@@ -23,6 +23,7 @@ public class StartTests : AppTest
         Assert.IsType<MainActivity>(Microsoft.Maui.ApplicationModel.Platform.CurrentActivity);
         await PhoneHost.StepAsync("NextCommand");
         Assert.Equal(1, onboarding.CurrentPage);
+        Assert.Equal(1, PhoneHost.Presenter.Current.Fragment.View.FindViewById<Droid.Phone.Controls.BindableViewPager.BindableViewPager>(Resource.Id.view_pager).CurrentItem);
         await PhoneHost.StepAsync("SkipCommand");
         Assert.True(AppSettings.OnboardingShown);
 

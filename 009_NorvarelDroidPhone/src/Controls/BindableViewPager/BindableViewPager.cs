@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Windows.Input;
 using Android.Content;
 using Android.Runtime;
@@ -9,12 +10,15 @@ namespace Norvarel.Droid.Phone.Controls.BindableViewPager
 {
     /// <summary>
     /// A pager over a BindableViewPagerAdapter: CurrentPageIndex follows the page shown, and a
-    /// page selected by the user runs PageSelectedCommand with its index.
+    /// page selected by the user runs PageSelectedCommand with its index. Items and item tap bound
+    /// before the adapter is set are kept and handed to it, as BindableFragmentPager does.
     /// </summary>
     [Register("Norvarel.Droid.Phone.Controls.BindableViewPager.BindableViewPager")]
     public class BindableViewPager : ViewPager
     {
         int _currentPageIndex;
+        IEnumerable _itemsSource;
+        ICommand _itemClick;
 
         public BindableViewPager()
         {
@@ -34,7 +38,37 @@ namespace Norvarel.Droid.Phone.Controls.BindableViewPager
         public new BindableViewPagerAdapter Adapter
         {
             get => base.Adapter as BindableViewPagerAdapter;
-            set => base.Adapter = value;
+            set
+            {
+                if (value != null)
+                {
+                    value.ItemsSource = _itemsSource;
+                    value.ItemClick = _itemClick;
+                }
+                base.Adapter = value;
+            }
+        }
+
+        public IEnumerable ItemsSource
+        {
+            get => Adapter?.ItemsSource ?? _itemsSource;
+            set
+            {
+                _itemsSource = value;
+                if (Adapter != null)
+                    Adapter.ItemsSource = value;
+            }
+        }
+
+        public ICommand ItemClick
+        {
+            get => Adapter?.ItemClick ?? _itemClick;
+            set
+            {
+                _itemClick = value;
+                if (Adapter != null)
+                    Adapter.ItemClick = value;
+            }
         }
 
         public ICommand PageSelectedCommand { get; set; }
