@@ -347,11 +347,11 @@ namespace MvvmCross.Droid.Support.V7.RecyclerView
 
 namespace MvvmCross.DroidX.RecyclerView.ItemTemplates
 {
-    public interface IMvxTemplateSelector
+    /// <summary>
+    /// The same selector as the support library's, so the lists share one adapter.
+    /// </summary>
+    public interface IMvxTemplateSelector : MvvmCross.Droid.Support.V7.RecyclerView.ItemTemplates.IMvxTemplateSelector
     {
-        int ItemTemplateId { get; set; }
-        int GetItemViewType(object forItemObject);
-        int GetItemLayoutId(int fromViewType);
     }
 
     public abstract class MvxTemplateSelector<TItem> : IMvxTemplateSelector where TItem : class
@@ -387,12 +387,17 @@ namespace MvvmCross.DroidX.RecyclerView
         {
         }
 
-        public MvxRecyclerView(Context context, IAttributeSet attrs) : base(context, attrs)
+        public MvxRecyclerView(Context context, IAttributeSet attrs) : this(context, attrs, 0)
         {
         }
 
+        /// <summary>
+        /// The layout's MvxTemplateSelector ("Type, Assembly") picks the items' layouts.
+        /// </summary>
         public MvxRecyclerView(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs, defStyle)
         {
+            if ((attrs as AttributeSet)?["MvxTemplateSelector"] is string selector)
+                ItemTemplateSelector = (IMvxTemplateSelector)Activator.CreateInstance(Type.GetType(selector, true));
         }
 
         public MvxRecyclerView(Context context, IAttributeSet attrs, int defStyle, IMvxRecyclerAdapter adapter) : base(context, attrs, defStyle)
@@ -412,7 +417,11 @@ namespace MvvmCross.DroidX.RecyclerView
             set => Adapter.ItemsSource = value;
         }
 
-        public IMvxTemplateSelector ItemTemplateSelector { get; set; }
+        public IMvxTemplateSelector ItemTemplateSelector
+        {
+            get => Adapter?.ItemTemplateSelector as IMvxTemplateSelector;
+            set => Adapter.ItemTemplateSelector = value;
+        }
 
         public ICommand ItemClick
         {

@@ -112,11 +112,18 @@ public class HomeTests : AppTest
         var goal = played.Events.OfType<MatchGoalItemVM>().First(g => !string.IsNullOrEmpty(g.HighlightUrl));
         var penalty = played.Events.OfType<MatchRemovalItemVM>().First();
 
-        played.EventsSelectionChangedCommand.Execute(penalty);
+        // The match pager's first page lists the match's events through MatchEventTemplateSelector;
+        // a tap on one runs the list's command.
+        var pager = PhoneHost.Presenter.Current.Fragment.View.FindViewById<Droid.Phone.Controls.BindableViewPager.BindableViewPager>(Droid.Resource.Id.matchesViewPager);
+        var events = (MvvmCross.DroidX.RecyclerView.MvxRecyclerView)((Android.Views.ViewGroup)pager.Adapter.InstantiateItem(pager, 0)).GetChildAt(0);
+        Assert.Same(played.Events, events.ItemsSource);
+        var adapter = (Android.Support.V7.Widget.RecyclerView.Adapter)events.Adapter;
+        Assert.Equal(Droid.Resource.Layout.MatchRemovalItem, adapter.GetItemViewType(played.Events.IndexOf(penalty)));
+        events.ItemClick.Execute(penalty);
         await Task.Delay(100);
         Assert.Same(home, PhoneHost.Screen);
 
-        played.EventsSelectionChangedCommand.Execute(goal);
+        events.ItemClick.Execute(goal);
         await Task.Delay(100);
         var viewer = Assert.IsType<VideoViewer2ViewModel>(PhoneHost.Screen);
         var view = Assert.IsType<VideoViewer2Fragment>(PhoneHost.Presenter.Current.Fragment);

@@ -98,6 +98,8 @@ public class NewsTests : AppTest
         var article = Assert.IsType<NewsContentViewModel>(PhoneHost.Screen);
         Assert.Equal("Norvarel beat Harbor Seals in overtime", article.NewsContent.Title);
         Assert.Contains("<p>Norvarel beat Harbor Seals in overtime.</p>", article.NewsContentText);
+        var tags = PhoneHost.Presenter.Current.Fragment.View.FindViewById<MvvmCross.Droid.Support.V7.RecyclerView.MvxRecyclerView>(Resource.Id.rv_tags);
+        await Until(() => tags.ItemsSource == article.NewsContent.Tags);
 
         await PhoneHost.StepAsync("ChangeFontCommand:3");
         Assert.Contains("font-size: 20", article.NewsContentText);

@@ -5,13 +5,15 @@ using Android.Content;
 using Android.Runtime;
 using Android.Support.V4.View;
 using Android.Util;
+using MvvmCross.Platforms.Android.Binding.Views;
 
 namespace Norvarel.Droid.Phone.Controls.BindableViewPager
 {
     /// <summary>
     /// A pager over a BindableViewPagerAdapter: CurrentPageIndex follows the page shown, and a
-    /// page selected by the user runs PageSelectedCommand with its index. Items and item tap bound
-    /// before the adapter is set are kept and handed to it, as BindableFragmentPager does.
+    /// page selected by the user runs PageSelectedCommand with its index. The layout's item template,
+    /// and items and item tap bound before the adapter is set, are kept and handed to it, as
+    /// BindableFragmentPager does.
     /// </summary>
     [Register("Norvarel.Droid.Phone.Controls.BindableViewPager.BindableViewPager")]
     public class BindableViewPager : ViewPager
@@ -19,6 +21,7 @@ namespace Norvarel.Droid.Phone.Controls.BindableViewPager
         int _currentPageIndex;
         IEnumerable _itemsSource;
         ICommand _itemClick;
+        int _itemTemplateId;
 
         public BindableViewPager()
         {
@@ -28,6 +31,7 @@ namespace Norvarel.Droid.Phone.Controls.BindableViewPager
         public BindableViewPager(Context context, IAttributeSet attrs) : base(context, attrs)
         {
             PageSelected += OnPageSelected;
+            _itemTemplateId = MvxAttributeHelpers.ReadListItemTemplateId(context, attrs);
         }
 
         protected BindableViewPager(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
@@ -42,6 +46,7 @@ namespace Norvarel.Droid.Phone.Controls.BindableViewPager
             {
                 if (value != null)
                 {
+                    value.ItemTemplateId = _itemTemplateId;
                     value.ItemsSource = _itemsSource;
                     value.ItemClick = _itemClick;
                 }
