@@ -146,8 +146,14 @@ public class ProfileTests : AppTest
     {
         var stickers = await OpenAsync<ProfileStickersViewModel>();
         Assert.Equal(Core.Models.StickersPackData.StickersPacks.Length, stickers.Items.Count);
-        stickers.SelectionChangedCommand.Execute(stickers.Items[2]);
+        // Each pack is a page whose grid lists its stickers; a swipe to the third pack chooses it.
+        var pager = PhoneHost.Presenter.Current.Fragment.View.FindViewById<Droid.Phone.Controls.BindableViewPager.BindableFragmentPager>(Resource.Id.profile_stickers_viewpager);
+        pager.SetCurrentItem(2, true);
         Assert.Equal(2, AppSettings.WAStickersCurrentSet);
+        var page = PhoneHost.Presenter.Current.Fragment.ChildFragmentManager.Fragments.Last();
+        var grid = page.View.FindViewById<MvvmCross.Droid.Support.V7.RecyclerView.MvxRecyclerView>(Resource.Id.profile_tickets_recyclerview);
+        Assert.Same(stickers.Items[2].Items, grid.ItemsSource);
+        Assert.IsType<Android.Support.V7.Widget.GridLayoutManager>(grid.GetLayoutManager());
 
         PhoneHost.Presenter.Current.Fragment.View.FindViewById(Resource.Id.profile_stickers_apply).PerformClick();
         Assert.Contains("[activity] com.whatsapp.intent.action.ENABLE_STICKER_PACK sticker_pack_id=NORVAREL Hockey Club 3.0, sticker_pack_authority=com.norvarel.stickercontentprovider", Printed);
