@@ -91,7 +91,14 @@ public class ProfileTests : AppTest
     {
         var bonus = await OpenSignedIn<ProfileBonusViewModel>();
         await Until(() => bonus.Balance == 1250 && bonus.ShopItems?.Count == 2);
-        await Run(bonus.ShopSelectionChangedCommand, bonus.ShopItems[1]);
+        // The shop suggestions are the list in the bonus list's footer; a tap opens the product.
+        var list = PhoneHost.Presenter.Current.Fragment.View.FindViewById<MvvmCross.Droid.Support.V7.RecyclerView.MvxRecyclerView>(Resource.Id.list);
+        var adapter = (Android.Support.V7.Widget.RecyclerView.Adapter)list.Adapter;
+        var footer = adapter.OnCreateViewHolder(list, adapter.GetItemViewType(adapter.ItemCount - 1));
+        adapter.OnBindViewHolder(footer, adapter.ItemCount - 1);
+        var shop = footer.ItemView.FindViewById<MvvmCross.Droid.Support.V7.RecyclerView.MvxRecyclerView>(Resource.Id.list);
+        Assert.Same(bonus.ShopItems, shop.ItemsSource);
+        await Run(shop.ItemClick, bonus.ShopItems[1]);
         Assert.Contains("[browser] https://shop.hockeyclub.example/hat", Printed);
         await Run(bonus.BonusHistoryCommand);
         Assert.IsType<ProfileBonusHistoryViewModel>(PhoneHost.Screen);
