@@ -11,9 +11,9 @@ namespace Norvarel.Droid.Phone.Controls.BindableViewPager
 {
     /// <summary>
     /// A pager over a BindableViewPagerAdapter: CurrentPageIndex follows the page shown, and a
-    /// page selected by the user runs PageSelectedCommand with its index. The layout's item template,
-    /// and items and item tap bound before the adapter is set, are kept and handed to it, as
-    /// BindableFragmentPager does.
+    /// page selected by the user runs PageSelectedCommand with its index. The layout's item
+    /// template, and items and item tap bound before the adapter is set, are kept and handed to
+    /// it, as BindableFragmentPager does.
     /// </summary>
     [Register("Norvarel.Droid.Phone.Controls.BindableViewPager.BindableViewPager")]
     public class BindableViewPager : ViewPager
