@@ -97,17 +97,24 @@ public static class PhoneHost
         else
         {
             var name = step.Split(':', 2)[0];
-            var command = (ICommand)Resolve(screen, name);
+            // A page still loading shows the item named a little later.
+            var command = (ICommand)await WaitForAsync(() => Resolve(screen, name));
             var argument = step.Contains(':') ? step.Split(':', 2)[1] : null;
-            var parameter = argument == null ? null : char.IsLetter(argument[0]) && argument.Contains('[') ? Resolve(screen, argument) : JsonConvert.DeserializeObject(argument);
+            var parameter = argument == null ? null : char.IsLetter(argument[0]) && argument.Contains('[') ? await WaitForAsync(() => Resolve(screen, argument)) : JsonConvert.DeserializeObject(argument);
             if (parameter is long index && CollectionItem(screen, (int)index, command) is { } item)
                 parameter = item;
+            // A finger waits for a button that is not enabled yet.
+            for (var i = 0; i < 100 && !command.CanExecute(parameter); i++)
+                await Task.Delay(50);
+            if (!command.CanExecute(parameter))
+                Console.WriteLine($"[{name} is off]");
             if (command is IMvxAsyncCommand asyncCommand)
             {
-                var running = (Task)command.GetType().GetMethod("ExecuteAsync", new[] { parameter?.GetType() ?? typeof(object) })?.Invoke(command, new[] { parameter })
+                var running = (Task)command.GetType().GetMethods().FirstOrDefault(m => m.Name == "ExecuteAsync" && m.GetParameters()[0].ParameterType == (parameter?.GetType() ?? typeof(object)))?.Invoke(command, new[] { parameter })
                     ?? asyncCommand.ExecuteAsync(parameter);
-                // A command that opens a dialog waits for the user's choice, the next step.
-                while (!running.IsCompleted && Dialog.Current == null)
+                // A command that opens a dialog or a snackbar waits for the user's choice, the next step.
+                var snackbar = Snackbar.Last;
+                while (!running.IsCompleted && Dialog.Current == null && Snackbar.Last == snackbar)
                     await Task.Delay(50);
                 _pending = running;
             }
@@ -129,6 +136,26 @@ public static class PhoneHost
         return screen.GetType().GetProperties()
             .Select(p => p.GetValue(screen) as IList)
             .FirstOrDefault(l => l != null && l.Count > index && itemType.IsInstanceOfType(l[index]))?[index];
+    }
+
+    /// <summary>
+    /// The value found, tried again for a few seconds while the path does not hold it yet.
+    /// </summary>
+    private static async Task<object> WaitForAsync(Func<object> find)
+    {
+        for (var i = 0; i < 100; i++)
+        {
+            try
+            {
+                if (find() is { } value)
+                    return value;
+            }
+            catch (Exception e) when (e is NullReferenceException or ArgumentOutOfRangeException)
+            {
+            }
+            await Task.Delay(50);
+        }
+        return find();
     }
 
     /// <summary>

@@ -151,7 +151,7 @@ class Accounts(string file, string site)
                     _users.Add(new JsonObject
                     {
                         ["email_key"] = key,
-                        ["id"] = _users.Count + 1, ["token"] = Guid.NewGuid().ToString("N"), ["email"] = email, ["password"] = form["password"].ToString(),
+                        ["id"] = _users.Select(u => u["id"]!.GetValue<int>()).DefaultIfEmpty().Max() + 1, ["token"] = Guid.NewGuid().ToString("N"), ["email"] = email, ["password"] = form["password"].ToString(),
                         ["phone"] = phone, ["first_name"] = form["first_name"].ToString(), ["last_name"] = form["last_name"].ToString(),
                         ["agree_email"] = form["agree_email"] == "1" ? 1 : 0, ["agree_sms"] = form["agree_sms"] == "1" ? 1 : 0, ["email_confirmed"] = 0, ["phone_confirmed"] = 1,
                     });
