@@ -175,9 +175,9 @@ namespace Android.App
                 OnCreate(null);
             IsShowing = true;
             Current = this;
-            for (var i = 0; ContentView is Android.Views.ViewGroup content && i < content.ChildCount; i++)
-                if (content.GetChildAt(i) is Android.Widget.ListView list && list.Adapter != null)
-                    Console.WriteLine("[dialog] " + string.Join(" | ", Enumerable.Range(0, list.Adapter.Count).Select(p => (p == list.CheckedItemPosition ? "* " : "") + list.Adapter.GetItem(p))));
+            var views = ContentView is Android.Views.ViewGroup content ? Enumerable.Range(0, content.ChildCount).Select(content.GetChildAt).Prepend(content) : new[] { ContentView };
+            foreach (var list in views.OfType<Android.Widget.ListView>().Where(l => l.Adapter != null))
+                Console.WriteLine("[dialog] " + string.Join(" | ", Enumerable.Range(0, list.Adapter.Count).Select(p => (p == list.CheckedItemPosition ? "* " : "") + list.Adapter.GetItem(p))));
         }
 
         public virtual void Dismiss()

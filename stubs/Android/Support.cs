@@ -648,7 +648,21 @@ namespace Android.Support.V7.Widget
         {
         }
 
-        public virtual Adapter CurrentAdapter { get; set; }
+        private Adapter _adapter;
+
+        /// <summary>
+        /// The adapter whose rows the list shows, laid out again at each of its changes.
+        /// </summary>
+        public virtual Adapter CurrentAdapter
+        {
+            get => _adapter;
+            set
+            {
+                _adapter?.DetachFrom(this);
+                _adapter = value;
+                _adapter?.AttachTo(this);
+            }
+        }
 
         public LayoutManager CurrentLayoutManager { get; private set; }
 
@@ -680,6 +694,10 @@ namespace Android.Support.V7.Widget
 
         public abstract class Adapter : Java.Lang.Object
         {
+            private readonly List<ViewGroup> _lists = new List<ViewGroup>();
+            private bool _layingOut;
+            private bool _changedMeanwhile;
+
             public abstract int ItemCount { get; }
 
             public virtual int GetItemViewType(int position) => 0;
@@ -688,24 +706,71 @@ namespace Android.Support.V7.Widget
 
             public abstract void OnBindViewHolder(ViewHolder holder, int position);
 
-            public void NotifyDataSetChanged()
+            public void NotifyDataSetChanged() => LayOutRows();
+
+            public void NotifyItemRangeChanged(int positionStart, int itemCount) => LayOutRows();
+
+            public void NotifyItemRangeInserted(int positionStart, int itemCount) => LayOutRows();
+
+            public void NotifyItemRangeRemoved(int positionStart, int itemCount) => LayOutRows();
+
+            public void NotifyItemMoved(int fromPosition, int toPosition) => LayOutRows();
+
+            /// <summary>
+            /// A list (of either library) starts showing this adapter's rows.
+            /// </summary>
+            public void AttachTo(ViewGroup list)
             {
+                lock (_lists)
+                    _lists.Add(list);
+                LayOutRows();
             }
 
-            public void NotifyItemRangeChanged(int positionStart, int itemCount)
+            public void DetachFrom(ViewGroup list)
             {
+                lock (_lists)
+                    _lists.Remove(list);
             }
 
-            public void NotifyItemRangeInserted(int positionStart, int itemCount)
+            /// <summary>
+            /// Lays out a row for each item in each list showing the adapter, as a list tall enough
+            /// to show them all would: each row is created for its position's view type and bound to
+            /// the position. A change made while rows are laid out lays them out once more.
+            /// </summary>
+            private void LayOutRows()
             {
-            }
-
-            public void NotifyItemRangeRemoved(int positionStart, int itemCount)
-            {
-            }
-
-            public void NotifyItemMoved(int fromPosition, int toPosition)
-            {
+                lock (_lists)
+                {
+                    if (_layingOut)
+                    {
+                        _changedMeanwhile = true;
+                        return;
+                    }
+                    _layingOut = true;
+                    try
+                    {
+                        do
+                        {
+                            _changedMeanwhile = false;
+                            foreach (var list in _lists.ToArray())
+                            {
+                                list.RemoveAllViews();
+                                for (var position = 0; position < ItemCount && !_changedMeanwhile; position++)
+                                {
+                                    var holder = OnCreateViewHolder(list, GetItemViewType(position));
+                                    holder.AdapterPosition = position;
+                                    OnBindViewHolder(holder, position);
+                                    list.AddView(holder.ItemView);
+                                }
+                            }
+                        }
+                        while (_changedMeanwhile);
+                    }
+                    finally
+                    {
+                        _layingOut = false;
+                    }
+                }
             }
         }
 

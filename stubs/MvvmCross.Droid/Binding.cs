@@ -1,6 +1,7 @@
 // Replacement of MvvmCross's binding engine and Android views (not served by any registry):
 // fluent bindings copy a view model's value into a view property, through a value converter when
-// one is named, and again each time the view model raises the property's change.
+// one is named, and again each time the view model raises the property's change; a value the view
+// changes itself (typed text, a ticked box, a swiped page) goes back to the view model.
 using System.Collections;
 using System.Collections.Specialized;
 using System.ComponentModel;
@@ -15,7 +16,7 @@ using MvvmCross.Platforms.Android.Binding.BindingContext;
 
 namespace MvvmCross.Binding
 {
-    public enum MvxBindingMode { OneWay }
+    public enum MvxBindingMode { OneWay, TwoWay }
 }
 
 namespace MvvmCross.ViewModels
@@ -120,13 +121,46 @@ namespace MvvmCross.Binding.BindingContext
         {
             _applied = true;
             foreach (var binding in _bindings)
-                _owner.BindingContext?.RegisterBinding(_owner, binding.Apply(_owner.BindingContext));
+                _owner.BindingContext?.RegisterBinding(_owner, new MvxContextBinding(_owner.BindingContext, binding));
         }
     }
 
     public interface IMvxApplicableBinding
     {
         IDisposable Apply(IMvxBindingContext context);
+    }
+
+    /// <summary>
+    /// A binding applied to its context's data, and again to each new data context (a row's view
+    /// taking another item).
+    /// </summary>
+    public class MvxContextBinding : IDisposable
+    {
+        private readonly IMvxBindingContext _context;
+        private readonly IMvxApplicableBinding _binding;
+        private IDisposable _applied;
+
+        public MvxContextBinding(IMvxBindingContext context, IMvxApplicableBinding binding)
+        {
+            _context = context;
+            _binding = binding;
+            _applied = binding.Apply(context);
+            if (context is MvxBindingContext owner)
+                owner.DataContextChanged += OnDataContextChanged;
+        }
+
+        private void OnDataContextChanged(object sender, EventArgs e)
+        {
+            _applied.Dispose();
+            _applied = _binding.Apply(_context);
+        }
+
+        public void Dispose()
+        {
+            if (_context is MvxBindingContext owner)
+                owner.DataContextChanged -= OnDataContextChanged;
+            _applied.Dispose();
+        }
     }
 
     public class MvxFluentBindingDescription<TTarget, TSource> : IMvxApplicableBinding where TTarget : class
@@ -198,11 +232,13 @@ namespace MvvmCross.Binding.BindingContext
         /// Copies the source value now and at each change of the first property of the path; a
         /// source the data context does not have leaves the target as it is. It listens before the
         /// first copy, and one copy runs at a time, so a change made on another thread meanwhile is
-        /// not lost.
+        /// not lost. Where the view reports its own change of the target, the binding is two-way:
+        /// the new value is set on the source's last property.
         /// </summary>
         public IDisposable Apply(IMvxBindingContext context)
         {
             var first = _sourcePath?.Split('.')[0];
+            var updating = false;
             void Update()
             {
                 if (_targetProperty == null || !_targetProperty.CanWrite || first != null && context.DataContext?.GetType().GetProperty(first) == null)
@@ -212,6 +248,7 @@ namespace MvvmCross.Binding.BindingContext
                     var value = Read(context.DataContext, _sourcePath);
                     if (_converter != null)
                         value = _converter.Convert(value, _targetProperty.PropertyType, _converterParameter, System.Globalization.CultureInfo.CurrentUICulture);
+                    updating = true;
                     try
                     {
                         _targetProperty.SetValue(_target, value);
@@ -219,6 +256,30 @@ namespace MvvmCross.Binding.BindingContext
                     catch (ArgumentException)
                     {
                     }
+                    finally
+                    {
+                        updating = false;
+                    }
+                }
+            }
+
+            void UpdateSource()
+            {
+                if (updating || string.IsNullOrEmpty(_sourcePath))
+                    return;
+                var owner = Read(context.DataContext, _sourcePath.Contains('.') ? _sourcePath[.._sourcePath.LastIndexOf('.')] : null);
+                var property = owner?.GetType().GetProperty(_sourcePath.Split('.')[^1]);
+                if (property?.CanWrite != true)
+                    return;
+                try
+                {
+                    var value = _targetProperty.GetValue(_target);
+                    if (_converter != null)
+                        value = _converter.ConvertBack(value, property.PropertyType, _converterParameter, System.Globalization.CultureInfo.CurrentUICulture);
+                    property.SetValue(owner, value);
+                }
+                catch (Exception e) when (e is ArgumentException or NotSupportedException)
+                {
                 }
             }
 
@@ -230,8 +291,30 @@ namespace MvvmCross.Binding.BindingContext
             };
             if (source != null)
                 source.PropertyChanged += handler;
+            var change = TargetChange();
+            var changed = change == null ? null : MvxTargetListener.Create(change.EventHandlerType, UpdateSource);
+            change?.AddEventHandler(_target, changed);
             Update();
-            return new Unsubscriber(() => { if (source != null) source.PropertyChanged -= handler; });
+            return new Unsubscriber(() =>
+            {
+                if (source != null)
+                    source.PropertyChanged -= handler;
+                change?.RemoveEventHandler(_target, changed);
+            });
+        }
+
+        /// <summary>
+        /// The view's own change of the target, as MvvmCross binds it both ways: an edit text's
+        /// Text, a compound button's Checked, or a property with a "(Property)Changed" event.
+        /// </summary>
+        private EventInfo TargetChange()
+        {
+            if (_targetProperty == null)
+                return null;
+            var name = _target is global::Android.Widget.EditText && _targetProperty.Name == "Text" ? "TextChanged"
+                : _target is global::Android.Widget.CompoundButton && _targetProperty.Name == "Checked" ? "CheckedChange"
+                : _targetProperty.Name + "Changed";
+            return _target.GetType().GetEvent(name);
         }
 
         private static object Read(object source, string path)
@@ -246,6 +329,23 @@ namespace MvvmCross.Binding.BindingContext
         private class Unsubscriber(Action action) : IDisposable
         {
             public void Dispose() => action();
+        }
+    }
+
+    /// <summary>
+    /// A handler of any (sender, event arguments) event that runs an action.
+    /// </summary>
+    internal class MvxTargetListener<TArgs>(Action action)
+    {
+        public void Handle(object sender, TArgs e) => action();
+    }
+
+    internal static class MvxTargetListener
+    {
+        public static Delegate Create(Type handlerType, Action action)
+        {
+            var listenerType = typeof(MvxTargetListener<>).MakeGenericType(handlerType.GetMethod("Invoke").GetParameters()[1].ParameterType);
+            return Delegate.CreateDelegate(handlerType, Activator.CreateInstance(listenerType, action), "Handle");
         }
     }
 
@@ -377,12 +477,7 @@ namespace MvvmCross.Platforms.Android.Binding.BindingContext
                 var description = new MvxFluentBindingDescription<object, object>(target).For(names[0]).To(names.Length > 1 ? names[1] : null);
                 if (options.TryGetValue("Converter", out var converter))
                     description.WithConversion(converter, options.GetValueOrDefault("ConverterParameter"));
-                var applied = description.Apply(this);
-                DataContextChanged += (sender, e) =>
-                {
-                    applied.Dispose();
-                    applied = description.Apply(this);
-                };
+                new MvxContextBinding(this, description);
             }
         }
     }

@@ -147,9 +147,20 @@ namespace MvvmCross.Droid.Support.V7.RecyclerView
 
     public class MvxRecyclerViewHolder : RecyclerView.ViewHolder, IMvxBindingContextOwner, IMvxRecyclerViewHolder
     {
+        /// <summary>
+        /// A tap (or long tap) on the row runs Click (or LongClick) with the row's item.
+        /// </summary>
         public MvxRecyclerViewHolder(View itemView, IMvxAndroidBindingContext context) : base(itemView)
         {
             BindingContext = context;
+            itemView.Click += (sender, e) => Run(Click);
+            itemView.LongClick += (sender, e) => Run(LongClick);
+        }
+
+        private void Run(ICommand command)
+        {
+            if (command?.CanExecute(DataContext) == true)
+                command.Execute(DataContext);
         }
 
         public IMvxBindingContext BindingContext { get; set; }
@@ -249,7 +260,7 @@ namespace MvvmCross.Droid.Support.V7.RecyclerView
         }
 
         protected virtual View InflateViewForHolder(ViewGroup parent, int viewType, IMvxAndroidBindingContext bindingContext)
-            => bindingContext.BindingInflate(viewType, parent, false);
+            => bindingContext.BindingInflate(ItemTemplateSelector.GetItemLayoutId(viewType), parent, false);
 
         public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
         {
@@ -300,17 +311,23 @@ namespace MvvmCross.Droid.Support.V7.RecyclerView
             get => CurrentAdapter as IMvxRecyclerAdapter;
             set
             {
-                var old = Adapter;
-                if (old != null && value != null)
-                {
-                    value.ItemsSource ??= old.ItemsSource;
-                    value.ItemClick ??= old.ItemClick;
-                    value.ItemLongClick ??= old.ItemLongClick;
-                    if (value.ItemTemplateSelector is MvxDefaultTemplateSelector)
-                        value.ItemTemplateSelector = old.ItemTemplateSelector;
-                }
+                HandOver(Adapter, value);
                 CurrentAdapter = (Android.Support.V7.Widget.RecyclerView.Adapter)value;
             }
+        }
+
+        /// <summary>
+        /// A new adapter takes over the items, the taps and the template selector bound before.
+        /// </summary>
+        internal static void HandOver(IMvxRecyclerAdapter old, IMvxRecyclerAdapter value)
+        {
+            if (old == null || value == null)
+                return;
+            value.ItemsSource ??= old.ItemsSource;
+            value.ItemClick ??= old.ItemClick;
+            value.ItemLongClick ??= old.ItemLongClick;
+            if (value.ItemTemplateSelector is MvxDefaultTemplateSelector)
+                value.ItemTemplateSelector = old.ItemTemplateSelector;
         }
 
         public IEnumerable ItemsSource
@@ -383,8 +400,11 @@ namespace MvvmCross.DroidX.RecyclerView
 
     public class MvxRecyclerView : AndroidX.RecyclerView.Widget.RecyclerView
     {
+        private MvvmCross.Droid.Support.V7.RecyclerView.IMvxRecyclerAdapter _adapter;
+
         public MvxRecyclerView()
         {
+            Adapter = new MvvmCross.Droid.Support.V7.RecyclerView.MvxRecyclerAdapter();
         }
 
         public MvxRecyclerView(Context context, IAttributeSet attrs) : this(context, attrs, 0)
@@ -392,12 +412,14 @@ namespace MvvmCross.DroidX.RecyclerView
         }
 
         /// <summary>
-        /// The layout's MvxTemplateSelector ("Type, Assembly") picks the items' layouts.
+        /// The layout's MvxTemplateSelector ("Type, Assembly") and MvxItemTemplate pick the items' layouts.
         /// </summary>
         public MvxRecyclerView(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs, defStyle)
         {
+            Adapter = new MvvmCross.Droid.Support.V7.RecyclerView.MvxRecyclerAdapter();
             if ((attrs as AttributeSet)?["MvxTemplateSelector"] is string selector)
                 ItemTemplateSelector = (IMvxTemplateSelector)Activator.CreateInstance(Type.GetType(selector, true));
+            Adapter.ItemTemplateSelector.ItemTemplateId = MvvmCross.Platforms.Android.Binding.Views.MvxAttributeHelpers.ReadListItemTemplateId(context, attrs);
         }
 
         public MvxRecyclerView(Context context, IAttributeSet attrs, int defStyle, IMvxRecyclerAdapter adapter) : base(context, attrs, defStyle)
@@ -407,9 +429,25 @@ namespace MvvmCross.DroidX.RecyclerView
 
         public MvxRecyclerView(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer)
         {
+            Adapter = new MvvmCross.Droid.Support.V7.RecyclerView.MvxRecyclerAdapter();
         }
 
-        public MvvmCross.Droid.Support.V7.RecyclerView.IMvxRecyclerAdapter Adapter { get; set; } = new MvvmCross.Droid.Support.V7.RecyclerView.MvxRecyclerAdapter();
+        /// <summary>
+        /// The adapter whose rows the list shows; a new one takes over the items, the tap and the
+        /// template selector bound before, as the support library's list does.
+        /// </summary>
+        public MvvmCross.Droid.Support.V7.RecyclerView.IMvxRecyclerAdapter Adapter
+        {
+            get => _adapter;
+            set
+            {
+                var old = _adapter;
+                MvvmCross.Droid.Support.V7.RecyclerView.MvxRecyclerView.HandOver(old, value);
+                (old as Android.Support.V7.Widget.RecyclerView.Adapter)?.DetachFrom(this);
+                _adapter = value;
+                (value as Android.Support.V7.Widget.RecyclerView.Adapter)?.AttachTo(this);
+            }
+        }
 
         public IEnumerable ItemsSource
         {

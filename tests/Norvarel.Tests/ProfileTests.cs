@@ -84,6 +84,12 @@ public class ProfileTests : AppTest
         Assert.Single(pass.Items.OfType<Core.ViewModels.Profile.Tickets.Items.ProfileTicketToPayItemVM>());
         await Run(pass.SelectionChangedCommand, pass.Items.OfType<Core.ViewModels.Profile.Tickets.Items.ProfileTicketNavigationItemVM>().First());
         Assert.Equal(2, Assert.IsType<ProfileTicketMatchesViewModel>(PhoneHost.Screen).Items.Count);
+
+        // One seat of an order on its own screen: its rows, the last one the seat's QR code.
+        await PhoneHost.OpenAsync(nameof(ProfileTicketInfoViewModel), "{\"Ticket\":{\"Barcode\":\"4600000901002\",\"Sector\":\"A4\",\"Row\":\"7\",\"Place\":\"13\"},\"Id\":1,\"Paid\":true}");
+        var seat = PhoneHost.Presenter.Current.Fragment.View.FindViewById<MvvmCross.Droid.Support.V7.RecyclerView.MvxRecyclerView>(Resource.Id.profile_tickets_recyclerview);
+        await Until(() => seat.ChildCount == 4);
+        Assert.NotNull(((Android.Widget.ImageView)((Android.Views.ViewGroup)seat.GetChildAt(3)).GetChildAt(0)).Bitmap);
     }
 
     [Fact]

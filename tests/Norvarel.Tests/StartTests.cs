@@ -23,7 +23,12 @@ public class StartTests : AppTest
         Assert.IsType<MainActivity>(Microsoft.Maui.ApplicationModel.Platform.CurrentActivity);
         await PhoneHost.StepAsync("NextCommand");
         Assert.Equal(1, onboarding.CurrentPage);
-        Assert.Equal(1, PhoneHost.Presenter.Current.Fragment.View.FindViewById<Droid.Phone.Controls.BindableViewPager.BindableViewPager>(Resource.Id.view_pager).CurrentItem);
+        var pager = PhoneHost.Presenter.Current.Fragment.View.FindViewById<Droid.Phone.Controls.BindableViewPager.BindableViewPager>(Resource.Id.view_pager);
+        Assert.Equal(1, pager.CurrentItem);
+        // A swipe to the last page moves the onboarding there too.
+        pager.SetCurrentItem(3, true);
+        Assert.Equal(3, onboarding.CurrentPage);
+        Assert.True(onboarding.IsLastPage);
         await PhoneHost.StepAsync("SkipCommand");
         Assert.True(AppSettings.OnboardingShown);
 

@@ -6,6 +6,8 @@ using Norvarel.Core.ViewModels.News.NewsContent;
 using Norvarel.Core.ViewModels.Team;
 using Norvarel.Core.ViewModels.Team.Items;
 using Norvarel.Core.ViewModels.Team.Player;
+using Android.Views;
+using Android.Widget;
 using NorvarelPhone;
 using Xunit;
 
@@ -217,6 +219,16 @@ public class TeamTests : AppTest
         var fragment = PhoneHost.Presenter.Current.Fragment;
         var players = Assert.IsType<Norvarel.Droid.Phone.Views.Team.Pages.TeamPlayersFragment>(Assert.Single(fragment.ChildFragmentManager.Fragments));
         Assert.Same(team.Pages[0], players.ViewModel);
+
+        // The roster lays out a row per player through its adapter: a group's first row shows the
+        // group's name, its last row the separator, and the ad at the end its banner.
+        var roster = players.View.FindViewById<Norvarel.Droid.Phone.Controls.AdFox.AdFoxRecyclerView>(Norvarel.Droid.Phone.Resource.Id.xList);
+        await Until(() => roster.ChildCount == 8);
+        View Row(int position, int id) => roster.GetChildAt(position).FindViewById(id);
+        Assert.Equal(new[] { "Goalkeepers", "Defenders", "Forwards" }, new[] { 0, 2, 4 }.Select(p => ((TextView)Row(p, Norvarel.Droid.Phone.Resource.Id.groupName)).Text));
+        Assert.Equal(new[] { 98, -2, 98 }, new[] { 1, 5, 6 }.Select(p => Row(p, Norvarel.Droid.Phone.Resource.Id.progressLayout).LayoutParameters.Height));
+        Assert.Equal("Lars Vik", ((TextView)((ViewGroup)roster.GetChildAt(1)).GetChildAt(0)).Text);
+        Assert.IsType<Norvarel.Droid.Phone.Controls.AdFox.AdFoxLayout>(((ViewGroup)roster.GetChildAt(7)).GetChildAt(0));
 
         var pager = fragment.View.FindViewById<Norvarel.Droid.Phone.Controls.BindableViewPager.BindableFragmentPager>(Norvarel.Droid.Phone.Resource.Id.view_pager);
         pager.SetCurrentItem(2, true);
