@@ -167,6 +167,7 @@ namespace MvvmCross.Binding.BindingContext
     {
         private readonly TTarget _target;
         private PropertyInfo _targetProperty;
+        private bool _clickTarget;
         private string _sourcePath;
         private IMvxValueConverter _converter;
         private object _converterParameter;
@@ -185,6 +186,7 @@ namespace MvvmCross.Binding.BindingContext
         public MvxFluentBindingDescription<TTarget, TSource> For(string targetPropertyName)
         {
             _targetProperty = _target.GetType().GetProperty(targetPropertyName);
+            _clickTarget = targetPropertyName == "Click" && _target is View;
             return this;
         }
 
@@ -237,6 +239,8 @@ namespace MvvmCross.Binding.BindingContext
         /// </summary>
         public IDisposable Apply(IMvxBindingContext context)
         {
+            if (_clickTarget)
+                return ApplyClick(context);
             var first = _sourcePath?.Split('.')[0];
             var updating = false;
             void Update()
@@ -301,6 +305,20 @@ namespace MvvmCross.Binding.BindingContext
                     source.PropertyChanged -= handler;
                 change?.RemoveEventHandler(_target, changed);
             });
+        }
+
+        /// <summary>
+        /// "Click": a tap on the view runs the source's command, where it can run.
+        /// </summary>
+        private IDisposable ApplyClick(IMvxBindingContext context)
+        {
+            EventHandler handler = (sender, e) =>
+            {
+                if (Read(context.DataContext, _sourcePath) is System.Windows.Input.ICommand command && command.CanExecute(null))
+                    command.Execute(null);
+            };
+            ((View)(object)_target).Click += handler;
+            return new Unsubscriber(() => ((View)(object)_target).Click -= handler);
         }
 
         /// <summary>

@@ -40,24 +40,36 @@ public class AccountTests : AppTest
         Assert.False(string.IsNullOrEmpty(API.ApiSettings.UserToken));
     }
 
+    /// <summary>
+    /// The views of a kind on the screen's form, in the layout's order.
+    /// </summary>
+    private static List<T> Form<T>() where T : Android.Views.View
+    {
+        var form = (Android.Views.ViewGroup)PhoneHost.Presenter.Current.Fragment.View;
+        return Enumerable.Range(0, form.ChildCount).Select(form.GetChildAt).Where(v => v.GetType() == typeof(T)).Cast<T>().ToList();
+    }
+
     [Fact]
     public async Task ByEmail_NeedsSixCharacters_RefusesAWrongPassword_ThenSignsIn()
     {
+        // Typed into the sign-in forms' fields and sent with their buttons.
         await OpenSignIn();
-        await PhoneHost.StepAsync("PhoneOrEmail=fan@hockeyclub.example");
-        await PhoneHost.StepAsync("SignInCommand");
-        var signingIn = Assert.IsType<AuthSigningInViewModel>(PhoneHost.Screen);
+        Form<Android.Widget.EditText>()[0].Text = "fan@hockeyclub.example";
+        Form<Android.Widget.Button>()[0].PerformClick();
+        await Until(() => PhoneHost.Screen is AuthSigningInViewModel);
+        var signingIn = (AuthSigningInViewModel)PhoneHost.Screen;
 
-        signingIn.Email = "fan@hockeyclub.example";
-        signingIn.Password = "12345";
+        var (email, password) = (Form<Android.Widget.EditText>()[0], Form<Android.Widget.EditText>()[1]);
+        email.Text = "fan@hockeyclub.example";
+        password.Text = "12345";
         Assert.False(signingIn.DoneCommand.CanExecute(null));
-        signingIn.Password = "wrong1";
-        await RunCommand(signingIn, "DoneCommand");
-        Assert.Contains($"[snackbar] {AuthResources.WrongPassOrEmailError}", Printed);
+        password.Text = "wrong1";
+        Form<Android.Widget.Button>()[0].PerformClick();
+        await Until(() => Printed.Contains($"[snackbar] {AuthResources.WrongPassOrEmailError}"));
         Assert.False(AppSettings.Authorized);
 
-        signingIn.Password = "secret1";
-        await RunCommand(signingIn, "DoneCommand");
+        password.Text = "secret1";
+        Form<Android.Widget.Button>()[0].PerformClick();
         await AssertSignedInAs("fan@hockeyclub.example");
         // The finished sign-in screens are closed: Back has nothing to return to.
         Assert.False(PhoneHost.Presenter.CanPop());

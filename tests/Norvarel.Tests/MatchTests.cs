@@ -111,9 +111,14 @@ public class MatchTests : AppTest
     {
         var match = await OpenMatch("101");
         var vote = await ShowPage<MatchVoteViewModel>(match, p => p.Items.Count > 0);
-        foreach (var player in vote.Items.Take(4))
-            vote.SelectionChangedCommand.Execute(player);
+        // Four taps on the page's rows tick three players; each row's box shows its tick.
+        var page = PhoneHost.Presenter.Current.Fragment.ChildFragmentManager.Fragments.OfType<Norvarel.Droid.Phone.Views.Match.Pages.MatchVoteFragment>().Single();
+        var rows = ((Android.Views.ViewGroup)page.View).GetChildAt(3) as MvvmCross.Droid.Support.V7.RecyclerView.MvxRecyclerView;
+        await Until(() => rows.ChildCount == vote.Items.Count);
+        for (var i = 0; i < 4; i++)
+            rows.GetChildAt(i).PerformClick();
         Assert.Equal(3, vote.Items.Count(p => p.IsChecked));
+        Assert.Equal(new[] { true, true, true, false }, Enumerable.Range(0, 4).Select(i => ((Android.Widget.CheckBox)((Android.Views.ViewGroup)rows.GetChildAt(i)).GetChildAt(2)).Checked));
 
         Assert.True(vote.VoteCommand.CanExecute(null), $"{vote.Voted} {vote.Items.Count} {vote.GoalkeeperItems?.Count} {string.Join(",", vote.Items.Select(i => i.GetType().Name + i.IsChecked))}");
         await ((IMvxAsyncCommand)vote.VoteCommand).ExecuteAsync();
