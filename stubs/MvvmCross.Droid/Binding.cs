@@ -252,6 +252,9 @@ namespace MvvmCross.Binding.BindingContext
                     var value = Read(context.DataContext, _sourcePath);
                     if (_converter != null)
                         value = _converter.Convert(value, _targetProperty.PropertyType, _converterParameter, System.Globalization.CultureInfo.CurrentUICulture);
+                    // A text shows any other value as its text.
+                    else if (value != null && value is not string && _targetProperty.PropertyType == typeof(string))
+                        value = Convert.ToString(value, System.Globalization.CultureInfo.CurrentUICulture);
                     updating = true;
                     try
                     {
@@ -280,9 +283,12 @@ namespace MvvmCross.Binding.BindingContext
                     var value = _targetProperty.GetValue(_target);
                     if (_converter != null)
                         value = _converter.ConvertBack(value, property.PropertyType, _converterParameter, System.Globalization.CultureInfo.CurrentUICulture);
+                    // Typed text goes to a number as its value.
+                    else if (value is string text && property.PropertyType != typeof(string))
+                        value = Convert.ChangeType(text, Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType, System.Globalization.CultureInfo.InvariantCulture);
                     property.SetValue(owner, value);
                 }
-                catch (Exception e) when (e is ArgumentException or NotSupportedException)
+                catch (Exception e) when (e is ArgumentException or NotSupportedException or FormatException or InvalidCastException or OverflowException)
                 {
                 }
             }
