@@ -16,7 +16,7 @@ using MvvmCross.Platforms.Android.Binding.BindingContext;
 
 namespace MvvmCross.Binding
 {
-    public enum MvxBindingMode { OneWay, TwoWay }
+    public enum MvxBindingMode { OneWay }
 }
 
 namespace MvvmCross.ViewModels

@@ -412,7 +412,8 @@ namespace MvvmCross.DroidX.RecyclerView
         }
 
         /// <summary>
-        /// The layout's MvxTemplateSelector ("Type, Assembly") and MvxItemTemplate pick the items' layouts.
+        /// The layout's MvxTemplateSelector ("Type, Assembly") and MvxItemTemplate pick the items'
+        /// layouts.
         /// </summary>
         public MvxRecyclerView(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs, defStyle)
         {

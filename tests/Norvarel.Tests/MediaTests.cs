@@ -30,9 +30,9 @@ public class MediaTests : AppTest
         Assert.Equal(new[] { PageType.Photo, PageType.NorvarelTV, PageType.Instagram, PageType.Broadcasts }, media.Items.Select(p => p.Type));
         var photos = await Page<MediaPhotoViewModel>(media, p => p.PhotoAlbumItems.Count > 0);
         Assert.Equal("720", Ids(photos.PhotoAlbumItems)[0]);
-        Assert.Equal(10, Ids(photos.PhotoAlbumItems).Count);
+        // The next page comes when the list shows its last row, or on MoreCommand.
         await ((IMvxAsyncCommand)photos.MoreCommand).ExecuteAsync();
-        Assert.Equal(14, Ids(photos.PhotoAlbumItems).Count);
+        await Until(() => Ids(photos.PhotoAlbumItems).Count == 14);
 
         photos.SelectedFilterItem = "Training";
         await ((IMvxAsyncCommand)photos.FilterSelected).ExecuteAsync();
