@@ -81,6 +81,8 @@ public static class PhoneHost
             Presenter.MoveBack();
         else if (step.StartsWith("tab:"))
             ((MainActivity)Microsoft.Maui.ApplicationModel.Platform.CurrentActivity).SelectTab(int.Parse(step[4..]));
+        else if (step.StartsWith("tap:") && Dialog.Current == null)
+            Console.WriteLine("[no dialog is open]");
         else if (step.StartsWith("tap:"))
         {
             Dialog.Current.FindViewById<Android.Widget.ListView>(Norvarel.Droid.Phone.Resource.Id.team_list).PerformItemClick(int.Parse(step[4..]));
@@ -91,14 +93,21 @@ public static class PhoneHost
         else if (step.Contains('='))
         {
             var name = step[..step.IndexOf('=')];
-            var property = screen.GetType().GetProperty(name)!;
-            property.SetValue(screen, Parse(step[(name.Length + 1)..], property.PropertyType));
+            var property = screen.GetType().GetProperty(name);
+            if (property == null)
+                Console.WriteLine($"[{screen.GetType().Name} has no {name}]");
+            else
+                property.SetValue(screen, Parse(step[(name.Length + 1)..], property.PropertyType));
         }
         else
         {
             var name = step.Split(':', 2)[0];
             // A page still loading shows the item named a little later.
-            var command = (ICommand)await WaitForAsync(() => Resolve(screen, name));
+            if (await WaitForAsync(() => Resolve(screen, name)) is not ICommand command)
+            {
+                Console.WriteLine($"[{screen.GetType().Name} has no {name}]");
+                return;
+            }
             var argument = step.Contains(':') ? step.Split(':', 2)[1] : null;
             var parameter = argument == null ? null : char.IsLetter(argument[0]) && argument.Contains('[') ? await WaitForAsync(() => Resolve(screen, argument)) : JsonConvert.DeserializeObject(argument);
             if (parameter is long index && CollectionItem(screen, (int)index, command) is { } item)
@@ -155,7 +164,7 @@ public static class PhoneHost
             }
             await Task.Delay(50);
         }
-        return find();
+        return null;
     }
 
     /// <summary>
@@ -166,7 +175,7 @@ public static class PhoneHost
         foreach (var part in path.Split('.'))
         {
             var name = part.Split('[')[0];
-            value = value.GetType().GetProperty(name)!.GetValue(value);
+            value = value.GetType().GetProperty(name)?.GetValue(value);
             if (part.Contains('['))
                 value = ((IList)value)[int.Parse(part[(name.Length + 1)..^1])];
         }

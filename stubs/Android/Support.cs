@@ -339,6 +339,8 @@ namespace Android.Support.V4.App
             base.NotifyDataSetChanged();
         }
 
+        public override int GetItemPosition(Java.Lang.Object @object) => _fragments.ContainsValue(@object as Fragment) ? PositionUnchanged : PositionNone;
+
         public override void DestroyItem(ViewGroup container, int position, Java.Lang.Object @object)
         {
         }
@@ -403,6 +405,7 @@ namespace Android.Support.V4.View
 
         private PagerAdapter _adapter;
         private readonly List<IOnPageChangeListener> _listeners = new List<IOnPageChangeListener>();
+        private readonly Dictionary<int, Java.Lang.Object> _pages = new Dictionary<int, Java.Lang.Object>();
 
         public ViewPager()
         {
@@ -426,15 +429,27 @@ namespace Android.Support.V4.View
             set
             {
                 _adapter = value;
+                _pages.Clear();
                 if (value != null)
                     value.DataSetChanged += (sender, e) =>
                     {
-                        if (_adapter == value && value.Count > CurrentItem)
-                            value.InstantiateItem(this, CurrentItem);
+                        if (_adapter != value)
+                            return;
+                        foreach (var page in _pages.Where(p => value.GetItemPosition(p.Value) == PagerAdapter.PositionNone).ToList())
+                        {
+                            _pages.Remove(page.Key);
+                            value.DestroyItem(this, page.Key, page.Value);
+                        }
+                        ShowPage(CurrentItem);
                     };
-                if (value != null && value.Count > 0)
-                    value.InstantiateItem(this, CurrentItem);
+                ShowPage(CurrentItem);
             }
+        }
+
+        private void ShowPage(int position)
+        {
+            if (_adapter != null && position < _adapter.Count && !_pages.ContainsKey(position))
+                _pages[position] = _adapter.InstantiateItem(this, position);
         }
 
         public int CurrentItem { get; private set; }
@@ -455,7 +470,7 @@ namespace Android.Support.V4.View
                 return;
             var changed = item != CurrentItem;
             CurrentItem = item;
-            Adapter?.InstantiateItem(this, item);
+            ShowPage(item);
             if (!changed)
                 return;
             foreach (var listener in _listeners)
@@ -695,8 +710,7 @@ namespace Android.Support.V7.Widget
         public abstract class Adapter : Java.Lang.Object
         {
             private readonly List<ViewGroup> _lists = new List<ViewGroup>();
-            private bool _layingOut;
-            private bool _changedMeanwhile;
+            private int _layoutPosted;
 
             public abstract int ItemCount { get; }
 
@@ -706,15 +720,15 @@ namespace Android.Support.V7.Widget
 
             public abstract void OnBindViewHolder(ViewHolder holder, int position);
 
-            public void NotifyDataSetChanged() => LayOutRows();
+            public void NotifyDataSetChanged() => RequestLayout();
 
-            public void NotifyItemRangeChanged(int positionStart, int itemCount) => LayOutRows();
+            public void NotifyItemRangeChanged(int positionStart, int itemCount) => RequestLayout();
 
-            public void NotifyItemRangeInserted(int positionStart, int itemCount) => LayOutRows();
+            public void NotifyItemRangeInserted(int positionStart, int itemCount) => RequestLayout();
 
-            public void NotifyItemRangeRemoved(int positionStart, int itemCount) => LayOutRows();
+            public void NotifyItemRangeRemoved(int positionStart, int itemCount) => RequestLayout();
 
-            public void NotifyItemMoved(int fromPosition, int toPosition) => LayOutRows();
+            public void NotifyItemMoved(int fromPosition, int toPosition) => RequestLayout();
 
             /// <summary>
             /// A list (of either library) starts showing this adapter's rows.
@@ -723,7 +737,7 @@ namespace Android.Support.V7.Widget
             {
                 lock (_lists)
                     _lists.Add(list);
-                LayOutRows();
+                RequestLayout();
             }
 
             public void DetachFrom(ViewGroup list)
@@ -733,42 +747,45 @@ namespace Android.Support.V7.Widget
             }
 
             /// <summary>
+            /// Posts a layout pass for the next frame, as a change of items or adapter does on a
+            /// phone: the rows are laid out after the bindings and the adapter's own work that follow
+            /// the change. Changes before the pass runs share it; a change during it posts another.
+            /// </summary>
+            private void RequestLayout()
+            {
+                if (Interlocked.Exchange(ref _layoutPosted, 1) == 0)
+                    Task.Delay(FrameMilliseconds).ContinueWith(_ => LayOutRows());
+            }
+
+            private const int FrameMilliseconds = 16;
+
+            /// <summary>
             /// Lays out a row for each item in each list showing the adapter, as a list tall enough
             /// to show them all would: each row is created for its position's view type and bound to
-            /// the position. A change made while rows are laid out lays them out once more.
+            /// the position.
             /// </summary>
             private void LayOutRows()
             {
                 lock (_lists)
                 {
-                    if (_layingOut)
-                    {
-                        _changedMeanwhile = true;
-                        return;
-                    }
-                    _layingOut = true;
+                    _layoutPosted = 0;
                     try
                     {
-                        do
+                        foreach (var list in _lists.ToArray())
                         {
-                            _changedMeanwhile = false;
-                            foreach (var list in _lists.ToArray())
+                            list.RemoveAllViews();
+                            for (var position = 0; position < ItemCount; position++)
                             {
-                                list.RemoveAllViews();
-                                for (var position = 0; position < ItemCount && !_changedMeanwhile; position++)
-                                {
-                                    var holder = OnCreateViewHolder(list, GetItemViewType(position));
-                                    holder.AdapterPosition = position;
-                                    OnBindViewHolder(holder, position);
-                                    list.AddView(holder.ItemView);
-                                }
+                                var holder = OnCreateViewHolder(list, GetItemViewType(position));
+                                holder.AdapterPosition = position;
+                                OnBindViewHolder(holder, position);
+                                list.AddView(holder.ItemView);
                             }
                         }
-                        while (_changedMeanwhile);
                     }
-                    finally
+                    catch (Exception e)
                     {
-                        _layingOut = false;
+                        Log.Error(nameof(RecyclerView), e.ToString());
                     }
                 }
             }

@@ -231,7 +231,7 @@ namespace MvvmCross.Binding.BindingContext
         }
 
         /// <summary>
-        /// Copies the source value now and at each change of the first property of the path; a
+        /// Copies the source value now and at each change of a property along the path; a
         /// source the data context does not have leaves the target as it is. It listens before the
         /// first copy, and one copy runs at a time, so a change made on another thread meanwhile is
         /// not lost. Where the view reports its own change of the target, the binding is two-way:
@@ -293,22 +293,44 @@ namespace MvvmCross.Binding.BindingContext
                 }
             }
 
-            var source = context.DataContext as INotifyPropertyChanged;
-            PropertyChangedEventHandler handler = (sender, e) =>
+            // Each object along the path is listened to: the data context for the first property,
+            // its value for the second, and so on.
+            var names = _sourcePath?.Split('.') ?? new string[0];
+            var listened = new List<INotifyPropertyChanged>();
+            PropertyChangedEventHandler handler = null;
+            void Listen()
             {
-                if (string.IsNullOrEmpty(e.PropertyName) || e.PropertyName == first)
+                lock (listened)
+                {
+                    listened.ForEach(source => source.PropertyChanged -= handler);
+                    listened.Clear();
+                    object owner = context.DataContext;
+                    for (var i = 0; i == 0 || i < names.Length; i++)
+                    {
+                        if (owner is INotifyPropertyChanged source)
+                            listened.Add(source);
+                        owner = i < names.Length ? owner?.GetType().GetProperty(names[i])?.GetValue(owner) : null;
+                    }
+                    listened.ForEach(source => source.PropertyChanged += handler);
+                }
+            }
+            handler = (sender, e) =>
+            {
+                if (string.IsNullOrEmpty(e.PropertyName) || names.Contains(e.PropertyName))
+                {
+                    Listen();
                     Update();
+                }
             };
-            if (source != null)
-                source.PropertyChanged += handler;
+            Listen();
             var change = TargetChange();
             var changed = change == null ? null : MvxTargetListener.Create(change.EventHandlerType, UpdateSource);
             change?.AddEventHandler(_target, changed);
             Update();
             return new Unsubscriber(() =>
             {
-                if (source != null)
-                    source.PropertyChanged -= handler;
+                lock (listened)
+                    listened.ForEach(source => source.PropertyChanged -= handler);
                 change?.RemoveEventHandler(_target, changed);
             });
         }

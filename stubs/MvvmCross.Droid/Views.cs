@@ -153,9 +153,14 @@ namespace MvvmCross.Droid.Support.V7.RecyclerView
         public MvxRecyclerViewHolder(View itemView, IMvxAndroidBindingContext context) : base(itemView)
         {
             BindingContext = context;
-            itemView.Click += (sender, e) => Run(Click);
-            itemView.LongClick += (sender, e) => Run(LongClick);
+            itemView.Click += (sender, e) => Run(Click ?? Adapter?.ItemClick);
+            itemView.LongClick += (sender, e) => Run(LongClick ?? Adapter?.ItemLongClick);
         }
+
+        /// <summary>
+        /// The adapter whose item commands a tap runs, as they are at the time of the tap.
+        /// </summary>
+        internal MvxRecyclerAdapter Adapter { get; set; }
 
         private void Run(ICommand command)
         {
@@ -252,11 +257,12 @@ namespace MvvmCross.Droid.Support.V7.RecyclerView
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
         {
             var itemBindingContext = new MvxAndroidBindingContext(parent?.Context, BindingContext?.LayoutInflaterHolder);
-            return new MvxRecyclerViewHolder(InflateViewForHolder(parent, viewType, itemBindingContext), itemBindingContext)
-            {
-                Click = ItemClick,
-                LongClick = ItemLongClick
-            };
+            var itemView = InflateViewForHolder(parent, viewType, itemBindingContext);
+            var holder = parent is AndroidX.RecyclerView.Widget.RecyclerView
+                ? new MvvmCross.DroidX.RecyclerView.MvxRecyclerViewHolder(itemView, itemBindingContext)
+                : new MvxRecyclerViewHolder(itemView, itemBindingContext);
+            holder.Adapter = this;
+            return holder;
         }
 
         protected virtual View InflateViewForHolder(ViewGroup parent, int viewType, IMvxAndroidBindingContext bindingContext)

@@ -67,10 +67,11 @@ public class NewsTests : AppTest
         await PhoneHost.StepAsync("SearchCommand");
         Assert.True(news.ResultsEmpty);
 
+        // The feed starts again from its first article, and its list pages through it again.
         await PhoneHost.StepAsync("SearchText=\"\"");
         await PhoneHost.StepAsync("SearchCommand");
-        Assert.Equal(10, Articles(news).Count);
-        Assert.True(news.CanLoadMore);
+        Assert.Equal("600", Articles(news)[0].Id);
+        await Until(() => Articles(news).Count == 25);
     }
 
     [Fact]
