@@ -171,10 +171,20 @@ namespace MvvmCross.Binding.BindingContext
         private string _sourcePath;
         private IMvxValueConverter _converter;
         private object _converterParameter;
+        private bool _oneWay;
 
         public MvxFluentBindingDescription(TTarget target)
         {
             _target = target;
+        }
+
+        /// <summary>
+        /// The view shows the source and does not change it.
+        /// </summary>
+        public MvxFluentBindingDescription<TTarget, TSource> OneWay()
+        {
+            _oneWay = true;
+            return this;
         }
 
         public MvxFluentBindingDescription<TTarget, TSource> For(Expression<Func<TTarget, object>> targetProperty)
@@ -231,8 +241,8 @@ namespace MvvmCross.Binding.BindingContext
         }
 
         /// <summary>
-        /// Copies the source value now and at each change of a property along the path; a
-        /// source the data context does not have leaves the target as it is. It listens before the
+        /// Copies the source value now and at each change of a property along the path ('text' is
+        /// that text); a source the data context does not have leaves the target as it is. It listens before the
         /// first copy, and one copy runs at a time, so a change made on another thread meanwhile is
         /// not lost. Where the view reports its own change of the target, the binding is two-way:
         /// the new value is set on the source's last property.
@@ -242,10 +252,11 @@ namespace MvvmCross.Binding.BindingContext
             if (_clickTarget)
                 return ApplyClick(context);
             var first = _sourcePath?.Split('.')[0];
+            var literal = first?.StartsWith('\'') == true;
             var updating = false;
             void Update()
             {
-                if (_targetProperty == null || !_targetProperty.CanWrite || first != null && context.DataContext?.GetType().GetProperty(first) == null)
+                if (_targetProperty == null || !_targetProperty.CanWrite || first != null && !literal && context.DataContext?.GetType().GetProperty(first) == null)
                     return;
                 lock (this)
                 {
@@ -323,7 +334,7 @@ namespace MvvmCross.Binding.BindingContext
                 }
             };
             Listen();
-            var change = TargetChange();
+            var change = _oneWay ? null : TargetChange();
             var changed = change == null ? null : MvxTargetListener.Create(change.EventHandlerType, UpdateSource);
             change?.AddEventHandler(_target, changed);
             Update();
@@ -367,6 +378,8 @@ namespace MvvmCross.Binding.BindingContext
         {
             if (string.IsNullOrEmpty(path))
                 return source;
+            if (path.StartsWith('\''))
+                return path.Trim('\'');
             foreach (var part in path.Split('.'))
                 source = source?.GetType().GetProperty(part)?.GetValue(source);
             return source;
@@ -510,7 +523,7 @@ namespace MvvmCross.Platforms.Android.Binding.BindingContext
 
         /// <summary>
         /// Binds a target as an MvxBind text says: "Target Source[, Converter=Name[,
-        /// ConverterParameter=Value]]", several separated by ";"; a new data context (an item's
+        /// ConverterParameter=Value]][, Mode=OneWay]", several separated by ";"; a new data context (an item's
         /// view taking another item) binds it again.
         /// </summary>
         private void Bind(object target, string text)
@@ -520,9 +533,11 @@ namespace MvvmCross.Platforms.Android.Binding.BindingContext
                 var pieces = part.Split(',', StringSplitOptions.TrimEntries);
                 var names = pieces[0].Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
                 var options = pieces.Skip(1).Select(p => p.Split('=', 2)).ToDictionary(p => p[0].Trim(), p => p[1].Trim());
-                var description = new MvxFluentBindingDescription<object, object>(target).For(names[0]).To(names.Length > 1 ? names[1] : null);
+                var description = new MvxFluentBindingDescription<object, object>(target).For(names[0]).To(names.Length > 1 && names[1] != "." ? names[1] : null);
                 if (options.TryGetValue("Converter", out var converter))
                     description.WithConversion(converter, options.GetValueOrDefault("ConverterParameter"));
+                if (options.GetValueOrDefault("Mode") == nameof(MvxBindingMode.OneWay))
+                    description.OneWay();
                 new MvxContextBinding(this, description);
             }
         }

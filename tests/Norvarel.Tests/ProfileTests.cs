@@ -43,7 +43,7 @@ public class ProfileTests : AppTest
         await Until(() => card.CardNumber != null);
         Assert.Equal(("2000000012345", 1250m), (card.CardNumber, card.Balance));
         // The card's barcode is drawn from its number.
-        var image = (Android.Widget.ImageView)((Android.Views.ViewGroup)PhoneHost.Presenter.FragmentsBackStack.Single(f => f.ViewModel == card).Fragment.View).BoundViews.Single().View;
+        var image = ((Android.Views.ViewGroup)PhoneHost.Presenter.FragmentsBackStack.Single(f => f.ViewModel == card).Fragment.View).BoundViews.Select(b => b.View).OfType<Android.Widget.ImageView>().Single();
         await Until(() => image.Bitmap != null);
         var barcode = image.Bitmap;
         var bars = new ZXing.MultiFormatWriter().encode("2000000012345", ZXing.BarcodeFormat.CODE_128, barcode.Width, barcode.Height,

@@ -15,7 +15,7 @@ namespace Norvarel.Droid.Phone.Views.Championship
     /// Championship pages in a tabbed pager under a collapsing toolbar; unlike the match screen it
     /// sets no back handler on the toolbar.
     /// </summary>
-    public class ChampionshipFragment : CommonFragment<ChampionshipViewModel>
+    public class ChampionshipFragment : TeamSelectionFragment<ChampionshipViewModel>
     {
         private Toolbar toolbar;
 

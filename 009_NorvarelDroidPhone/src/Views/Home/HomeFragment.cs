@@ -26,7 +26,7 @@ using Norvarel.Core.Resources.Global;
 
 namespace Norvarel.Droid.Phone.Views.Home
 {
-    public class HomeFragment : CommonFragment<HomeViewModel>
+    public class HomeFragment : TeamSelectionFragment<HomeViewModel>
     {
         private Timer _timer;
 

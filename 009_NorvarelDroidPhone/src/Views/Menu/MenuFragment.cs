@@ -17,7 +17,7 @@ using Norvarel.Droid.Phone.Base.Listeners;
 namespace Norvarel.Droid.Phone.Views.Menu
 {
     [Register("norvarel.droid.phone.views.menu.MenuFragment")]
-    public class MenuFragment : CommonFragment<MenuViewModel>
+    public class MenuFragment : TeamSelectionFragment<MenuViewModel>
     {
 		private IMenuItem searchItem;
 		private IMenuItem closeItem;

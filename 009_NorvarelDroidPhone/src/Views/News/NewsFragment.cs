@@ -18,7 +18,7 @@ namespace Norvarel.Droid.Phone.Views.News
     /// News feed whose action bar switches between title mode and a search field, with matching
     /// menu items.
     /// </summary>
-    public class NewsFragment : CommonFragment<NewsViewModel>
+    public class NewsFragment : TeamSelectionFragment<NewsViewModel>
     {
         IMenuItem searchItem;
         IMenuItem filterItem;
