@@ -611,6 +611,69 @@ namespace MvvmCross.Platforms.Android.Binding.Views
         }
     }
 
+    /// <summary>
+    /// A list showing a row per item through its MvxItemTemplate; a tap on a row selects its item
+    /// (SelectedItem, reported by SelectedItemChanged, the row marked Selected) and runs ItemClick.
+    /// </summary>
+    public class MvxListView : global::Android.Widget.ListView
+    {
+        private IEnumerable _itemsSource;
+        private object _selectedItem;
+
+        public MvxListView(Context context, global::Android.Util.IAttributeSet attrs) : base(context, attrs)
+        {
+            ItemTemplateId = MvxAttributeHelpers.ReadListItemTemplateId(context, attrs);
+            base.ItemClick += (sender, e) =>
+            {
+                var item = _itemsSource?.Cast<object>().ElementAtOrDefault(e.Position);
+                SelectedItem = item;
+                if (ItemClick?.CanExecute(item) == true)
+                    ItemClick.Execute(item);
+            };
+        }
+
+        public int ItemTemplateId { get; set; }
+
+        public new System.Windows.Input.ICommand ItemClick { get; set; }
+
+        public IEnumerable ItemsSource
+        {
+            get => _itemsSource;
+            set
+            {
+                _itemsSource = MvvmCross.Droid.Support.V7.RecyclerView.MvxRecyclerAdapter.Follow(_itemsSource, value, LayOutRows);
+                LayOutRows(this, EventArgs.Empty);
+            }
+        }
+
+        public event EventHandler SelectedItemChanged;
+
+        public object SelectedItem
+        {
+            get => _selectedItem;
+            set
+            {
+                _selectedItem = value;
+                for (var i = 0; i < ChildCount; i++)
+                    GetChildAt(i).Selected = Equals(((MvxListItemView)GetChildAt(i)).DataContext, value);
+                SelectedItemChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        private void LayOutRows(object sender, EventArgs e)
+        {
+            RemoveAllViews();
+            var position = 0;
+            foreach (var item in _itemsSource ?? Enumerable.Empty<object>())
+            {
+                var row = new MvxListItemView(Context, new MvxSimpleLayoutInflaterHolder(new LayoutInflater()), item, this, ItemTemplateId) { Selected = Equals(item, _selectedItem) };
+                var rowPosition = position++;
+                row.Click += (s, args) => PerformItemClick(rowPosition);
+                AddView(row);
+            }
+        }
+    }
+
     public class MvxFrameControl : global::Android.Widget.FrameLayout, IMvxBindingContextOwner
     {
         public MvxFrameControl(Context context, global::Android.Util.IAttributeSet attrs) : base(context, attrs)

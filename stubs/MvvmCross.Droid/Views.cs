@@ -221,13 +221,21 @@ namespace MvvmCross.Droid.Support.V7.RecyclerView
             get => _itemsSource;
             set
             {
-                if (_itemsSource is INotifyCollectionChanged old)
-                    old.CollectionChanged -= OnItemsSourceCollectionChanged;
-                _itemsSource = value;
-                if (_itemsSource is INotifyCollectionChanged observable)
-                    observable.CollectionChanged += OnItemsSourceCollectionChanged;
+                _itemsSource = Follow(_itemsSource, value, OnItemsSourceCollectionChanged);
                 NotifyDataSetChanged();
             }
+        }
+
+        /// <summary>
+        /// Takes a new items source, following its collection's changes instead of the old one's.
+        /// </summary>
+        internal static IEnumerable Follow(IEnumerable old, IEnumerable value, NotifyCollectionChangedEventHandler changed)
+        {
+            if (old is INotifyCollectionChanged oldObservable)
+                oldObservable.CollectionChanged -= changed;
+            if (value is INotifyCollectionChanged observable)
+                observable.CollectionChanged += changed;
+            return value;
         }
 
         private void OnItemsSourceCollectionChanged(object sender, NotifyCollectionChangedEventArgs e) => NotifyDataSetChanged(e);
