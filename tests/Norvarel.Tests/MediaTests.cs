@@ -47,7 +47,12 @@ public class MediaTests : AppTest
         await PhoneHost.StepAsync("SelectionChangedCommand:2");
         var viewer = Assert.IsType<PhotoViewerViewModel>(PhoneHost.Screen);
         Assert.Equal("http://127.0.0.1/img/a719-3.jpg", viewer.SelectedItem);
-        Assert.Equal(4, PhoneHost.Presenter.Current.Fragment.View.FindViewById<Droid.Phone.Controls.BindableViewPager.BindableViewPager>(Droid.Phone.Resource.Id.view_pager).Adapter.Count);
+        var pager = PhoneHost.Presenter.Current.Fragment.View.FindViewById<Droid.Phone.Controls.BindableViewPager.BindableViewPager>(Droid.Phone.Resource.Id.view_pager);
+        Assert.Equal(4, pager.Adapter.Count);
+        // The viewer opens on the chosen photo, and a swipe chooses the photo shown.
+        await Until(() => pager.CurrentItem == 2);
+        pager.SetCurrentItem(0, true);
+        Assert.Equal(("http://127.0.0.1/img/a719-1.jpg", "1 of 4"), (viewer.SelectedItem, viewer.Title));
         await PhoneHost.StepAsync("BackNavigationCommand");
         Assert.Same(album, PhoneHost.Screen);
     }

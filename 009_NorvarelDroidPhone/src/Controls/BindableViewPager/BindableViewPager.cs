@@ -10,10 +10,10 @@ using MvvmCross.Platforms.Android.Binding.Views;
 namespace Norvarel.Droid.Phone.Controls.BindableViewPager
 {
     /// <summary>
-    /// A pager over a BindableViewPagerAdapter: CurrentPageIndex follows the page shown, and a
-    /// page selected by the user runs PageSelectedCommand with its index. The layout's item
-    /// template, and items and item tap bound before the adapter is set, are kept and handed to
-    /// it, as BindableFragmentPager does.
+    /// A pager over a BindableViewPagerAdapter: CurrentPageIndex and SelectedItem follow the page
+    /// shown, and a page selected by the user runs PageSelectedCommand with its index. The layout's
+    /// item template, and items, item tap and selected item bound before the adapter is set, are
+    /// kept and handed to it, as BindableFragmentPager does.
     /// </summary>
     [Register("Norvarel.Droid.Phone.Controls.BindableViewPager.BindableViewPager")]
     public class BindableViewPager : ViewPager
@@ -22,6 +22,7 @@ namespace Norvarel.Droid.Phone.Controls.BindableViewPager
         IEnumerable _itemsSource;
         ICommand _itemClick;
         int _itemTemplateId;
+        object _selectedItem;
 
         public BindableViewPager()
         {
@@ -51,6 +52,24 @@ namespace Norvarel.Droid.Phone.Controls.BindableViewPager
                     value.ItemClick = _itemClick;
                 }
                 base.Adapter = value;
+                SelectedItem = _selectedItem;
+            }
+        }
+
+        public event EventHandler SelectedItemChanged;
+
+        /// <summary>
+        /// The item of the page shown; set, it shows that item's page once the items hold it.
+        /// </summary>
+        public object SelectedItem
+        {
+            get => _selectedItem;
+            set
+            {
+                _selectedItem = value;
+                var position = value == null ? -1 : Adapter?.GetDataContextPosition(value) ?? -1;
+                if (position >= 0)
+                    SetCurrentItem(position, false);
             }
         }
 
@@ -89,7 +108,9 @@ namespace Norvarel.Droid.Phone.Controls.BindableViewPager
         void OnPageSelected(object sender, PageSelectedEventArgs e)
         {
             _currentPageIndex = e.Position;
+            _selectedItem = Adapter?.GetRawItem(e.Position);
             CurrentPageIndexChanged?.Invoke(this, EventArgs.Empty);
+            SelectedItemChanged?.Invoke(this, EventArgs.Empty);
             if (PageSelectedCommand?.CanExecute(e.Position) == true)
                 PageSelectedCommand.Execute(e.Position);
         }
