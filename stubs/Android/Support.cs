@@ -711,6 +711,7 @@ namespace Android.Support.V7.Widget
         {
             private readonly List<ViewGroup> _lists = new List<ViewGroup>();
             private int _layoutPosted;
+            private readonly object _pass = new object();
 
             public abstract int ItemCount { get; }
 
@@ -766,27 +767,39 @@ namespace Android.Support.V7.Widget
             /// </summary>
             private void LayOutRows()
             {
-                lock (_lists)
+                // A pass still running lays out first; this one waits for the next frame without
+                // holding a thread.
+                if (!Monitor.TryEnter(_pass))
                 {
                     _layoutPosted = 0;
-                    try
+                    RequestLayout();
+                    return;
+                }
+                try
+                {
+                    _layoutPosted = 0;
+                    ViewGroup[] lists;
+                    lock (_lists)
+                        lists = _lists.ToArray();
+                    foreach (var list in lists)
                     {
-                        foreach (var list in _lists.ToArray())
+                        list.RemoveAllViews();
+                        for (var position = 0; position < ItemCount; position++)
                         {
-                            list.RemoveAllViews();
-                            for (var position = 0; position < ItemCount; position++)
-                            {
-                                var holder = OnCreateViewHolder(list, GetItemViewType(position));
-                                holder.AdapterPosition = position;
-                                OnBindViewHolder(holder, position);
-                                list.AddView(holder.ItemView);
-                            }
+                            var holder = OnCreateViewHolder(list, GetItemViewType(position));
+                            holder.AdapterPosition = position;
+                            OnBindViewHolder(holder, position);
+                            list.AddView(holder.ItemView);
                         }
                     }
-                    catch (Exception e)
-                    {
-                        Log.Error(nameof(RecyclerView), e.ToString());
-                    }
+                }
+                catch (Exception e)
+                {
+                    Log.Error(nameof(RecyclerView), e.ToString());
+                }
+                finally
+                {
+                    Monitor.Exit(_pass);
                 }
             }
         }

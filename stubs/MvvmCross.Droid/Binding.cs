@@ -242,9 +242,9 @@ namespace MvvmCross.Binding.BindingContext
 
         /// <summary>
         /// Copies the source value now and at each change of a property along the path ('text' is
-        /// that text); a source the data context does not have leaves the target as it is. It listens before the
-        /// first copy, and one copy runs at a time, so a change made on another thread meanwhile is
-        /// not lost. Where the view reports its own change of the target, the binding is two-way:
+        /// that text); a source the data context does not have leaves the target as it is. It
+        /// listens before the first copy, and one copy runs at a time, so a change made on another
+        /// thread meanwhile is not lost. Where the view reports its own change of the target, the binding is two-way:
         /// the new value is set on the source's last property.
         /// </summary>
         public IDisposable Apply(IMvxBindingContext context)
@@ -523,8 +523,8 @@ namespace MvvmCross.Platforms.Android.Binding.BindingContext
 
         /// <summary>
         /// Binds a target as an MvxBind text says: "Target Source[, Converter=Name[,
-        /// ConverterParameter=Value]][, Mode=OneWay]", several separated by ";"; a new data context (an item's
-        /// view taking another item) binds it again.
+        /// ConverterParameter=Value]][, Mode=OneWay]", several separated by ";" ("." is the data
+        /// context itself); a new data context (an item's view taking another item) binds it again.
         /// </summary>
         private void Bind(object target, string text)
         {
@@ -613,7 +613,7 @@ namespace MvvmCross.Platforms.Android.Binding.Views
 
     /// <summary>
     /// A list showing a row per item through its MvxItemTemplate; a tap on a row selects its item
-    /// (SelectedItem, reported by SelectedItemChanged, the row marked Selected) and runs ItemClick.
+    /// (SelectedItem, reported by SelectedItemChanged, the row marked Selected).
     /// </summary>
     public class MvxListView : global::Android.Widget.ListView
     {
@@ -623,18 +623,10 @@ namespace MvvmCross.Platforms.Android.Binding.Views
         public MvxListView(Context context, global::Android.Util.IAttributeSet attrs) : base(context, attrs)
         {
             ItemTemplateId = MvxAttributeHelpers.ReadListItemTemplateId(context, attrs);
-            base.ItemClick += (sender, e) =>
-            {
-                var item = _itemsSource?.Cast<object>().ElementAtOrDefault(e.Position);
-                SelectedItem = item;
-                if (ItemClick?.CanExecute(item) == true)
-                    ItemClick.Execute(item);
-            };
+            ItemClick += (sender, e) => SelectedItem = _itemsSource?.Cast<object>().ElementAtOrDefault(e.Position);
         }
 
         public int ItemTemplateId { get; set; }
-
-        public new System.Windows.Input.ICommand ItemClick { get; set; }
 
         public IEnumerable ItemsSource
         {
