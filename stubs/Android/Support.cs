@@ -712,6 +712,7 @@ namespace Android.Support.V7.Widget
             private readonly List<ViewGroup> _lists = new List<ViewGroup>();
             private int _layoutPosted;
             private readonly object _pass = new object();
+            private const int FrameMilliseconds = 16;
 
             public abstract int ItemCount { get; }
 
@@ -757,8 +758,6 @@ namespace Android.Support.V7.Widget
                 if (Interlocked.Exchange(ref _layoutPosted, 1) == 0)
                     Task.Delay(FrameMilliseconds).ContinueWith(_ => LayOutRows());
             }
-
-            private const int FrameMilliseconds = 16;
 
             /// <summary>
             /// Lays out a row for each item in each list showing the adapter, as a list tall enough

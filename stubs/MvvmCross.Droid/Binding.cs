@@ -244,8 +244,8 @@ namespace MvvmCross.Binding.BindingContext
         /// Copies the source value now and at each change of a property along the path ('text' is
         /// that text); a source the data context does not have leaves the target as it is. It
         /// listens before the first copy, and one copy runs at a time, so a change made on another
-        /// thread meanwhile is not lost. Where the view reports its own change of the target, the binding is two-way:
-        /// the new value is set on the source's last property.
+        /// thread meanwhile is not lost. Where the view reports its own change of the target, the
+        /// binding is two-way (unless OneWay): the new value is set on the source's last property.
         /// </summary>
         public IDisposable Apply(IMvxBindingContext context)
         {

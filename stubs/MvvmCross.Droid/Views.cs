@@ -148,7 +148,8 @@ namespace MvvmCross.Droid.Support.V7.RecyclerView
     public class MvxRecyclerViewHolder : RecyclerView.ViewHolder, IMvxBindingContextOwner, IMvxRecyclerViewHolder
     {
         /// <summary>
-        /// A tap (or long tap) on the row runs Click (or LongClick) with the row's item.
+        /// A tap (or long tap) on the row runs Click (or LongClick), else its adapter's item command
+        /// as it is at the tap, with the row's item.
         /// </summary>
         public MvxRecyclerViewHolder(View itemView, IMvxAndroidBindingContext context) : base(itemView)
         {
