@@ -17,14 +17,16 @@ namespace Norvarel.Tests;
 /// </summary>
 public class NewsTests : AppTest
 {
-    private static List<NewsItemVM> Articles(NewsViewModel news) => news.NewsItems.OfType<NewsItemVM>().ToList();
+    // The feed's list lays out its rows on its own pass, and binding its last row asks for the next
+    // page, so the feed is copied before it is read.
+    private static List<NewsItemVM> Articles(NewsViewModel news) => news.NewsItems.ToArray().OfType<NewsItemVM>().ToList();
 
     [Fact]
     public async Task Feed_ShowsAnAdAfterEveryThreeArticles_ThatFoldsAwayWhenTheAdServiceHasNone()
     {
         await StartAsync();
         var news = await OpenAsync<NewsViewModel>();
-        var ads = news.NewsItems.Select((item, index) => (item, index)).Where(p => p.item is AFBannerFrame).ToList();
+        var ads = news.NewsItems.ToArray().Take(12).Select((item, index) => (item, index)).Where(p => p.item is AFBannerFrame).ToList();
         Assert.Equal(new[] { 3, 7, 11 }, ads.Select(p => p.index));
 
         // The running feed's list takes the items and its layout's template selector, which gives
@@ -48,12 +50,14 @@ public class NewsTests : AppTest
     {
         var news = await OpenAsync<NewsViewModel>();
         Assert.Equal("600", Articles(news)[0].Id);
-        Assert.Equal(10, Articles(news).Count);
         Assert.True(news.NewsItems.Count > 10);
 
+        // The list's last row asks for the next page as MoreCommand does; each page starts after
+        // the last article, and the feed ends at its 25th.
         await PhoneHost.StepAsync("MoreCommand");
         await PhoneHost.StepAsync("MoreCommand");
-        Assert.Equal(25, Articles(news).Count);
+        await Until(() => Articles(news).Count == 25);
+        Assert.Equal(Enumerable.Range(576, 25).Reverse().Select(i => i.ToString()), Articles(news).Select(a => a.Id));
         await PhoneHost.StepAsync("MoreCommand");
         Assert.Equal(25, Articles(news).Count);
         Assert.False(news.CanLoadMore);

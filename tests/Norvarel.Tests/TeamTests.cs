@@ -28,6 +28,9 @@ public class TeamTests : AppTest
         return page;
     }
 
+    // A tap on a view of the screen shown.
+    private static void Tap(int id) => PhoneHost.Presenter.Current.Fragment.View.FindViewById<Android.Views.View>(id).PerformClick();
+
     [Fact]
     public async Task Roster_ShowsGroups_AndItsFilterNarrowsThem_KeepingTheChoiceWhenReopened()
     {
@@ -39,7 +42,7 @@ public class TeamTests : AppTest
         await PhoneHost.StepAsync("FilterClickedCommand");
         var filter = Assert.IsType<TeamFilterViewModel>(PhoneHost.Screen);
         Assert.Equal("2026/27", filter.ChampionshipFilterValue.Title);
-        await PhoneHost.StepAsync("CurrentFilter=\"Role\"");
+        Tap(Norvarel.Droid.Phone.Resource.Id.xFilterButton2);
         Assert.Equal(4, filter.FilterItems.Count);
         await PhoneHost.StepAsync("SelectedFilterItem=Goalies");
         await PhoneHost.StepAsync("FilterSelected");
@@ -52,7 +55,7 @@ public class TeamTests : AppTest
         await PhoneHost.StepAsync("FilterClickedCommand");
         filter = Assert.IsType<TeamFilterViewModel>(PhoneHost.Screen);
         Assert.Equal("Forwards", filter.RoleFilterValue.Title);
-        await PhoneHost.StepAsync("CurrentFilter=\"Championship\"");
+        Tap(Norvarel.Droid.Phone.Resource.Id.xFilterButton);
         await PhoneHost.StepAsync("SelectedFilterItem=2025/26");
         await PhoneHost.StepAsync("FilterSelected");
         await PhoneHost.StepAsync("back");
