@@ -85,8 +85,14 @@ public static class PhoneHost
             Console.WriteLine("[no dialog is open]");
         else if (step.StartsWith("tap:"))
         {
-            Dialog.Current.FindViewById<Android.Widget.ListView>(Norvarel.Droid.Phone.Resource.Id.team_list).PerformItemClick(int.Parse(step[4..]));
-            await _pending;
+            var rows = Dialog.Current.FindViewById<Android.Widget.ListView>(Norvarel.Droid.Phone.Resource.Id.team_list);
+            if (int.Parse(step[4..]) >= rows.Adapter?.Count)
+                Console.WriteLine($"[the dialog has no row {step[4..]}]");
+            else
+            {
+                rows.PerformItemClick(int.Parse(step[4..]));
+                await _pending;
+            }
         }
         else if (step == "snackbar")
             Snackbar.Last?.Tap();

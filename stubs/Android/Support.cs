@@ -119,7 +119,9 @@ namespace Android.Support.V4.App
     {
         public string Tag { get; internal set; }
 
-        public bool IsVisible { get; internal set; }
+        public bool IsVisible => IsAdded && !IsHidden;
+
+        public bool IsHidden { get; internal set; }
 
         public bool IsAdded { get; internal set; }
 
@@ -166,6 +168,10 @@ namespace Android.Support.V4.App
         }
 
         public virtual void OnPause()
+        {
+        }
+
+        public virtual void OnHiddenChanged(bool hidden)
         {
         }
 
@@ -272,21 +278,28 @@ namespace Android.Support.V4.App
 
         public FragmentTransaction Show(Fragment fragment)
         {
-            _steps.Add(() => fragment.IsVisible = true);
+            _steps.Add(() => SetHidden(fragment, false));
             return this;
         }
 
         public FragmentTransaction Hide(Fragment fragment)
         {
-            _steps.Add(() => fragment.IsVisible = false);
+            _steps.Add(() => SetHidden(fragment, true));
             return this;
+        }
+
+        private static void SetHidden(Fragment fragment, bool hidden)
+        {
+            if (fragment.IsHidden == hidden)
+                return;
+            fragment.IsHidden = hidden;
+            fragment.OnHiddenChanged(hidden);
         }
 
         public FragmentTransaction Remove(Fragment fragment)
         {
             _steps.Add(() =>
             {
-                fragment.IsVisible = false;
                 if (_manager.Added.Remove(fragment))
                     fragment.Destroy();
             });

@@ -168,6 +168,7 @@ namespace MvvmCross.Binding.BindingContext
         private readonly TTarget _target;
         private PropertyInfo _targetProperty;
         private bool _clickTarget;
+        private bool? _shownWhen;
         private string _sourcePath;
         private IMvxValueConverter _converter;
         private object _converterParameter;
@@ -197,6 +198,14 @@ namespace MvvmCross.Binding.BindingContext
         {
             _targetProperty = _target.GetType().GetProperty(targetPropertyName);
             _clickTarget = targetPropertyName == "Click" && _target is View;
+            // "Visible" and "Hidden" show or hide (Gone) a view as the source is set or not: not
+            // null, false, zero, empty text or an empty list.
+            if (_target is View && targetPropertyName is "Visible" or "Hidden")
+            {
+                _shownWhen = targetPropertyName == "Visible";
+                _targetProperty = typeof(View).GetProperty(nameof(View.Visibility));
+                _oneWay = true;
+            }
             return this;
         }
 
@@ -266,6 +275,8 @@ namespace MvvmCross.Binding.BindingContext
                     // A text shows any other value as its text.
                     else if (value != null && value is not string && _targetProperty.PropertyType == typeof(string))
                         value = Convert.ToString(value, System.Globalization.CultureInfo.CurrentUICulture);
+                    if (_shownWhen != null)
+                        value = IsSet(value) == _shownWhen ? ViewStates.Visible : ViewStates.Gone;
                     updating = true;
                     try
                     {
@@ -345,6 +356,16 @@ namespace MvvmCross.Binding.BindingContext
                 change?.RemoveEventHandler(_target, changed);
             });
         }
+
+        private static bool IsSet(object value) => value switch
+        {
+            null => false,
+            bool flag => flag,
+            string text => text.Length > 0,
+            System.Collections.IEnumerable items => items.GetEnumerator().MoveNext(),
+            IConvertible number and not DateTime => Convert.ToDouble(number, System.Globalization.CultureInfo.InvariantCulture) != 0,
+            _ => true
+        };
 
         /// <summary>
         /// "Click": a tap on the view runs the source's command, where it can run.

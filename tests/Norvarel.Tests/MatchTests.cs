@@ -134,7 +134,7 @@ public class MatchTests : AppTest
         await ((IMvxAsyncCommand)vote.VoteCommand).ExecuteAsync();
 
         Assert.True(vote.Voted);
-        Assert.Equal(new[] { "Erik Lund", "Jonas Ek", "Oskar Berg" }, vote.BestPlayers.Select(p => p.Name));
+        Assert.Equal(new[] { ("Erik Lund", "Forward"), ("Jonas Ek", "Forward"), ("Oskar Berg", "Defender") }, vote.BestPlayers.Select(p => (p.Name, p.RoleName)));
         Assert.False(vote.VoteCommand.CanExecute(null));
 
         match = await OpenMatch("101");

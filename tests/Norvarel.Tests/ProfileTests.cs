@@ -62,7 +62,11 @@ public class ProfileTests : AppTest
         await Run(purchases.SelectionChangedCommand, purchases.Items.First(i => i.Id == 501));
         var order = Assert.IsType<ProfileOrderInfoViewModel>(PhoneHost.Screen);
         await Until(() => order.Items?.Count > 0);
-        await Run(order.ProductsCommand);
+        // The order's last row, under its details, opens its products.
+        var rows = PhoneHost.Presenter.Current.Fragment.View.FindViewById<MvvmCross.Droid.Support.V7.RecyclerView.MvxRecyclerView>(Resource.Id.profile_tickets_recyclerview);
+        await Until(() => rows.ChildCount == order.Items.Count + 2);
+        rows.GetChildAt(rows.ChildCount - 1).PerformClick();
+        await Task.Delay(100);
         var products = Assert.IsType<ProfileOrderListViewModel>(PhoneHost.Screen);
         Assert.Equal(2, products.Items.Count);
     }
@@ -106,6 +110,14 @@ public class ProfileTests : AppTest
         Assert.Same(bonus.ShopItems, shop.ItemsSource);
         await Run(shop.ItemClick, bonus.ShopItems[1]);
         Assert.Contains("[browser] https://shop.hockeyclub.example/hat", Printed);
+        // A match row of the matches group opens its match.
+        var group = adapter.OnCreateViewHolder(list, adapter.GetItemViewType(2));
+        adapter.OnBindViewHolder(group, 2);
+        var matches = group.ItemView.FindViewById<MvvmCross.Droid.Support.V7.RecyclerView.MvxRecyclerView>(Resource.Id.bonus_group_list);
+        await Until(() => matches.ChildCount > 0);
+        matches.GetChildAt(0).PerformClick();
+        await Until(() => PhoneHost.Screen is Core.ViewModels.Match.MatchMainViewModel);
+        await PhoneHost.StepAsync("back");
         await Run(bonus.BonusHistoryCommand);
         Assert.IsType<ProfileBonusHistoryViewModel>(PhoneHost.Screen);
 

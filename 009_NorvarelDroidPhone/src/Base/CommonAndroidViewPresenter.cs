@@ -73,6 +73,21 @@ namespace Norvarel.Droid.Phone.Base
                 _tab ??= entry;
 
             base.ShowFragment(fragment, attribute, request);
+            ShowCurrent();
+        }
+
+        /// <summary>
+        /// Hides the fragments of every screen but the one on top.
+        /// </summary>
+        void ShowCurrent()
+        {
+            var ft = CurrentFragmentManager.BeginTransaction();
+            foreach (var entry in FragmentsBackStack.Where(f => f.Fragment != null))
+                if (entry == Current)
+                    ft.Show(entry.Fragment);
+                else
+                    ft.Hide(entry.Fragment);
+            ft.Commit();
         }
 
         /// <summary>
@@ -85,6 +100,7 @@ namespace Norvarel.Droid.Phone.Base
             if (root == null || root == Current)
                 return;
             Current = _tab = root;
+            ShowCurrent();
             root.ViewModel.ViewAppearing();
             root.ViewModel.ViewAppeared();
         }
@@ -113,6 +129,7 @@ namespace Norvarel.Droid.Phone.Base
 
             if (Current == entry)
                 Current = FragmentsBackStack.LastOrDefault(f => f.NavigationType != NavigationType.Root) ?? _tab;
+            ShowCurrent();
 
             return await base.Close(viewModel);
         }

@@ -166,9 +166,9 @@ namespace Norvarel.Core.ViewModels.Home
             await Task.WhenAll(
                 LoadBlock(data, TeamAvailableData.HomeBanners, LoadBanners, () => BannerItems = null),
                 LoadBlock(data, TeamAvailableData.HomeMatches, LoadMatches, () => MatchesItems = null),
-                LoadBlock(data, TeamAvailableData.HomeChampionship, LoadTable, () => TableItem = null),
+                LoadBlock(data, TeamAvailableData.HomeChampionship, LoadTable, () => { TableItem = null; PlayOffItem = null; }),
                 LoadBlock(data, TeamAvailableData.Home, LoadStories, () => StoryItems = null),
-                LoadBlock(data, TeamAvailableData.HomeStatistics, LoadStatistics, () => StatisticsItems = null),
+                LoadBlock(data, TeamAvailableData.HomeStatistics, LoadStatistics, () => { StatisticsItems = null; StatisticsTitle = null; }),
                 LoadBlock(data, TeamAvailableData.HomePlayers, LoadBestPlayers, () => BestPlayers = null),
                 LoadBlock(data, TeamAvailableData.HomePhoto, LoadPhotos, () => PhotoItems = null),
                 LoadBlock(data, TeamAvailableData.HomeVideo, LoadVideos, () => VideoItems = null),

@@ -14,7 +14,7 @@ namespace Norvarel.Droid.Phone.Base.Fragments
     /// </summary>
     public abstract class PagesFragment<TViewModel> : CommonFragment<TViewModel> where TViewModel : BaseViewModel
     {
-        protected PagesFragment() : base(Resource.Layout.fragment_pages)
+        protected PagesFragment(int layoutId = Resource.Layout.fragment_pages) : base(layoutId)
         {
         }
 

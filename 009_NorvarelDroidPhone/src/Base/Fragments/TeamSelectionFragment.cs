@@ -63,8 +63,32 @@ namespace Norvarel.Droid.Phone.Base.Fragments
             // Inflated through the binding context so the title view binds to this screen's view
             // model.
             titleView = this.BindingInflate(Resource.Layout.view_toolbar_team, null, false);
-            // Added each time the view is created, and never removed here.
-            Toolbar.AddView(titleView);
+            ShowTitleView(true);
+        }
+
+        /// <summary>
+        /// The toolbar that holds the title view while this screen is shown.
+        /// </summary>
+        protected virtual ViewGroup TitleToolbar => Toolbar;
+
+        public override void OnHiddenChanged(bool hidden)
+        {
+            base.OnHiddenChanged(hidden);
+            ShowTitleView(!hidden);
+        }
+
+        public override void OnDestroyView()
+        {
+            ShowTitleView(false);
+            base.OnDestroyView();
+        }
+
+        void ShowTitleView(bool shown)
+        {
+            if (shown && titleView?.Parent == null)
+                TitleToolbar?.AddView(titleView);
+            else if (!shown)
+                (titleView?.Parent as ViewGroup)?.RemoveView(titleView);
         }
 
 		#endregion

@@ -51,6 +51,8 @@ namespace Norvarel.Droid.Phone.Views.Championship
             toolbar.Title = ViewModel.Title;
         }
 
+        protected override ViewGroup TitleToolbar => View?.FindViewById<Toolbar>(Resource.Id.toolbar);
+
         public override void OnResume()
         {
             base.OnResume();

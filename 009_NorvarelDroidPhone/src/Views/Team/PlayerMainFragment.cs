@@ -11,6 +11,10 @@ namespace Norvarel.Droid.Phone.Views.Team
     /// </summary>
     public class PlayerMainFragment : PagesFragment<PlayerMainViewModel>
     {
+        public PlayerMainFragment() : base(Resource.Layout.fragment_player_main)
+        {
+        }
+
         protected override Fragment FragmentCreator(int position, IMvxViewModel vm)
         {
             switch ((IPlayerPageViewModel)vm)

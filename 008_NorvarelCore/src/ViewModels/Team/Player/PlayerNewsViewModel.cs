@@ -190,7 +190,7 @@ namespace Norvarel.Core.ViewModels.Team.Player
                         InvokeOnMainThread(() =>
                         {
                             FilterItems			= new MvxObservableCollection<string>(items);
-                            CurrentFilter		= _categoryFilterItems.FirstOrDefault().Title;
+                            CurrentFilter		= SelectedFilterItem = _categoryFilterItems.FirstOrDefault().Title;
                             DataValid			= NewsItems.Count > 0;
                         });
                     }

@@ -57,6 +57,14 @@ namespace Norvarel.Droid.Phone.Views.Profile.Bonus
             // TuneFooterView runs.
             list.Adapter = new MvxRecyclerAdapterWithHeaderAndFooter(BindingContext, Resource.Layout.item_profile_bonus, Resource.Layout.fragment_profile_bonus_shop)
             {
+                // A group lists its rows in its own list; a tap on a row there runs the screen's
+                // selection, which opens a match.
+                TuneHolderOnBind = (viewHolder, position) =>
+                {
+                    var rows = viewHolder.ItemView.FindViewById<MvxRecyclerView>(Resource.Id.bonus_group_list);
+                    if (rows != null)
+                        rows.ItemClick = ViewModel.SelectionChangedCommand;
+                },
                 TuneHeaderView = viewHolder =>
                 {
                     var item = viewHolder.ItemView.FindViewById<TextView>(Resource.Id.item_bonus_header_top_up_text);
