@@ -442,27 +442,45 @@ namespace Android.Support.V4.View
             set
             {
                 _adapter = value;
-                _pages.Clear();
+                lock (_pages)
+                    _pages.Clear();
                 if (value != null)
                     value.DataSetChanged += (sender, e) =>
                     {
                         if (_adapter != value)
                             return;
-                        foreach (var page in _pages.Where(p => value.GetItemPosition(p.Value) == PagerAdapter.PositionNone).ToList())
-                        {
-                            _pages.Remove(page.Key);
-                            value.DestroyItem(this, page.Key, page.Value);
-                        }
+                        lock (_pages)
+                            foreach (var page in _pages.Where(p => p.Value != null && value.GetItemPosition(p.Value) == PagerAdapter.PositionNone).ToList())
+                            {
+                                _pages.Remove(page.Key);
+                                value.DestroyItem(this, page.Key, page.Value);
+                            }
                         ShowPage(CurrentItem);
                     };
                 ShowPage(CurrentItem);
             }
         }
 
+        /// <summary>
+        /// Makes a page not made yet, once, though two selections come at the same time.
+        /// </summary>
         private void ShowPage(int position)
         {
-            if (_adapter != null && position < _adapter.Count && !_pages.ContainsKey(position))
-                _pages[position] = _adapter.InstantiateItem(this, position);
+            lock (_pages)
+            {
+                if (_adapter == null || position >= _adapter.Count || _pages.ContainsKey(position))
+                    return;
+                _pages[position] = null;
+                try
+                {
+                    _pages[position] = _adapter.InstantiateItem(this, position);
+                }
+                catch
+                {
+                    _pages.Remove(position);
+                    throw;
+                }
+            }
         }
 
         public int CurrentItem { get; private set; }
