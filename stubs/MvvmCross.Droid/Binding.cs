@@ -260,7 +260,7 @@ namespace MvvmCross.Binding.BindingContext
         {
             if (_clickTarget)
                 return ApplyClick(context);
-            var first = _sourcePath?.Split('.')[0];
+            var first = _sourcePath?.Split('.', '[')[0];
             var literal = first?.StartsWith('\'') == true;
             var updating = false;
             void Update()
@@ -317,7 +317,7 @@ namespace MvvmCross.Binding.BindingContext
 
             // Each object along the path is listened to: the data context for the first property,
             // its value for the second, and so on.
-            var names = _sourcePath?.Split('.') ?? new string[0];
+            var names = _sourcePath?.Split('.').Select(name => name.Split('[')[0]).ToArray() ?? new string[0];
             var listened = new List<INotifyPropertyChanged>();
             PropertyChangedEventHandler handler = null;
             void Listen()
@@ -401,8 +401,14 @@ namespace MvvmCross.Binding.BindingContext
                 return source;
             if (path.StartsWith('\''))
                 return path.Trim('\'');
+            // "Items[2]" reads the item at that index of a list.
             foreach (var part in path.Split('.'))
-                source = source?.GetType().GetProperty(part)?.GetValue(source);
+            {
+                var name = part.Split('[')[0];
+                source = source?.GetType().GetProperty(name)?.GetValue(source);
+                if (part.Length > name.Length && source is IList list && int.TryParse(part[(name.Length + 1)..^1], out var index))
+                    source = index < list.Count ? list[index] : null;
+            }
             return source;
         }
 

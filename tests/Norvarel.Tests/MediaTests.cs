@@ -98,11 +98,14 @@ public class MediaTests : AppTest
         Assert.Equal(("2026", "12"), (broadcasts.YearsFilterValue.Id, broadcasts.MonthFilterValue.Id));
         Assert.Equal(2, broadcasts.BroadcastsItems.Count);
 
-        broadcasts.CurrentFilterType = MediaBroadcastsViewModel.FilterType.Years;
+        // A tap on the year or the month value lists its choices.
+        var page = PhoneHost.Presenter.Current.Fragment.ChildFragmentManager.Fragments.OfType<Droid.Phone.Views.Media.Pages.MediaBroadcastsFragment>().Single().View;
+        page.FindViewById(Droid.Phone.Resource.Id.filterButton).PerformClick();
+        Assert.Equal(MediaBroadcastsViewModel.FilterType.Years, broadcasts.CurrentFilterType);
         broadcasts.SelectedFilterItem = "2025";
         await ((IMvxAsyncCommand)broadcasts.FilterSelected).ExecuteAsync();
         Assert.Equal("March", broadcasts.MonthFilterValue.Title);
-        broadcasts.CurrentFilterType = MediaBroadcastsViewModel.FilterType.Month;
+        page.FindViewById(Droid.Phone.Resource.Id.filterButton2).PerformClick();
         Assert.Equal(new[] { "March", "February" }, broadcasts.FilterItems);
         broadcasts.SelectedFilterItem = "February";
         await ((IMvxAsyncCommand)broadcasts.FilterSelected).ExecuteAsync();
@@ -115,6 +118,8 @@ public class MediaTests : AppTest
         Assert.Equal("https://video.hockeyclub.example/broadcast/946", viewer.BroadcastUrl);
         viewer.PlayCommand.Execute(null);
         Assert.True(viewer.IsPlaying);
+        var player = ((Android.Views.ViewGroup)PhoneHost.Presenter.Current.Fragment.View).BoundViews.Select(b => b.View).OfType<Droid.Phone.Controls.VideoWebView>().Single();
+        Assert.Equal((Android.Views.ViewStates.Visible, viewer.BroadcastUrl), (player.Visibility, player.VideoUrl));
         viewer.SelectionChangedCommand.Execute(viewer.Items[3]);
         Assert.Equal(("https://video.hockeyclub.example/broadcast/946/3", false), (viewer.BroadcastUrl, viewer.IsPlaying));
     }

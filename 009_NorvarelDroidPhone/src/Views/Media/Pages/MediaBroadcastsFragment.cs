@@ -4,10 +4,19 @@ using Norvarel.Core.ViewModels.Media;
 namespace Norvarel.Droid.Phone.Views.Media.Pages
 {
     /// <summary>
-    /// Broadcast archive page; the layout and its bindings do all the work.
+    /// Broadcast archive page: a tap on the year or month value lists its choices, as the team
+    /// filter does; the rest comes from the layout and its bindings.
     /// </summary>
     public class MediaBroadcastsFragment : CommonFragment<MediaBroadcastsViewModel>
     {
         public MediaBroadcastsFragment() : base(Resource.Layout.fragment_media_broadcasts) { }
+
+        public override void OnViewCreated(Android.Views.View view, Android.OS.Bundle savedInstanceState)
+        {
+            base.OnViewCreated(view, savedInstanceState);
+
+            view.FindViewById<Android.Widget.TextView>(Resource.Id.filterButton).Click += (sender, e) => ViewModel.CurrentFilterType = MediaBroadcastsViewModel.FilterType.Years;
+            view.FindViewById<Android.Widget.TextView>(Resource.Id.filterButton2).Click += (sender, e) => ViewModel.CurrentFilterType = MediaBroadcastsViewModel.FilterType.Month;
+        }
     }
 }
