@@ -61,8 +61,20 @@ public class HomeTests : AppTest
         Assert.NotNull(home.MatchesItems);
         Assert.Null(home.StatisticsItems);
 
+        // A team without the championship and statistics blocks shows nothing of the last team's.
+        await PhoneHost.StepAsync("SelectTeamCommand");
+        await PhoneHost.StepAsync("tap:2");
+        await Until(() => home.PlayOffItem == null);
+        Assert.Null(home.StatisticsTitle);
+
+        // The toolbar holds the team title of the screen shown, and only that one.
+        var toolbar = ((Droid.Phone.MainActivity)Microsoft.Maui.ApplicationModel.Platform.CurrentActivity).Toolbar;
+        Assert.Equal(1, toolbar.ChildCount);
+        var homeTitle = toolbar.GetChildAt(0);
         await PhoneHost.StepAsync("tab:4");
         var menu = Assert.IsType<Core.ViewModels.Menu.MenuViewModel>(PhoneHost.Screen);
+        Assert.Equal(1, toolbar.ChildCount);
+        Assert.NotSame(homeTitle, toolbar.GetChildAt(0));
         await Until(() => menu.ItemGroups.SelectMany(g => g.Items).OfType<Core.ViewModels.Menu.Items.MenuItemVM>().Any(i => i.Type == Core.ViewModels.Menu.Models.MenuItemType.Championship));
         Assert.DoesNotContain(menu.ItemGroups.SelectMany(g => g.Items).OfType<Core.ViewModels.Menu.Items.MenuItemVM>(), i => i.Type == Core.ViewModels.Menu.Models.MenuItemType.Team);
     }
@@ -93,6 +105,11 @@ public class HomeTests : AppTest
     {
         var home = await OpenHome();
         var upcoming = home.MatchesItems[1];
+        // Only a coming match's card offers a ticket.
+        var pager = PhoneHost.Presenter.Current.Fragment.View.FindViewById<Droid.Phone.Controls.BindableViewPager.BindableViewPager>(Droid.Phone.Resource.Id.matchesViewPager);
+        await Until(() => pager.Adapter?.Count == 3);
+        Android.Views.ViewStates Tickets(int page) => ((Android.Views.ViewGroup)pager.Adapter.InstantiateItem(pager, page)).BoundViews.Single(b => b.Binding.Contains("TicketsButtonCommand")).View.Visibility;
+        Assert.Equal((Android.Views.ViewStates.Gone, Android.Views.ViewStates.Visible), (Tickets(0), Tickets(1)));
 
         upcoming.MainButtonCommand.Execute(null);
         upcoming.BetUrlCommand.Execute(null);

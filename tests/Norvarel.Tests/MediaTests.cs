@@ -74,6 +74,14 @@ public class MediaTests : AppTest
         await ((IMvxAsyncCommand)videos.FilterSelected).ExecuteAsync(null);
         Assert.Equal(new[] { "851", "849", "847" }, Ids(videos.VideoItems));
 
+        // A video's row shares it.
+        var list = PhoneHost.Presenter.Current.Fragment.ChildFragmentManager.Fragments.OfType<Droid.Phone.Views.Media.Pages.MediaNorvarelTVFragment>().Single().View.FindViewById<Android.Views.ViewGroup>(Droid.Phone.Resource.Id.listView);
+        Android.Views.View Share() => Enumerable.Range(0, list.ChildCount).Select(list.GetChildAt).OfType<Android.Views.ViewGroup>()
+            .SelectMany(row => row.BoundViews).FirstOrDefault(b => b.Binding.Contains("ShareCommand")).View;
+        await Until(() => Share() != null);
+        Share().PerformClick();
+        await Until(() => Printed.Contains("[share]"));
+
         await ((IMvxAsyncCommand)videos.SelectionChangedCommand).ExecuteAsync(videos.VideoItems[0]);
         var viewer = Assert.IsType<VideoViewerViewModel>(PhoneHost.Screen);
         await Until(() => viewer.VideoUrl != null);

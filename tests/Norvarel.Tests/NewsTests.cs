@@ -67,9 +67,13 @@ public class NewsTests : AppTest
         Assert.Equal(2, Articles(news).Count);
         Assert.False(news.ResultsEmpty);
 
+        // "Nothing found" shows only for a search that finds nothing.
+        var nothingFound = ((Android.Views.ViewGroup)PhoneHost.Presenter.Current.Fragment.View).BoundViews.Single(b => b.Binding.Contains("ResultsEmpty")).View;
+        Assert.Equal(Android.Views.ViewStates.Gone, nothingFound.Visibility);
         await PhoneHost.StepAsync("SearchText=curling");
         await PhoneHost.StepAsync("SearchCommand");
         Assert.True(news.ResultsEmpty);
+        Assert.Equal(Android.Views.ViewStates.Visible, nothingFound.Visibility);
 
         // The feed starts again from its first article, and its list pages through it again.
         await PhoneHost.StepAsync("SearchText=\"\"");
@@ -106,8 +110,11 @@ public class NewsTests : AppTest
         var tags = PhoneHost.Presenter.Current.Fragment.View.FindViewById<MvvmCross.Droid.Support.V7.RecyclerView.MvxRecyclerView>(Resource.Id.rv_tags);
         await Until(() => tags.ItemsSource == article.NewsContent.Tags);
 
-        await PhoneHost.StepAsync("ChangeFontCommand:3");
-        Assert.Contains("font-size: 20", article.NewsContentText);
+        // The font bar's last size, labelled with its title, sets the largest font.
+        var largest = PhoneHost.Presenter.Current.Fragment.View.FindViewById<Android.Widget.TextView>(Resource.Id.font_size_3);
+        Assert.Equal(article.FontItems[3].Title, largest.Text);
+        largest.PerformClick();
+        await Until(() => article.NewsContentText.Contains("font-size: 20"));
 
         await PhoneHost.StepAsync("ShareCommand");
         Assert.Contains("[share] Norvarel beat Harbor Seals in overtime", Printed);
@@ -120,7 +127,12 @@ public class NewsTests : AppTest
         await PhoneHost.StepAsync("tab:4");
         var menu = Assert.IsType<MenuViewModel>(PhoneHost.Screen);
 
+        // While searching, the results list stands in place of the rubrics.
+        var view = PhoneHost.Presenter.Current.Fragment.View;
+        var (results, rubrics) = (view.FindViewById(Resource.Id.rv_more), view.FindViewById(Resource.Id.rv_programs));
+        Assert.Equal((Android.Views.ViewStates.Gone, Android.Views.ViewStates.Visible), (results.Visibility, rubrics.Visibility));
         await PhoneHost.StepAsync("ShowSearchCommand");
+        Assert.Equal((Android.Views.ViewStates.Visible, Android.Views.ViewStates.Gone), (results.Visibility, rubrics.Visibility));
         await PhoneHost.StepAsync("SearchText=Norvarel Youth");
         await PhoneHost.StepAsync("SearchCommand");
         Assert.Equal(new[] { "595", "577" }, menu.NewsResults.Select(n => n.Id));

@@ -74,6 +74,14 @@ public class PredictionTests : AppTest
         await Run(tournament.HistoryCommand);
         var history = Assert.IsType<PredictionHistoryViewModel>(PhoneHost.Screen);
         await Until(() => history.Items?.Count == 1);
+        // A history row shows its points for the score, the ending and the fantasy team.
+        var rows = (MvvmCross.Droid.Support.V7.RecyclerView.MvxRecyclerView)((Android.Views.ViewGroup)PhoneHost.Presenter.Current.Fragment.View).BoundViews.Single(b => b.Binding.Contains("ItemsSource Items")).View;
+        await Until(() => rows.ChildCount == 1);
+        var row = (Android.Views.ViewGroup)rows.GetChildAt(0);
+        var item = (Core.ViewModels.Match.Items.MatchItemVM)history.Items[0];
+        Assert.False(string.IsNullOrEmpty(item.ScorePoints));
+        Assert.Equal(new[] { item.ScorePoints, item.EndingTypePoints, item.FantasyPoints }, Enumerable.Range(9, 3).Select(i => ((Android.Widget.TextView)row.GetChildAt(i)).Text));
+        Assert.All(Enumerable.Range(9, 4), i => Assert.Equal(Android.Views.ViewStates.Visible, row.GetChildAt(i).Visibility));
         await PhoneHost.StepAsync("back");
         await Run(tournament.RulesCommand);
         var rules = Assert.IsType<PredictionRulesViewModel>(PhoneHost.Screen);

@@ -39,11 +39,19 @@ public class TeamTests : AppTest
         var players = (TeamPlayersViewModel)team.Pages[0];
         await Until(() => Groups(players).Count == 3);
 
-        await PhoneHost.StepAsync("FilterClickedCommand");
-        var filter = Assert.IsType<TeamFilterViewModel>(PhoneHost.Screen);
-        Assert.Equal("2026/27", filter.ChampionshipFilterValue.Title);
+        // The team screen's filter button opens the filter; its choices show while a value is chosen.
+        ((Android.Views.ViewGroup)PhoneHost.Presenter.Current.Fragment.View).BoundViews.Single(b => b.Binding.Contains("FilterClickedCommand")).View.PerformClick();
+        await Until(() => PhoneHost.Screen is TeamFilterViewModel);
+        var filter = (TeamFilterViewModel)PhoneHost.Screen;
+        await Until(() => filter.ChampionshipFilterValue?.Title == "2026/27");
+        var choices = ((Android.Views.ViewGroup)PhoneHost.Presenter.Current.Fragment.View).BoundViews.Single(b => b.Binding.Contains("FilterItems")).View;
+        Assert.Equal(Android.Views.ViewStates.Gone, choices.Visibility);
         Tap(Norvarel.Droid.Phone.Resource.Id.xFilterButton2);
         Assert.Equal(4, filter.FilterItems.Count);
+        Assert.Equal(Android.Views.ViewStates.Visible, choices.Visibility);
+        await PhoneHost.StepAsync("FilterCancelled");
+        Assert.Equal(Android.Views.ViewStates.Gone, choices.Visibility);
+        Tap(Norvarel.Droid.Phone.Resource.Id.xFilterButton2);
         await PhoneHost.StepAsync("SelectedFilterItem=Goalies");
         await PhoneHost.StepAsync("FilterSelected");
         Assert.Equal("All players", filter.RoleFilterValue.Title);
@@ -106,7 +114,13 @@ public class TeamTests : AppTest
         Assert.Equal(("2025", "52"), (statistics.TypeFilterValue.Id, statistics.StatisticsItems[0].Items[0].Value));
 
         var news = await Select<PlayerNewsViewModel>(player.SelectionChangedCommand, pages, p => p.NewsItems?.Count > 0);
+        // The filter opens on the current category; Done without a new choice keeps it, Cancel drops a choice.
+        Assert.Equal(("Matches", "Matches"), (news.CurrentFilter, news.SelectedFilterItem));
+        await ((IMvxAsyncCommand)news.FilterSelected).ExecuteAsync();
         Assert.Equal("Matches", news.CurrentFilter);
+        news.SelectedFilterItem = "Club";
+        news.ResetFilterItems.Execute(null);
+        Assert.Equal("Matches", news.SelectedFilterItem);
         news.SelectedFilterItem = "Club";
         await ((IMvxAsyncCommand)news.FilterSelected).ExecuteAsync();
         Assert.Equal("Club", news.CurrentFilter);
