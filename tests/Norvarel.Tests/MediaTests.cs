@@ -130,5 +130,9 @@ public class MediaTests : AppTest
         Assert.Equal((Android.Views.ViewStates.Visible, viewer.BroadcastUrl), (player.Visibility, player.VideoUrl));
         viewer.SelectionChangedCommand.Execute(viewer.Items[3]);
         Assert.Equal(("https://video.hockeyclub.example/broadcast/946/3", false), (viewer.BroadcastUrl, viewer.IsPlaying));
+        // The chosen clip's row is marked.
+        var clips = (Android.Views.ViewGroup)((Android.Views.ViewGroup)PhoneHost.Presenter.Current.Fragment.View).BoundViews.Single(b => b.Binding.Contains("ItemsSource Items")).View;
+        await Until(() => clips.ChildCount == 4);
+        Assert.Equal(new[] { false, false, false, true }, Enumerable.Range(0, 4).Select(i => clips.GetChildAt(i).Selected));
     }
 }
