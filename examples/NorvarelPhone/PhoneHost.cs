@@ -86,11 +86,12 @@ public static class PhoneHost
         else if (step.StartsWith("tap:"))
         {
             var rows = Dialog.Current.FindViewById<Android.Widget.ListView>(Norvarel.Droid.Phone.Resource.Id.team_list);
-            if (int.Parse(step[4..]) >= rows.Adapter?.Count)
-                Console.WriteLine($"[the dialog has no row {step[4..]}]");
+            var row = int.Parse(step[4..]);
+            if (row >= rows.Adapter?.Count)
+                Console.WriteLine($"[the dialog has no row {row}]");
             else
             {
-                rows.PerformItemClick(int.Parse(step[4..]));
+                rows.PerformItemClick(row);
                 await _pending;
             }
         }

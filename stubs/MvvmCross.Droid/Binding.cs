@@ -362,7 +362,7 @@ namespace MvvmCross.Binding.BindingContext
             null => false,
             bool flag => flag,
             string text => text.Length > 0,
-            System.Collections.IEnumerable items => items.GetEnumerator().MoveNext(),
+            IEnumerable items => items.GetEnumerator().MoveNext(),
             IConvertible number and not DateTime => Convert.ToDouble(number, System.Globalization.CultureInfo.InvariantCulture) != 0,
             _ => true
         };

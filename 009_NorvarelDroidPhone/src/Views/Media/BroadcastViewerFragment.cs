@@ -1,3 +1,5 @@
+using Android.OS;
+using Android.Views;
 using Norvarel.Droid.Phone.Base.Fragments;
 using Norvarel.Core.ViewModels.Media;
 
@@ -11,7 +13,7 @@ namespace Norvarel.Droid.Phone.Views.Media
     {
         public BroadcastViewerFragment() : base(Resource.Layout.fragment_broadcast_viewer) { }
 
-        public override void OnViewCreated(Android.Views.View view, Android.OS.Bundle savedInstanceState)
+        public override void OnViewCreated(View view, Bundle savedInstanceState)
         {
             base.OnViewCreated(view, savedInstanceState);
             Title = ViewModel.Title;

@@ -1,3 +1,6 @@
+using Android.OS;
+using Android.Views;
+using Android.Widget;
 using Norvarel.Droid.Phone.Base.Fragments;
 using Norvarel.Core.ViewModels.Media;
 
@@ -11,12 +14,12 @@ namespace Norvarel.Droid.Phone.Views.Media.Pages
     {
         public MediaBroadcastsFragment() : base(Resource.Layout.fragment_media_broadcasts) { }
 
-        public override void OnViewCreated(Android.Views.View view, Android.OS.Bundle savedInstanceState)
+        public override void OnViewCreated(View view, Bundle savedInstanceState)
         {
             base.OnViewCreated(view, savedInstanceState);
 
-            view.FindViewById<Android.Widget.TextView>(Resource.Id.filterButton).Click += (sender, e) => ViewModel.CurrentFilterType = MediaBroadcastsViewModel.FilterType.Years;
-            view.FindViewById<Android.Widget.TextView>(Resource.Id.filterButton2).Click += (sender, e) => ViewModel.CurrentFilterType = MediaBroadcastsViewModel.FilterType.Month;
+            view.FindViewById<TextView>(Resource.Id.filterButton).Click += (sender, e) => ViewModel.CurrentFilterType = MediaBroadcastsViewModel.FilterType.Years;
+            view.FindViewById<TextView>(Resource.Id.filterButton2).Click += (sender, e) => ViewModel.CurrentFilterType = MediaBroadcastsViewModel.FilterType.Month;
         }
     }
 }
