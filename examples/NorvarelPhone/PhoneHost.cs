@@ -80,15 +80,19 @@ public static class PhoneHost
         if (step == "back")
             Presenter.MoveBack();
         else if (step.StartsWith("tab:"))
-            ((MainActivity)Microsoft.Maui.ApplicationModel.Platform.CurrentActivity).SelectTab(int.Parse(step[4..]));
+        {
+            if (int.TryParse(step[4..], out var tab) && tab >= 0 && tab < MainActivity.Tabs.Count)
+                ((MainActivity)Microsoft.Maui.ApplicationModel.Platform.CurrentActivity).SelectTab(tab);
+            else
+                Console.WriteLine($"[there is no tab {step[4..]}]");
+        }
         else if (step.StartsWith("tap:") && Dialog.Current == null)
             Console.WriteLine("[no dialog is open]");
         else if (step.StartsWith("tap:"))
         {
-            var rows = Dialog.Current.FindViewById<Android.Widget.ListView>(Norvarel.Droid.Phone.Resource.Id.team_list);
-            var row = int.Parse(step[4..]);
-            if (row >= rows.Adapter?.Count)
-                Console.WriteLine($"[the dialog has no row {row}]");
+            var rows = (Dialog.Current as Android.Support.V7.App.AlertDialog)?.ListView ?? Dialog.Current.FindViewById<Android.Widget.ListView>(Norvarel.Droid.Phone.Resource.Id.team_list);
+            if (!int.TryParse(step[4..], out var row) || row < 0 || row >= (rows.Adapter?.Count ?? 0))
+                Console.WriteLine($"[the dialog has no row {step[4..]}]");
             else
             {
                 rows.PerformItemClick(row);
@@ -129,8 +133,8 @@ public static class PhoneHost
                 var running = (Task)command.GetType().GetMethods().FirstOrDefault(m => m.Name == "ExecuteAsync" && m.GetParameters()[0].ParameterType == (parameter?.GetType() ?? typeof(object)))?.Invoke(command, new[] { parameter })
                     ?? asyncCommand.ExecuteAsync(parameter);
                 // A command that opens a dialog or a snackbar waits for the user's choice, the next step.
-                var snackbar = Snackbar.Last;
-                while (!running.IsCompleted && Dialog.Current == null && Snackbar.Last == snackbar)
+                var (dialog, snackbar) = (Dialog.Current, Snackbar.Last);
+                while (!running.IsCompleted && Dialog.Current == dialog && Snackbar.Last == snackbar)
                     await Task.Delay(50);
                 _pending = running;
             }

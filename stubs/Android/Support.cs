@@ -583,6 +583,7 @@ namespace Android.Support.V7.App
 
         protected AlertDialog(Context context, int themeResId) : base(context, themeResId)
         {
+            ListView.ItemClick += (sender, e) => Choose(e.Position);
         }
 
         public override void Show()
@@ -614,6 +615,7 @@ namespace Android.Support.V7.App
             public Builder SetSingleChoiceItems(string[] items, int checkedItem, EventHandler<DialogClickEventArgs> handler)
             {
                 _dialog._items = items;
+                _dialog.ListView.Adapter = new ArrayAdapter<string>(context, 0, items);
                 _dialog.ListView.CheckedItemPosition = checkedItem;
                 return this;
             }

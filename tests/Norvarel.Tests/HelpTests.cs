@@ -53,7 +53,17 @@ public class HelpTests : AppTest
         await PhoneHost.StepAsync("AskQuestionCommand");
         var topics = Assert.IsType<HelpTopicsViewModel>(PhoneHost.Screen);
         await Until(() => topics.Topics?.Count == 2);
+        // The form shows the ticket fields from a question about a ticket on, the photo on a return.
+        Android.Views.ViewStates Shown(string type) => ((Android.Views.ViewGroup)PhoneHost.Presenter.Current.Fragment.View).BoundViews.Single(b => b.Binding.EndsWith("ConverterParameter=" + type)).View.Visibility;
+        var (visible, gone) = (Android.Views.ViewStates.Visible, Android.Views.ViewStates.Gone);
+        await ((IMvxAsyncCommand)topics.SelectionChangedCommand).ExecuteAsync(topics.Topics[0].Items[0]);
+        Assert.Equal((gone, gone), (Shown("HasTicket"), Shown("ReturnRequest")));
+        await PhoneHost.StepAsync("back");
+        await ((IMvxAsyncCommand)topics.SelectionChangedCommand).ExecuteAsync(topics.Topics[0].Items[1]);
+        Assert.Equal((visible, gone), (Shown("HasTicket"), Shown("ReturnRequest")));
+        await PhoneHost.StepAsync("back");
         await ((IMvxAsyncCommand)topics.SelectionChangedCommand).ExecuteAsync(topics.Topics[1].Items[0]);
+        Assert.Equal((visible, visible), (Shown("HasTicket"), Shown("ReturnRequest")));
 
         var form = Assert.IsType<HelpFeedbackFormViewModel>(PhoneHost.Screen);
         form.OrderForm.Text = "A-1001";

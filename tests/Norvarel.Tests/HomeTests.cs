@@ -44,6 +44,15 @@ public class HomeTests : AppTest
         ((Android.Views.View)banners.Adapter.InstantiateItem(banners, 0)).PerformClick();
         await Until(() => Printed.Contains("[browser]"));
         Assert.Contains("[browser] https://tickets.hockeyclub.example/season", Printed);
+
+        // The match centre hides the action bar; back on Home it shows again, with the team title.
+        var activity = (Droid.Phone.MainActivity)Microsoft.Maui.ApplicationModel.Platform.CurrentActivity;
+        await ((MvvmCross.Commands.IMvxAsyncCommand)home.MatchesItems[0].MainButtonCommand).ExecuteAsync();
+        Assert.IsType<Core.ViewModels.Match.MatchMainViewModel>(PhoneHost.Screen);
+        Assert.False(activity.SupportActionBar.IsShowing);
+        await PhoneHost.StepAsync("back");
+        Assert.True(activity.SupportActionBar.IsShowing);
+        Assert.Equal(1, activity.Toolbar.ChildCount);
     }
 
     [Fact]

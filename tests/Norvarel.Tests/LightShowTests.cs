@@ -20,7 +20,9 @@ public class LightShowTests : AppTest
         LoopbackServer.Instance.Handler = (url, body) => url.StartsWith("/json/lightshow/events/") ? (200, $"[{{\"id\":1,\"timeStart\":\"{now.AddHours(-1):s}Z\",\"timeEnd\":\"{now.AddHours(1):s}Z\"}}]") : null;
         try
         {
-            await ((IMvxAsyncCommand)show.StartCommand).ExecuteAsync();
+            // A finger starts it with the screen's Start button.
+            ((Android.Views.ViewGroup)PhoneHost.Presenter.Current.Fragment.View).BoundViews.Single(b => b.Binding.StartsWith("Click StartCommand")).View.PerformClick();
+            await Until(() => show.IsAnimationOn);
         }
         finally
         {

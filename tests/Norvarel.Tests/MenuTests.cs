@@ -86,6 +86,13 @@ public class MenuTests : AppTest
     public async Task Newsletter_SubscribesAnEmailOnce()
     {
         var settings = await OpenAsync<SettingsMainViewModel>();
+        // With push on, every rubric of both groups (two and one here) has its row under the
+        // header; a group's last row shows its separator.
+        if (!settings.NotificationsEnabled)
+            settings.SwitchNotificationsCommand.Execute(null);
+        var rows = PhoneHost.Presenter.Current.Fragment.View.FindViewById<Android.Views.ViewGroup>(Droid.Phone.Resource.Id.xList);
+        await Until(() => rows.ChildCount == 4);
+        Assert.Equal(new[] { false, true, true }, Enumerable.Range(1, 3).Select(i => rows.GetChildAt(i).FindViewById(Droid.Phone.Resource.Id.separator).Visibility == Android.Views.ViewStates.Visible));
         await PhoneHost.StepAsync("EmailMailingCommand");
         var email = Assert.IsType<SettingsEmailViewModel>(PhoneHost.Screen);
         email.Email = "reader@hockeyclub.example";

@@ -72,22 +72,32 @@ namespace Norvarel.Droid.Phone.Base
             if (navigationType == NavigationType.Root)
                 _tab ??= entry;
 
+            // The screen left is paused before the new one resumes, as a replaced fragment is.
+            ShowCurrent();
             base.ShowFragment(fragment, attribute, request);
             ShowCurrent();
         }
 
         /// <summary>
-        /// Hides the fragments of every screen but the one on top.
+        /// Hides the fragments of every screen but the one on top. A fragment hidden pauses and
+        /// one shown again resumes, as a fragment replaced and brought back by Back does, so it
+        /// sets the action bar again.
         /// </summary>
         void ShowCurrent()
         {
+            var changed = FragmentsBackStack.Where(f => f.Fragment?.IsAdded == true && f.Fragment.IsHidden == (f == Current)).ToList();
             var ft = CurrentFragmentManager.BeginTransaction();
-            foreach (var entry in FragmentsBackStack.Where(f => f.Fragment != null))
+            foreach (var entry in changed)
                 if (entry == Current)
                     ft.Show(entry.Fragment);
                 else
                     ft.Hide(entry.Fragment);
             ft.Commit();
+            foreach (var entry in changed.OrderBy(f => f == Current))
+                if (entry == Current)
+                    entry.Fragment.OnResume();
+                else
+                    entry.Fragment.OnPause();
         }
 
         /// <summary>

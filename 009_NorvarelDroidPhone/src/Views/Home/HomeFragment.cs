@@ -184,7 +184,7 @@ namespace Norvarel.Droid.Phone.Views.Home
                 // rotate.
                 RestartTimer();
             }
-            else if (ev.PropertyName == nameof(ViewModel.ChampionshipTableType))
+            else if (ev.PropertyName is nameof(ViewModel.ChampionshipTableType) or nameof(ViewModel.TableItem) or nameof(ViewModel.PlayOffItem))
             {
                 ChangeTablesVisibility();
             }
@@ -255,7 +255,8 @@ namespace Norvarel.Droid.Phone.Views.Home
 
         private void ChangeTablesVisibility()
         {
-            switch (ViewModel.ChampionshipTableType)
+            // A team without the championship block has neither card.
+            switch (ViewModel.TableItem == null && ViewModel.PlayOffItem == null ? null : (HomeViewModel.TableType?)ViewModel.ChampionshipTableType)
             {
                 case HomeViewModel.TableType.Regular:
                     _regularTable.Visibility = ViewStates.Visible;
