@@ -141,7 +141,7 @@ public class HomeTests : AppTest
         // The match pager's first page lists the match's events through MatchEventTemplateSelector;
         // a tap on one runs the list's command.
         var pager = PhoneHost.Presenter.Current.Fragment.View.FindViewById<Droid.Phone.Controls.BindableViewPager.BindableViewPager>(Droid.Resource.Id.matchesViewPager);
-        var events = (MvvmCross.DroidX.RecyclerView.MvxRecyclerView)((Android.Views.ViewGroup)pager.Adapter.InstantiateItem(pager, 0)).GetChildAt(0);
+        var events = ((Android.Views.ViewGroup)pager.Adapter.InstantiateItem(pager, 0)).BoundViews.Select(b => b.View).OfType<MvvmCross.DroidX.RecyclerView.MvxRecyclerView>().Single();
         Assert.Same(played.Events, events.ItemsSource);
         var adapter = (Android.Support.V7.Widget.RecyclerView.Adapter)events.Adapter;
         Assert.Equal(Droid.Resource.Layout.MatchRemovalItem, adapter.GetItemViewType(played.Events.IndexOf(penalty)));

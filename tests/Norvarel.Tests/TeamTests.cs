@@ -133,8 +133,9 @@ public class TeamTests : AppTest
         Assert.IsType<PhotoViewerViewModel>(PhoneHost.Screen);
         await PhoneHost.StepAsync("back");
 
+        // The video list pages itself to the player's last video.
         var videos = await Select<PlayerVideoViewModel>(player.SelectionChangedCommand, pages, p => p.Items?.Count > 0);
-        Assert.Equal(10, videos.Items.Count);
+        await Until(() => videos.Items.Count == 12);
     }
 
     [Fact]
