@@ -1,5 +1,6 @@
 using System.Linq;
 using Acr.UserDialogs;
+using MvvmCross.Binding.Bindings.Target.Construction;
 using ConnectionBase.Services;
 using MvvmCross.Droid.Support.V7.AppCompat;
 using MvvmCross.IoC;
@@ -13,6 +14,7 @@ using Norvarel.Core.Extensions;
 using Norvarel.Core.Navigation;
 using Norvarel.Core.Services;
 using Norvarel.Droid.Phone.Base;
+using Norvarel.Droid.Phone.Bindings;
 using Norvarel.Droid.Phone.Services;
 
 namespace Norvarel.Droid.Phone
@@ -44,6 +46,15 @@ namespace Norvarel.Droid.Phone
         }
 
         protected override IMvxViewModelLocator CreateDefaultViewModelLocator() => new BaseLocator();
+
+        /// <summary>
+        /// The app's own target bindings: "Selected" marks a chosen row.
+        /// </summary>
+        protected override void FillTargetFactories(IMvxTargetBindingFactoryRegistry registry)
+        {
+            base.FillTargetFactories(registry);
+            registry.RegisterCustomBindingFactory<Android.Views.View>("Selected", view => new SelectedBinding(view));
+        }
 
         protected override IMvxAndroidViewPresenter CreateViewPresenter()
             => new TabsAndroidViewPresenter(Resource.Id.container, AndroidViewAssemblies);

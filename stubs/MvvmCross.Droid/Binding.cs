@@ -167,6 +167,7 @@ namespace MvvmCross.Binding.BindingContext
     {
         private readonly TTarget _target;
         private PropertyInfo _targetProperty;
+        private MvvmCross.Binding.Bindings.Target.IMvxTargetBinding _targetBinding;
         private bool _clickTarget;
         private bool? _shownWhen;
         private string _sourcePath;
@@ -197,6 +198,9 @@ namespace MvvmCross.Binding.BindingContext
         public MvxFluentBindingDescription<TTarget, TSource> For(string targetPropertyName)
         {
             _targetProperty = _target.GetType().GetProperty(targetPropertyName);
+            _targetBinding = MvvmCross.Binding.Bindings.Target.Construction.MvxTargetBindingFactoryRegistry.Create(_target, targetPropertyName);
+            if (_targetBinding != null)
+                _oneWay = true;
             _clickTarget = targetPropertyName == "Click" && _target is View;
             // "Visible" and "Hidden" show or hide (Gone) a view as the source is set or not: not
             // null, false, zero, empty text or an empty list.
@@ -265,11 +269,16 @@ namespace MvvmCross.Binding.BindingContext
             var updating = false;
             void Update()
             {
-                if (_targetProperty == null || !_targetProperty.CanWrite || first != null && !literal && context.DataContext?.GetType().GetProperty(first) == null)
+                if (_targetBinding == null && (_targetProperty == null || !_targetProperty.CanWrite) || first != null && !literal && context.DataContext?.GetType().GetProperty(first) == null)
                     return;
                 lock (this)
                 {
                     var value = Read(context.DataContext, _sourcePath);
+                    if (_targetBinding != null)
+                    {
+                        _targetBinding.SetValue(_converter != null ? _converter.Convert(value, typeof(object), _converterParameter, System.Globalization.CultureInfo.CurrentUICulture) : value);
+                        return;
+                    }
                     if (_converter != null)
                         value = _converter.Convert(value, _targetProperty.PropertyType, _converterParameter, System.Globalization.CultureInfo.CurrentUICulture);
                     // A text shows any other value as its text.
@@ -553,6 +562,14 @@ namespace MvvmCross.Platforms.Android.Binding.BindingContext
         /// ConverterParameter=Value]][, Mode=OneWay]", several separated by ";" ("." is the data
         /// context itself); a new data context (an item's view taking another item) binds it again.
         /// </summary>
+        /// <summary>
+        /// A converter parameter as written: true or false, a number, or a text (quotes taken off).
+        /// </summary>
+        private static object Literal(string text)
+            => bool.TryParse(text, out var flag) ? flag
+            : long.TryParse(text, System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture, out var number) ? number
+            : text?.Trim('\'');
+
         private void Bind(object target, string text)
         {
             foreach (var part in text.Split(';', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries))
@@ -562,7 +579,7 @@ namespace MvvmCross.Platforms.Android.Binding.BindingContext
                 var options = pieces.Skip(1).Select(p => p.Split('=', 2)).ToDictionary(p => p[0].Trim(), p => p[1].Trim());
                 var description = new MvxFluentBindingDescription<object, object>(target).For(names[0]).To(names.Length > 1 && names[1] != "." ? names[1] : null);
                 if (options.TryGetValue("Converter", out var converter))
-                    description.WithConversion(converter, options.GetValueOrDefault("ConverterParameter"));
+                    description.WithConversion(converter, Literal(options.GetValueOrDefault("ConverterParameter")));
                 if (options.GetValueOrDefault("Mode") == nameof(MvxBindingMode.OneWay))
                     description.OneWay();
                 new MvxContextBinding(this, description);
@@ -590,9 +607,51 @@ namespace MvvmCross.Platforms.Android.Binding.BindingContext
     }
 }
 
+namespace MvvmCross.Binding.Bindings.Target
+{
+    public interface IMvxTargetBinding
+    {
+        void SetValue(object value);
+    }
+}
+
+namespace MvvmCross.Binding.Bindings.Target.Construction
+{
+    using MvvmCross.Binding.Bindings.Target;
+
+    public interface IMvxTargetBindingFactoryRegistry
+    {
+        void RegisterCustomBindingFactory<TView>(string customName, Func<TView, IMvxTargetBinding> creator) where TView : class;
+    }
+
+    /// <summary>
+    /// The target bindings registered by name; a binding of that name on a view of that type runs
+    /// the registered one in place of setting the property.
+    /// </summary>
+    public class MvxTargetBindingFactoryRegistry : IMvxTargetBindingFactoryRegistry
+    {
+        private static readonly List<(string Name, Type View, Func<object, IMvxTargetBinding> Creator)> _factories = new();
+
+        public void RegisterCustomBindingFactory<TView>(string customName, Func<TView, IMvxTargetBinding> creator) where TView : class
+        {
+            lock (_factories)
+            {
+                _factories.RemoveAll(f => f.Name == customName && f.View == typeof(TView));
+                _factories.Add((customName, typeof(TView), target => creator((TView)target)));
+            }
+        }
+
+        internal static IMvxTargetBinding Create(object target, string name)
+        {
+            lock (_factories)
+                return _factories.LastOrDefault(f => f.Name == name && f.View.IsInstanceOfType(target)).Creator?.Invoke(target);
+        }
+    }
+}
+
 namespace MvvmCross.Platforms.Android.Binding.Target
 {
-    public abstract class MvxAndroidTargetBinding
+    public abstract class MvxAndroidTargetBinding : MvvmCross.Binding.Bindings.Target.IMvxTargetBinding
     {
         protected MvxAndroidTargetBinding(object target)
         {

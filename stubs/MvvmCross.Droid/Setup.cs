@@ -45,6 +45,10 @@ namespace MvvmCross.Platforms.Android.Core
         {
         }
 
+        protected virtual void FillTargetFactories(MvvmCross.Binding.Bindings.Target.Construction.IMvxTargetBindingFactoryRegistry registry)
+        {
+        }
+
         protected virtual MvxApplication CreateApp(IMvxIoCProvider iocProvider) => new TApplication();
 
         protected virtual IMvxViewModelLocator CreateDefaultViewModelLocator() => new MvxDefaultViewModelLocator();
@@ -56,6 +60,7 @@ namespace MvvmCross.Platforms.Android.Core
             var ioc = Mvx.IoCProvider;
             ioc.RegisterSingleton<IMvxAndroidCurrentTopActivity>(new MvxAndroidCurrentTopActivity());
             InitializeFirstChance(ioc);
+            FillTargetFactories(new MvvmCross.Binding.Bindings.Target.Construction.MvxTargetBindingFactoryRegistry());
 
             var app = CreateApp(ioc);
             ioc.RegisterSingleton(app);

@@ -43,6 +43,12 @@ public class NewsTests : AppTest
         var banner = Assert.IsType<AdFoxLayout>(((Android.Views.ViewGroup)holder.ItemView).GetChildAt(0));
         Assert.Equal(((AFBannerFrame)ads[0].item).Parameters, banner.Parameters);
         await Until(() => banner.LayoutParameters.Height == 1);
+
+        // An article's row shows its publication date as a date.
+        var row = adapter.OnCreateViewHolder(list, adapter.GetItemViewType(0));
+        adapter.OnBindViewHolder(row, 0);
+        var date = ((Core.ViewModels.Media.Items.MediaItemVM)news.NewsItems[0]).PublicationDate;
+        Assert.Equal(Core.Helpers.DateTimeHelper.FormatDateWithYear(date), ((Android.Widget.TextView)((Android.Views.ViewGroup)row.ItemView).BoundViews.Single(b => b.Binding.StartsWith("Text PublicationDate")).View).Text);
     }
 
     [Fact]

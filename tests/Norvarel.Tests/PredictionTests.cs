@@ -80,8 +80,9 @@ public class PredictionTests : AppTest
         var row = (Android.Views.ViewGroup)rows.GetChildAt(0);
         var item = (Core.ViewModels.Match.Items.MatchItemVM)history.Items[0];
         Assert.False(string.IsNullOrEmpty(item.ScorePoints));
-        Assert.Equal(new[] { item.ScorePoints, item.EndingTypePoints, item.FantasyPoints }, Enumerable.Range(9, 3).Select(i => ((Android.Widget.TextView)row.GetChildAt(i)).Text));
-        Assert.All(Enumerable.Range(9, 4), i => Assert.Equal(Android.Views.ViewStates.Visible, row.GetChildAt(i).Visibility));
+        var shown = row.BoundViews.Where(b => b.Binding.StartsWith("Visible PredictionHistory")).Select(b => b.View).ToList();
+        Assert.Equal(new[] { item.ScorePoints, item.EndingTypePoints, item.FantasyPoints }, shown.Take(3).Select(v => ((Android.Widget.TextView)v).Text));
+        Assert.Equal(4, shown.Count(v => v.Visibility == Android.Views.ViewStates.Visible));
         await PhoneHost.StepAsync("back");
         await Run(tournament.RulesCommand);
         var rules = Assert.IsType<PredictionRulesViewModel>(PhoneHost.Screen);
