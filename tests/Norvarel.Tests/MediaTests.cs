@@ -106,17 +106,17 @@ public class MediaTests : AppTest
         Assert.Equal(("2026", "12"), (broadcasts.YearsFilterValue.Id, broadcasts.MonthFilterValue.Id));
         Assert.Equal(2, broadcasts.BroadcastsItems.Count);
 
-        // A tap on the year or the month value lists its choices.
+        // A tap on the year or the month value lists its choices in a dialog, the current one checked.
         var page = PhoneHost.Presenter.Current.Fragment.ChildFragmentManager.Fragments.OfType<Droid.Phone.Views.Media.Pages.MediaBroadcastsFragment>().Single().View;
         page.FindViewById(Droid.Phone.Resource.Id.filterButton).PerformClick();
         Assert.Equal(MediaBroadcastsViewModel.FilterType.Years, broadcasts.CurrentFilterType);
-        broadcasts.SelectedFilterItem = "2025";
-        await ((IMvxAsyncCommand)broadcasts.FilterSelected).ExecuteAsync();
-        Assert.Equal("March", broadcasts.MonthFilterValue.Title);
+        Assert.Contains("[dialog] * 2026 | 2025", Printed);
+        await PhoneHost.StepAsync("tap:1");
+        await Until(() => broadcasts.MonthFilterValue?.Title == "March");
         page.FindViewById(Droid.Phone.Resource.Id.filterButton2).PerformClick();
-        Assert.Equal(new[] { "March", "February" }, broadcasts.FilterItems);
-        broadcasts.SelectedFilterItem = "February";
-        await ((IMvxAsyncCommand)broadcasts.FilterSelected).ExecuteAsync();
+        Assert.Contains("[dialog] * March | February", Printed);
+        await PhoneHost.StepAsync("tap:1");
+        await Until(() => broadcasts.BroadcastsItems.Count == 1);
         var only = Assert.IsType<BroadcastItemVM>(Assert.Single(broadcasts.BroadcastsItems));
 
         await ((IMvxAsyncCommand)broadcasts.SelectionChangedCommand).ExecuteAsync(only);
