@@ -75,6 +75,8 @@ public class HomeTests : AppTest
         await PhoneHost.StepAsync("tap:2");
         await Until(() => home.PlayOffItem == null);
         Assert.Null(home.StatisticsTitle);
+        var cards = new[] { Droid.Phone.Resource.Id.playoff_table, Droid.Phone.Resource.Id.regular_table }.Select(PhoneHost.Presenter.Current.Fragment.View.FindViewById).ToList();
+        await Until(() => cards.All(c => c.Visibility == Android.Views.ViewStates.Gone));
 
         // The toolbar holds the team title of the screen shown, and only that one.
         var toolbar = ((Droid.Phone.MainActivity)Microsoft.Maui.ApplicationModel.Platform.CurrentActivity).Toolbar;
