@@ -1,7 +1,7 @@
 using System.Linq;
 using Acr.UserDialogs;
-using MvvmCross.Binding.Bindings.Target.Construction;
 using ConnectionBase.Services;
+using MvvmCross.Binding.Bindings.Target.Construction;
 using MvvmCross.Droid.Support.V7.AppCompat;
 using MvvmCross.IoC;
 using MvvmCross.Navigation;

@@ -558,11 +558,6 @@ namespace MvvmCross.Platforms.Android.Binding.BindingContext
         }
 
         /// <summary>
-        /// Binds a target as an MvxBind text says: "Target Source[, Converter=Name[,
-        /// ConverterParameter=Value]][, Mode=OneWay]", several separated by ";" ("." is the data
-        /// context itself); a new data context (an item's view taking another item) binds it again.
-        /// </summary>
-        /// <summary>
         /// A converter parameter as written: true or false, a number, or a text (quotes taken off).
         /// </summary>
         private static object Literal(string text)
@@ -570,6 +565,11 @@ namespace MvvmCross.Platforms.Android.Binding.BindingContext
             : long.TryParse(text, System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture, out var number) ? number
             : text?.Trim('\'');
 
+        /// <summary>
+        /// Binds a target as an MvxBind text says: "Target Source[, Converter=Name[,
+        /// ConverterParameter=Value]][, Mode=OneWay]", several separated by ";" ("." is the data
+        /// context itself); a new data context (an item's view taking another item) binds it again.
+        /// </summary>
         private void Bind(object target, string text)
         {
             foreach (var part in text.Split(';', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries))
