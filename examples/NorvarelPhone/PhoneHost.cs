@@ -108,7 +108,16 @@ public static class PhoneHost
             if (property == null)
                 Console.WriteLine($"[{screen.GetType().Name} has no {name}]");
             else
-                property.SetValue(screen, Parse(step[(name.Length + 1)..], property.PropertyType));
+            {
+                try
+                {
+                    property.SetValue(screen, Parse(step[(name.Length + 1)..], property.PropertyType));
+                }
+                catch (Exception e) when (e is FormatException or InvalidCastException or OverflowException)
+                {
+                    Console.WriteLine($"[{name} takes no {step[(name.Length + 1)..]}]");
+                }
+            }
         }
         else
         {
@@ -120,7 +129,16 @@ public static class PhoneHost
                 return;
             }
             var argument = step.Contains(':') ? step.Split(':', 2)[1] : null;
-            var parameter = argument == null ? null : char.IsLetter(argument[0]) && argument.Contains('[') ? await WaitForAsync(() => Resolve(screen, argument)) : JsonConvert.DeserializeObject(argument);
+            object parameter;
+            try
+            {
+                parameter = argument == null ? null : char.IsLetter(argument[0]) && argument.Contains('[') ? await WaitForAsync(() => Resolve(screen, argument)) : JsonConvert.DeserializeObject(argument);
+            }
+            catch (JsonException)
+            {
+                Console.WriteLine($"[{name} takes no {argument}]");
+                return;
+            }
             if (parameter is long index && CollectionItem(screen, (int)index, command) is { } item)
                 parameter = item;
             // A finger waits for a button that is not enabled yet.

@@ -743,6 +743,7 @@ namespace Android.Support.V7.Widget
         public abstract class Adapter : Java.Lang.Object
         {
             private readonly List<ViewGroup> _lists = new List<ViewGroup>();
+            private readonly System.Collections.Concurrent.ConcurrentDictionary<(ViewGroup List, int Position), (int ViewType, ViewHolder Holder)> _holders = new System.Collections.Concurrent.ConcurrentDictionary<(ViewGroup List, int Position), (int ViewType, ViewHolder Holder)>();
             private int _layoutPosted;
             private readonly object _pass = new object();
             private const int FrameMilliseconds = 16;
@@ -779,6 +780,8 @@ namespace Android.Support.V7.Widget
             {
                 lock (_lists)
                     _lists.Remove(list);
+                foreach (var key in _holders.Keys.Where(key => key.List == list))
+                    _holders.TryRemove(key, out _);
             }
 
             /// <summary>
@@ -794,8 +797,8 @@ namespace Android.Support.V7.Widget
 
             /// <summary>
             /// Lays out a row for each item in each list showing the adapter, as a list tall enough
-            /// to show them all would: each row is created for its position's view type and bound to
-            /// the position.
+            /// to show them all would: each row is created for its position's view type, kept while
+            /// that type stays, and bound to the position.
             /// </summary>
             private void LayOutRows()
             {
@@ -818,7 +821,10 @@ namespace Android.Support.V7.Widget
                         list.RemoveAllViews();
                         for (var position = 0; position < ItemCount; position++)
                         {
-                            var holder = OnCreateViewHolder(list, GetItemViewType(position));
+                            var viewType = GetItemViewType(position);
+                            if (!_holders.TryGetValue((list, position), out var kept) || kept.ViewType != viewType)
+                                _holders[(list, position)] = kept = (viewType, OnCreateViewHolder(list, viewType));
+                            var holder = kept.Holder;
                             holder.AdapterPosition = position;
                             OnBindViewHolder(holder, position);
                             list.AddView(holder.ItemView);

@@ -274,15 +274,23 @@ namespace MvvmCross.Binding.BindingContext
                 lock (this)
                 {
                     var value = Read(context.DataContext, _sourcePath);
-                    if (_targetBinding != null)
+                    // A converter that fails leaves the target as it is.
+                    try
                     {
-                        _targetBinding.SetValue(_converter != null ? _converter.Convert(value, typeof(object), _converterParameter, System.Globalization.CultureInfo.CurrentUICulture) : value);
+                        if (_converter != null)
+                            value = _converter.Convert(value, _targetBinding != null ? typeof(object) : _targetProperty.PropertyType, _converterParameter, System.Globalization.CultureInfo.CurrentUICulture);
+                    }
+                    catch (Exception)
+                    {
                         return;
                     }
-                    if (_converter != null)
-                        value = _converter.Convert(value, _targetProperty.PropertyType, _converterParameter, System.Globalization.CultureInfo.CurrentUICulture);
+                    if (_targetBinding != null)
+                    {
+                        _targetBinding.SetValue(value);
+                        return;
+                    }
                     // A text shows any other value as its text.
-                    else if (value != null && value is not string && _targetProperty.PropertyType == typeof(string))
+                    if (_converter == null && value != null && value is not string && _targetProperty.PropertyType == typeof(string))
                         value = Convert.ToString(value, System.Globalization.CultureInfo.CurrentUICulture);
                     if (_shownWhen != null)
                         value = IsSet(value) == _shownWhen ? ViewStates.Visible : ViewStates.Gone;

@@ -121,9 +121,10 @@ public class HomeTests : AppTest
         await Until(() => pager.Adapter?.Count == 3);
         Android.Views.ViewStates Tickets(int page) => ((Android.Views.ViewGroup)pager.Adapter.InstantiateItem(pager, page)).BoundViews.Single(b => b.Binding.Contains("TicketsButtonCommand")).View.Visibility;
         Assert.Equal((Android.Views.ViewStates.Gone, Android.Views.ViewStates.Visible), (Tickets(0), Tickets(1)));
-        // Its main button reads as what it does for the match's state.
-        string MainButton(int page) => ((Android.Widget.TextView)((Android.Views.ViewGroup)pager.Adapter.InstantiateItem(pager, page)).BoundViews.Single(b => b.Binding.StartsWith("Click MainButtonCommand")).View).Text;
-        Assert.Equal((Core.Resources.Home.HomeResources.MatchInfoTitle, Core.Resources.Home.HomeResources.BuyTicketTitle), (MainButton(0), MainButton(1)));
+        // Its main button reads as what it does for the match's state, and a coming match without
+        // tickets (103) offers its info.
+        string MainButton(int page) => ((Android.Widget.TextView)((Android.Views.ViewGroup)pager.Adapter.InstantiateItem(pager, page)).BoundViews.Single(b => b.Binding.Contains("Click MainButtonCommand") && b.View.Visibility == Android.Views.ViewStates.Visible).View).Text;
+        Assert.Equal((Core.Resources.Home.HomeResources.MatchInfoTitle, Core.Resources.Home.HomeResources.BuyTicketTitle, Core.Resources.Home.HomeResources.MatchInfoTitle), (MainButton(0), MainButton(1), MainButton(2)));
 
         upcoming.MainButtonCommand.Execute(null);
         upcoming.BetUrlCommand.Execute(null);

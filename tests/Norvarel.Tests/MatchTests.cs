@@ -74,8 +74,13 @@ public class MatchTests : AppTest
         var more = Assert.IsType<MatchMoreViewModel>(PhoneHost.Screen);
         Assert.True(more.Goals);
         Assert.Equal(3, more.Items.Count);
-        await PhoneHost.StepAsync("RemovalsCommand");
-        Assert.Single(more.Items);
+        // The list's header switches it, and keeps the choice marked as the list lays out again.
+        var view = PhoneHost.Presenter.Current.Fragment.View;
+        await Until(() => view.FindViewById(Droid.Phone.Resource.Id.button_removals) != null);
+        view.FindViewById(Droid.Phone.Resource.Id.button_removals).PerformClick();
+        await Until(() => more.Items.Count == 1);
+        await Task.Delay(200);
+        Assert.Equal((false, true), (view.FindViewById(Droid.Phone.Resource.Id.button_goals).Selected, view.FindViewById(Droid.Phone.Resource.Id.button_removals).Selected));
         await PhoneHost.StepAsync("CloseCommand");
         Assert.Same(match, PhoneHost.Screen);
     }

@@ -80,6 +80,8 @@ public class MediaTests : AppTest
             .SelectMany(row => row.BoundViews).FirstOrDefault(b => b.Binding.Contains("ShareCommand")).View;
         await Until(() => Share() != null);
         Share().PerformClick();
+        // A video without a mark shows no badge.
+        Assert.Equal(Android.Views.ViewStates.Gone, Enumerable.Range(0, list.ChildCount).Select(list.GetChildAt).OfType<Android.Views.ViewGroup>().SelectMany(row => row.BoundViews).First(b => b.Binding.Contains("Text Badge.Text")).View.Visibility);
         await Until(() => Printed.Contains("[share]"));
 
         await ((IMvxAsyncCommand)videos.SelectionChangedCommand).ExecuteAsync(videos.VideoItems[0]);

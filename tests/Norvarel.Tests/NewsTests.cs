@@ -49,6 +49,10 @@ public class NewsTests : AppTest
         adapter.OnBindViewHolder(row, 0);
         var date = ((Core.ViewModels.Media.Items.MediaItemVM)news.NewsItems[0]).PublicationDate;
         Assert.Equal(Core.Helpers.DateTimeHelper.FormatDateWithYear(date), ((Android.Widget.TextView)((Android.Views.ViewGroup)row.ItemView).BoundViews.Single(b => b.Binding.StartsWith("Text PublicationDate")).View).Text);
+        // Its badge shows the article's mark on the mark's colour.
+        var badge = (Android.Widget.TextView)((Android.Views.ViewGroup)row.ItemView).BoundViews.Single(b => b.Binding.Contains("Text Badge.Text")).View;
+        Assert.Equal(("matches", Android.Views.ViewStates.Visible), (badge.Text, badge.Visibility));
+        Assert.IsType<Android.Graphics.Drawables.GradientDrawable>(badge.Background);
     }
 
     [Fact]

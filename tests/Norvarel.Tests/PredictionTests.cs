@@ -1,4 +1,5 @@
 using Norvarel.Core;
+using Norvarel.Core.Resources.Home;
 using Norvarel.Core.ViewModels.Prediction;
 using Norvarel.Core.ViewModels.Prediction.Pages;
 using NorvarelPhone;
@@ -51,6 +52,16 @@ public class PredictionTests : AppTest
         Assert.Equal((2, 0, 1, 3), (again.HomeScore, again.GuestsScore, again.EndingType, again.FantasyPlayers.Count));
         await Run(again.TeamCommand);
         Assert.Equal(3, Assert.IsType<PredictionTeamViewModel>(PhoneHost.Screen).Players.Count(p => p.Voted));
+    }
+
+    [Fact]
+    public void Countdown_ShowsEachNumberOnce_BesideTheWordItsCountTakes()
+    {
+        var start = DateTime.Now.AddDays(1).AddHours(3).AddMinutes(20).AddSeconds(30);
+        string Show(MvvmCross.Converters.IMvxValueConverter converter, string unit) => (string)converter.Convert(start, typeof(string), unit, System.Globalization.CultureInfo.CurrentUICulture);
+        var (number, word) = (new Droid.Phone.ValueConverters.PredictionTimeValueConverter(), new Droid.Phone.ValueConverters.PredictionTimeUnitValueConverter());
+        Assert.Equal(new[] { "1", HomeResources.DaysTitleOne, "3", HomeResources.HoursTitleTwo, "20", HomeResources.MinutesTitleFive },
+            new[] { "day", "hour", "min" }.SelectMany(unit => new[] { Show(number, unit), Show(word, unit) }));
     }
 
     [Fact]

@@ -3,7 +3,7 @@ namespace Norvarel.Droid.Phone
     public static class StringExtensions
     {
         /// <summary>
-        /// The number with the word form its count takes in Russian: one (1, 21), two (2-4, 22-24)
+        /// The word form a count takes in Russian: one (1, 21), two (2-4, 22-24)
         /// or five (0, 5-20, 25-30).
         /// </summary>
         public static string StringPostfixCase(this int number, string one, string two, string five)
@@ -11,7 +11,7 @@ namespace Norvarel.Droid.Phone
             var tens = System.Math.Abs(number) % 100;
             var units = tens % 10;
             var word = tens is >= 11 and <= 19 ? five : units == 1 ? one : units is >= 2 and <= 4 ? two : five;
-            return $"{number} {word}";
+            return word;
         }
     }
 }
