@@ -125,6 +125,8 @@ namespace Android.Support.V4.App
 
         public bool IsAdded { get; internal set; }
 
+        public bool IsDetached { get; internal set; }
+
         public View View { get; private set; }
 
         public Activity Activity => Microsoft.Maui.ApplicationModel.Platform.CurrentActivity;
@@ -205,28 +207,69 @@ namespace Android.Support.V4.App
 
         public void StartActivityForResult(Intent intent, int requestCode) => StartActivity(intent);
 
+        private ViewGroup _container;
+        private bool _resumed;
+
         /// <summary>
         /// Runs the lifecycle from creation to resumption, with a view made for its layout.
         /// </summary>
         internal void Create(ViewGroup container)
         {
             OnCreate(null);
-            View = OnCreateView(LayoutInflater.From(Context), container, null) ?? new ViewGroup();
+            _container = container;
+            CreateView();
+        }
+
+        /// <summary>
+        /// Makes the view and the options menu and resumes, as adding, attaching again or popping
+        /// back to a replaced fragment does.
+        /// </summary>
+        internal void CreateView()
+        {
+            View = OnCreateView(LayoutInflater.From(Context), _container, null) ?? new ViewGroup();
             OnViewCreated(View, null);
             if (HasOptionsMenu)
                 OnCreateOptionsMenu(new Menu(), new MenuInflater());
             OnStart();
-            OnResume();
             IsAdded = true;
+            Resume(true);
+        }
+
+        /// <summary>
+        /// Resumes or pauses the fragment, as its lifecycle's upper state allows.
+        /// </summary>
+        internal void Resume(bool resumed)
+        {
+            if (_resumed == resumed)
+                return;
+            _resumed = resumed;
+            if (resumed)
+                OnResume();
+            else
+                OnPause();
+        }
+
+        /// <summary>
+        /// Pauses, stops and takes the view away, with the fragments its view held.
+        /// </summary>
+        internal void DestroyView()
+        {
+            Resume(false);
+            OnStop();
+            var children = ChildFragmentManager.BeginTransaction();
+            foreach (var child in ChildFragmentManager.Fragments)
+                children.Remove(child);
+            children.Commit();
+            OnDestroyView();
+            IsAdded = false;
         }
 
         internal void Destroy()
         {
-            OnPause();
-            OnStop();
-            OnDestroyView();
+            if (!IsDetached)
+                DestroyView();
+            IsDetached = false;
             OnDestroy();
-            IsAdded = false;
         }
     }
 
@@ -300,9 +343,50 @@ namespace Android.Support.V4.App
         {
             _steps.Add(() =>
             {
-                if (_manager.Added.Remove(fragment))
+                if (_manager.Added.Remove(fragment) || fragment.IsDetached)
                     fragment.Destroy();
             });
+            return this;
+        }
+
+        /// <summary>
+        /// Takes the fragment's view away, as a replace that keeps it on the back stack does; the
+        /// fragment stays, with its state.
+        /// </summary>
+        public FragmentTransaction Detach(Fragment fragment)
+        {
+            _steps.Add(() =>
+            {
+                if (!_manager.Added.Remove(fragment))
+                    return;
+                fragment.DestroyView();
+                fragment.IsDetached = true;
+            });
+            return this;
+        }
+
+        /// <summary>
+        /// Brings a detached fragment back: its view and options menu are made again and it resumes.
+        /// </summary>
+        public FragmentTransaction Attach(Fragment fragment)
+        {
+            _steps.Add(() =>
+            {
+                if (!fragment.IsDetached)
+                    return;
+                fragment.IsDetached = false;
+                _manager.Added.Add(fragment);
+                fragment.CreateView();
+            });
+            return this;
+        }
+
+        /// <summary>
+        /// Pauses a fragment down to started, or lets it resume: a hidden tab waits paused.
+        /// </summary>
+        public FragmentTransaction SetMaxLifecycle(Fragment fragment, AndroidX.Lifecycle.Lifecycle.State state)
+        {
+            _steps.Add(() => fragment.Resume(state == AndroidX.Lifecycle.Lifecycle.State.Resumed));
             return this;
         }
 
@@ -362,6 +446,19 @@ namespace Android.Support.V4.App
 
         public override void SetPrimaryItem(ViewGroup container, int position, Java.Lang.Object @object)
         {
+        }
+    }
+}
+
+namespace AndroidX.Lifecycle
+{
+    public abstract class Lifecycle : Java.Lang.Object
+    {
+        public sealed class State : Java.Lang.Object
+        {
+            public static readonly State Started = new State();
+
+            public static readonly State Resumed = new State();
         }
     }
 }

@@ -62,13 +62,22 @@ namespace MvvmCross.Binding.BindingContext
             }
         }
 
-        public void RegisterBinding(object target, IDisposable binding) => _bindings.Add(binding);
+        public void RegisterBinding(object target, IDisposable binding)
+        {
+            lock (_bindings)
+                _bindings.Add(binding);
+        }
 
         public void ClearAllBindings()
         {
-            foreach (var binding in _bindings)
+            List<IDisposable> bindings;
+            lock (_bindings)
+            {
+                bindings = _bindings.ToList();
+                _bindings.Clear();
+            }
+            foreach (var binding in bindings)
                 binding.Dispose();
-            _bindings.Clear();
         }
     }
 
@@ -590,7 +599,7 @@ namespace MvvmCross.Platforms.Android.Binding.BindingContext
                     description.WithConversion(converter, Literal(options.GetValueOrDefault("ConverterParameter")));
                 if (options.GetValueOrDefault("Mode") == nameof(MvxBindingMode.OneWay))
                     description.OneWay();
-                new MvxContextBinding(this, description);
+                RegisterBinding(target, new MvxContextBinding(this, description));
             }
         }
     }

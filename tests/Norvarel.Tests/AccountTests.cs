@@ -35,6 +35,9 @@ public class AccountTests : AppTest
     private static async Task AssertSignedInAs(string email)
     {
         await Until(() => PhoneHost.Screen is HomeViewModel);
+        // The welcome step opens the Home tab after its 500 ms animation, also when the sign-in
+        // screens have closed already; it lands before the next test starts the app again.
+        await Task.Delay(600);
         Assert.True(AppSettings.Authorized);
         Assert.Equal(email, AppSettings.UserEmail);
         Assert.False(string.IsNullOrEmpty(API.ApiSettings.UserToken));

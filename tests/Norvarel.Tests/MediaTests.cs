@@ -55,6 +55,8 @@ public class MediaTests : AppTest
         Assert.Equal(("http://127.0.0.1/img/a719-1.jpg", "1 of 4"), (viewer.SelectedItem, viewer.Title));
         await PhoneHost.StepAsync("BackNavigationCommand");
         Assert.Same(album, PhoneHost.Screen);
+        // Back makes the album's view again, which puts its own title in the bar.
+        Assert.Equal(album.Title, Microsoft.Maui.ApplicationModel.Platform.CurrentActivity.Title);
     }
 
     [Fact]

@@ -234,14 +234,15 @@ public class TeamTests : AppTest
         await Run(menu.SelectionChangedCommand, item);
         var team = Assert.IsType<TeamMainViewModel>(PhoneHost.Screen);
 
+        // The roster lays out a row per player through its adapter: a group's first row shows the
+        // group's name, its last row the separator, and the ad at the end its banner. The pages are
+        // made again when the screen's pages are set, so the page shown is read once it is laid out.
         var fragment = PhoneHost.Presenter.Current.Fragment;
+        Norvarel.Droid.Phone.Controls.AdFox.AdFoxRecyclerView Roster() => fragment.ChildFragmentManager.Fragments.LastOrDefault()?.View?.FindViewById<Norvarel.Droid.Phone.Controls.AdFox.AdFoxRecyclerView>(Norvarel.Droid.Phone.Resource.Id.xList);
+        await Until(() => Roster()?.ChildCount == 8);
         var players = Assert.IsType<Norvarel.Droid.Phone.Views.Team.Pages.TeamPlayersFragment>(Assert.Single(fragment.ChildFragmentManager.Fragments));
         Assert.Same(team.Pages[0], players.ViewModel);
-
-        // The roster lays out a row per player through its adapter: a group's first row shows the
-        // group's name, its last row the separator, and the ad at the end its banner.
-        var roster = players.View.FindViewById<Norvarel.Droid.Phone.Controls.AdFox.AdFoxRecyclerView>(Norvarel.Droid.Phone.Resource.Id.xList);
-        await Until(() => roster.ChildCount == 8);
+        var roster = Roster();
         View Row(int position, int id) => roster.GetChildAt(position).FindViewById(id);
         Assert.Equal(new[] { "Goalkeepers", "Defenders", "Forwards" }, new[] { 0, 2, 4 }.Select(p => ((TextView)Row(p, Norvarel.Droid.Phone.Resource.Id.groupName)).Text));
         Assert.Equal(new[] { 98, -2, 98 }, new[] { 1, 5, 6 }.Select(p => Row(p, Norvarel.Droid.Phone.Resource.Id.progressLayout).LayoutParameters.Height));

@@ -72,32 +72,30 @@ namespace Norvarel.Droid.Phone.Base
             if (navigationType == NavigationType.Root)
                 _tab ??= entry;
 
-            // The screen left is paused before the new one resumes, as a replaced fragment is.
+            // The screen left loses its view before the new one resumes, as a replaced fragment does.
             ShowCurrent();
             base.ShowFragment(fragment, attribute, request);
             ShowCurrent();
         }
 
         /// <summary>
-        /// Hides the fragments of every screen but the one on top. A fragment hidden pauses and
-        /// one shown again resumes, as a fragment replaced and brought back by Back does, so it
-        /// sets the action bar again.
+        /// Shows the screen on top. The screen a pushed screen covers loses its view, as one
+        /// replaced by a push does (Replace in the Push attribute), and makes it again when it is
+        /// on top again; the other tabs are hidden and wait paused.
         /// </summary>
         void ShowCurrent()
         {
-            var changed = FragmentsBackStack.Where(f => f.Fragment?.IsAdded == true && f.Fragment.IsHidden == (f == Current)).ToList();
             var ft = CurrentFragmentManager.BeginTransaction();
-            foreach (var entry in changed)
-                if (entry == Current)
-                    ft.Show(entry.Fragment);
-                else
-                    ft.Hide(entry.Fragment);
+            foreach (var entry in FragmentsBackStack.Where(f => f.Fragment != null && f != Current))
+                if (entry.NavigationType != NavigationType.Root || entry == _tab)
+                    ft.Detach(entry.Fragment);
+                else if (entry.Fragment.IsAdded && !entry.Fragment.IsHidden)
+                    ft.Hide(entry.Fragment).SetMaxLifecycle(entry.Fragment, AndroidX.Lifecycle.Lifecycle.State.Started);
+            if (Current?.Fragment?.IsDetached == true)
+                ft.Attach(Current.Fragment);
+            if (Current?.Fragment?.IsHidden == true)
+                ft.Show(Current.Fragment).SetMaxLifecycle(Current.Fragment, AndroidX.Lifecycle.Lifecycle.State.Resumed);
             ft.Commit();
-            foreach (var entry in changed.OrderBy(f => f == Current))
-                if (entry == Current)
-                    entry.Fragment.OnResume();
-                else
-                    entry.Fragment.OnPause();
         }
 
         /// <summary>

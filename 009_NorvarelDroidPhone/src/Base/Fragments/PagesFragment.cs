@@ -34,6 +34,13 @@ namespace Norvarel.Droid.Phone.Base.Fragments
             Title = ViewModel.Title;
         }
 
+        public override void OnResume()
+        {
+            base.OnResume();
+
+            ShowSupportActionBar();
+        }
+
         protected abstract Fragment FragmentCreator(int position, IMvxViewModel vm);
     }
 }

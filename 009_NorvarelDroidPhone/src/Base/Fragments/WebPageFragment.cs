@@ -31,6 +31,14 @@ namespace Norvarel.Droid.Phone.Base.Fragments
             ViewModel.PropertyChanged += ViewModelPropertyChanged;
         }
 
+        public override void OnResume()
+        {
+            base.OnResume();
+
+            Title = ViewModel.Title;
+            ShowSupportActionBar();
+        }
+
         public override void OnDestroyView()
         {
             ViewModel.PropertyChanged -= ViewModelPropertyChanged;

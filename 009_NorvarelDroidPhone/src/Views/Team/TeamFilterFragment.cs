@@ -23,5 +23,13 @@ namespace Norvarel.Droid.Phone.Views.Team
             view.FindViewById<TextView>(Resource.Id.xFilterButton).Click += (sender, e) => ViewModel.CurrentFilter = TeamFilterViewModel.FilterType.Championship;
             view.FindViewById<TextView>(Resource.Id.xFilterButton2).Click += (sender, e) => ViewModel.CurrentFilter = TeamFilterViewModel.FilterType.Role;
         }
+
+        public override void OnResume()
+        {
+            base.OnResume();
+
+            Title = ViewModel.Title;
+            ShowSupportActionBar();
+        }
 	}
 }
