@@ -221,8 +221,7 @@ namespace Android.Support.V4.App
         }
 
         /// <summary>
-        /// Makes the view and the options menu and resumes, as adding, attaching again or popping
-        /// back to a replaced fragment does.
+        /// Makes the view and the options menu and resumes, as adding or attaching again does.
         /// </summary>
         internal void CreateView()
         {
