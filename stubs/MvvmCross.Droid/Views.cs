@@ -289,6 +289,9 @@ namespace MvvmCross.Droid.Support.V7.RecyclerView
     /// </summary>
     public class MvxRecyclerView : Android.Support.V7.Widget.RecyclerView
     {
+        // A new adapter and a binding's new items, set from two threads, keep their order.
+        private readonly object _adapterLock = new object();
+
         public MvxRecyclerView()
         {
             CurrentAdapter = new MvxRecyclerAdapter();
@@ -326,8 +329,11 @@ namespace MvvmCross.Droid.Support.V7.RecyclerView
             get => CurrentAdapter as IMvxRecyclerAdapter;
             set
             {
-                HandOver(Adapter, value);
-                CurrentAdapter = (Android.Support.V7.Widget.RecyclerView.Adapter)value;
+                lock (_adapterLock)
+                {
+                    HandOver(Adapter, value);
+                    CurrentAdapter = (Android.Support.V7.Widget.RecyclerView.Adapter)value;
+                }
             }
         }
 
@@ -348,7 +354,11 @@ namespace MvvmCross.Droid.Support.V7.RecyclerView
         public IEnumerable ItemsSource
         {
             get => Adapter?.ItemsSource;
-            set => Adapter.ItemsSource = value;
+            set
+            {
+                lock (_adapterLock)
+                    Adapter.ItemsSource = value;
+            }
         }
 
         public IMvxTemplateSelector ItemTemplateSelector
@@ -416,6 +426,7 @@ namespace MvvmCross.DroidX.RecyclerView
     public class MvxRecyclerView : AndroidX.RecyclerView.Widget.RecyclerView
     {
         private MvvmCross.Droid.Support.V7.RecyclerView.IMvxRecyclerAdapter _adapter;
+        private readonly object _adapterLock = new object();
 
         public MvxRecyclerView()
         {
@@ -457,18 +468,25 @@ namespace MvvmCross.DroidX.RecyclerView
             get => _adapter;
             set
             {
-                var old = _adapter;
-                MvvmCross.Droid.Support.V7.RecyclerView.MvxRecyclerView.HandOver(old, value);
-                (old as Android.Support.V7.Widget.RecyclerView.Adapter)?.DetachFrom(this);
-                _adapter = value;
-                (value as Android.Support.V7.Widget.RecyclerView.Adapter)?.AttachTo(this);
+                lock (_adapterLock)
+                {
+                    var old = _adapter;
+                    MvvmCross.Droid.Support.V7.RecyclerView.MvxRecyclerView.HandOver(old, value);
+                    (old as Android.Support.V7.Widget.RecyclerView.Adapter)?.DetachFrom(this);
+                    _adapter = value;
+                    (value as Android.Support.V7.Widget.RecyclerView.Adapter)?.AttachTo(this);
+                }
             }
         }
 
         public IEnumerable ItemsSource
         {
             get => Adapter?.ItemsSource;
-            set => Adapter.ItemsSource = value;
+            set
+            {
+                lock (_adapterLock)
+                    Adapter.ItemsSource = value;
+            }
         }
 
         public IMvxTemplateSelector ItemTemplateSelector
