@@ -1,6 +1,7 @@
 // Plain stand-in for Android's support libraries, AndroidX and Material components, which no
 // registry serves: fragments run their lifecycle when a transaction commits; lists, pagers and
 // tabs keep their adapters and positions in memory; snackbars and dialogs are printed.
+using System.Collections.Concurrent;
 using Android.App;
 using Android.Content;
 using Android.Content.Res;
@@ -839,7 +840,7 @@ namespace Android.Support.V7.Widget
         public abstract class Adapter : Java.Lang.Object
         {
             private readonly List<ViewGroup> _lists = new List<ViewGroup>();
-            private readonly System.Collections.Concurrent.ConcurrentDictionary<(ViewGroup List, int Position), (int ViewType, ViewHolder Holder)> _holders = new System.Collections.Concurrent.ConcurrentDictionary<(ViewGroup List, int Position), (int ViewType, ViewHolder Holder)>();
+            private readonly ConcurrentDictionary<(ViewGroup List, int Position), (int ViewType, ViewHolder Holder)> _holders = new ConcurrentDictionary<(ViewGroup List, int Position), (int ViewType, ViewHolder Holder)>();
             private int _layoutPosted;
             private readonly object _pass = new object();
             private const int FrameMilliseconds = 16;
