@@ -128,7 +128,8 @@ public static class PhoneHost
                 Console.WriteLine($"[{screen.GetType().Name} has no {name}]");
                 return;
             }
-            var argument = step.Contains(':') ? step.Split(':', 2)[1] : null;
+            // "Name:" with nothing after it has no argument, as "Name".
+            var argument = step.Contains(':') && step.Split(':', 2)[1].Length > 0 ? step.Split(':', 2)[1] : null;
             object parameter;
             try
             {

@@ -283,7 +283,7 @@ namespace MvvmCross.Binding.BindingContext
                 lock (this)
                 {
                     var value = Read(context.DataContext, _sourcePath);
-                    // A converter that fails leaves the target as it is.
+                    // A converter that fails gives the target its type's default.
                     try
                     {
                         if (_converter != null)
@@ -291,7 +291,7 @@ namespace MvvmCross.Binding.BindingContext
                     }
                     catch (Exception)
                     {
-                        return;
+                        value = _targetBinding == null && _targetProperty.PropertyType.IsValueType ? Activator.CreateInstance(_targetProperty.PropertyType) : null;
                     }
                     if (_targetBinding != null)
                     {
@@ -342,35 +342,42 @@ namespace MvvmCross.Binding.BindingContext
             }
 
             // Each object along the path is listened to: the data context for the first property,
-            // its value for the second, and so on.
+            // its value for the second, and so on. A change listens anew only after the object
+            // that changed, so the binding keeps its place among the handlers of those that stay.
             var names = _sourcePath?.Split('.').Select(name => name.Split('[')[0]).ToArray() ?? new string[0];
-            var listened = new List<INotifyPropertyChanged>();
+            var listened = new INotifyPropertyChanged[Math.Max(names.Length, 1)];
             PropertyChangedEventHandler handler = null;
-            void Listen()
+            void Listen(int from)
             {
                 lock (listened)
                 {
-                    listened.ForEach(source => source.PropertyChanged -= handler);
-                    listened.Clear();
                     object owner = context.DataContext;
-                    for (var i = 0; i == 0 || i < names.Length; i++)
+                    for (var i = 0; i < listened.Length; i++)
                     {
-                        if (owner is INotifyPropertyChanged source)
-                            listened.Add(source);
+                        if (i >= from && listened[i] != owner)
+                        {
+                            if (listened[i] != null)
+                                listened[i].PropertyChanged -= handler;
+                            listened[i] = owner as INotifyPropertyChanged;
+                            if (listened[i] != null)
+                                listened[i].PropertyChanged += handler;
+                        }
                         owner = i < names.Length ? owner?.GetType().GetProperty(names[i])?.GetValue(owner) : null;
                     }
-                    listened.ForEach(source => source.PropertyChanged += handler);
                 }
             }
             handler = (sender, e) =>
             {
                 if (string.IsNullOrEmpty(e.PropertyName) || names.Contains(e.PropertyName))
                 {
-                    Listen();
+                    int level;
+                    lock (listened)
+                        level = Array.IndexOf(listened, sender);
+                    Listen(level + 1);
                     Update();
                 }
             };
-            Listen();
+            Listen(0);
             var change = _oneWay ? null : TargetChange();
             var changed = change == null ? null : MvxTargetListener.Create(change.EventHandlerType, UpdateSource);
             change?.AddEventHandler(_target, changed);
@@ -378,7 +385,8 @@ namespace MvvmCross.Binding.BindingContext
             return new Unsubscriber(() =>
             {
                 lock (listened)
-                    listened.ForEach(source => source.PropertyChanged -= handler);
+                    foreach (var source in listened.Where(source => source != null))
+                        source.PropertyChanged -= handler;
                 change?.RemoveEventHandler(_target, changed);
             });
         }

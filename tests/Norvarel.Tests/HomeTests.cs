@@ -149,6 +149,10 @@ public class HomeTests : AppTest
         var pager = PhoneHost.Presenter.Current.Fragment.View.FindViewById<Droid.Phone.Controls.BindableViewPager.BindableViewPager>(Droid.Resource.Id.matchesViewPager);
         var events = ((Android.Views.ViewGroup)pager.Adapter.InstantiateItem(pager, 0)).BoundViews.Select(b => b.View).OfType<MvvmCross.DroidX.RecyclerView.MvxRecyclerView>().Single();
         Assert.Same(played.Events, events.ItemsSource);
+        // "Goals and penalties" opens the events.
+        Assert.Equal(Android.Views.ViewStates.Gone, events.Visibility);
+        played.ExpandCommand.Execute(null);
+        Assert.Equal(Android.Views.ViewStates.Visible, events.Visibility);
         var adapter = (Android.Support.V7.Widget.RecyclerView.Adapter)events.Adapter;
         Assert.Equal(Droid.Resource.Layout.MatchRemovalItem, adapter.GetItemViewType(played.Events.IndexOf(penalty)));
         events.ItemClick.Execute(penalty);

@@ -124,6 +124,10 @@ public class TeamTests : AppTest
         news.SelectedFilterItem = "Club";
         await ((IMvxAsyncCommand)news.FilterSelected).ExecuteAsync();
         Assert.Equal("Club", news.CurrentFilter);
+        // Team holds 11 of his articles: the list's last row asks for those after the first 10.
+        news.SelectedFilterItem = "Team";
+        await ((IMvxAsyncCommand)news.FilterSelected).ExecuteAsync();
+        await Until(() => news.NewsItems.Count == 11);
         await ((IMvxAsyncCommand)news.GoToNewsContentCommand).ExecuteAsync(news.NewsItems[0]);
         Assert.IsType<NewsContentViewModel>(PhoneHost.Screen);
         await PhoneHost.StepAsync("back");

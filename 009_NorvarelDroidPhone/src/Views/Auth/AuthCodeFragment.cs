@@ -1,13 +1,24 @@
+using Android.OS;
+using Android.Views;
 using Norvarel.Core.ViewModels.Auth;
 using Norvarel.Droid.Phone.Base.Fragments;
 
 namespace Norvarel.Droid.Phone.Views.Auth
 {
     /// <summary>
-    /// The SMS code for signing in or confirming a phone; the layout and its bindings do all the work.
+    /// The SMS code for signing in or confirming a phone; the view shows its view model's title, and the layout and its bindings do the rest.
     /// </summary>
     public class AuthCodeFragment : CommonFragment<AuthCodeViewModel>
     {
         public AuthCodeFragment() : base(Resource.Layout.fragment_auth_code) { }
+
+        public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
+        {
+            View view = base.OnCreateView(inflater, container, savedInstanceState);
+
+            Title = ViewModel.Title;
+
+            return view;
+        }
     }
 }
