@@ -107,20 +107,20 @@ namespace Norvarel.Droid.Phone
         }
 
         /// <summary>
-        /// A tap on the bottom navigation.
+        /// A tap on the bottom navigation: the screens pushed above the tabs close, as when a tab
+        /// activity clears its stack, once the tab is on top, so none of them shows again.
         /// </summary>
         public void SelectTab(int index)
         {
             CurrentTab = index;
             Presenter?.ShowRoot(Tabs[index]);
+            Presenter?.CloseAllPushed();
         }
 
         void OnGoToTab(GoToTabMessage message)
         {
             RunOnUiThread(() =>
             {
-                // The screens pushed above the tabs close, as when a tab activity clears its stack.
-                Presenter?.CloseAllPushed();
                 SelectTab(message.TabType switch
                 {
                     TabType.Championship => 1,

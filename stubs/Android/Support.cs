@@ -212,6 +212,16 @@ namespace Android.Support.V4.App
         private bool _resumed;
 
         /// <summary>
+        /// Whether its lifecycle's upper state lets it resume: a transaction's SetMaxLifecycle
+        /// sets it, and the transaction resumes or pauses the fragment after all its steps.
+        /// </summary>
+        internal bool MayResume { get; set; } = true;
+
+        // The pages that a view's pagers with pages showed when it was taken away, by the pager's
+        // id, as a phone saves a view's state.
+        private readonly Dictionary<int, int> _pages = new Dictionary<int, int>();
+
+        /// <summary>
         /// Runs the lifecycle from creation to resumption, with a view made for its layout.
         /// </summary>
         internal void Create(ViewGroup container)
@@ -222,17 +232,31 @@ namespace Android.Support.V4.App
         }
 
         /// <summary>
-        /// Makes the view and the options menu and resumes, as adding or attaching again does.
+        /// Makes the view, gives its pagers back the pages they showed when it was taken away, makes
+        /// the options menu and starts, as adding or attaching again does.
         /// </summary>
         internal void CreateView()
         {
             View = OnCreateView(LayoutInflater.From(Context), _container, null) ?? new ViewGroup();
             OnViewCreated(View, null);
+            foreach (var pager in Pagers(View).Where(pager => _pages.ContainsKey(pager.Id)))
+                pager.SetCurrentItem(_pages[pager.Id], false);
+            _pages.Clear();
             if (HasOptionsMenu)
                 OnCreateOptionsMenu(new Menu(), new MenuInflater());
             OnStart();
             IsAdded = true;
-            Resume(true);
+        }
+
+        /// <summary>
+        /// The pagers of a view that have an id, not those of their pages.
+        /// </summary>
+        private static IEnumerable<Android.Support.V4.View.ViewPager> Pagers(View view)
+        {
+            if (view is Android.Support.V4.View.ViewPager pager)
+                return pager.Id > 0 ? new[] { pager } : new Android.Support.V4.View.ViewPager[0];
+            var group = view as ViewGroup;
+            return Enumerable.Range(0, group?.ChildCount ?? 0).SelectMany(i => Pagers(group.GetChildAt(i)));
         }
 
         /// <summary>
@@ -260,6 +284,8 @@ namespace Android.Support.V4.App
             foreach (var child in ChildFragmentManager.Fragments)
                 children.Remove(child);
             children.Commit();
+            foreach (var pager in Pagers(View).Where(pager => pager.Adapter?.Count > 0))
+                _pages[pager.Id] = pager.CurrentItem;
             OnDestroyView();
             IsAdded = false;
         }
@@ -294,6 +320,7 @@ namespace Android.Support.V4.App
     {
         private readonly FragmentManager _manager;
         private readonly List<Action> _steps = new List<Action>();
+        private readonly List<Fragment> _fragments = new List<Fragment>();
 
         internal FragmentTransaction(FragmentManager manager)
         {
@@ -302,6 +329,7 @@ namespace Android.Support.V4.App
 
         public FragmentTransaction Add(int containerViewId, Fragment fragment, string tag)
         {
+            _fragments.Add(fragment);
             _steps.Add(() =>
             {
                 fragment.Tag = tag;
@@ -331,12 +359,18 @@ namespace Android.Support.V4.App
             return this;
         }
 
+        /// <summary>
+        /// A fragment shown again with an options menu makes it again, as the activity's menu,
+        /// made invalid, asks it.
+        /// </summary>
         private static void SetHidden(Fragment fragment, bool hidden)
         {
             if (fragment.IsHidden == hidden)
                 return;
             fragment.IsHidden = hidden;
             fragment.OnHiddenChanged(hidden);
+            if (!hidden && fragment.HasOptionsMenu && fragment.IsAdded)
+                fragment.OnCreateOptionsMenu(new Menu(), new MenuInflater());
         }
 
         public FragmentTransaction Remove(Fragment fragment)
@@ -370,6 +404,7 @@ namespace Android.Support.V4.App
         /// </summary>
         public FragmentTransaction Attach(Fragment fragment)
         {
+            _fragments.Add(fragment);
             _steps.Add(() =>
             {
                 if (!fragment.IsDetached)
@@ -386,17 +421,25 @@ namespace Android.Support.V4.App
         /// </summary>
         public FragmentTransaction SetMaxLifecycle(Fragment fragment, AndroidX.Lifecycle.Lifecycle.State state)
         {
-            _steps.Add(() => fragment.Resume(state == AndroidX.Lifecycle.Lifecycle.State.Resumed));
+            _fragments.Add(fragment);
+            _steps.Add(() => fragment.MayResume = state == AndroidX.Lifecycle.Lifecycle.State.Resumed);
             return this;
         }
 
         public FragmentTransaction AddToBackStack(string name) => this;
 
+        /// <summary>
+        /// Runs the steps, then brings each fragment they added, attached or capped to the state
+        /// they leave it in: an added fragment resumes unless its upper state is started.
+        /// </summary>
         public int Commit()
         {
             foreach (var step in _steps)
                 step();
+            foreach (var fragment in _fragments.Distinct())
+                fragment.Resume(fragment.IsAdded && !fragment.IsDetached && fragment.MayResume);
             _steps.Clear();
+            _fragments.Clear();
             return 0;
         }
     }

@@ -388,6 +388,9 @@ namespace MvvmCross.Binding.BindingContext
                     foreach (var source in listened.Where(source => source != null))
                         source.PropertyChanged -= handler;
                 change?.RemoveEventHandler(_target, changed);
+                // A list lets go of its items with its binding.
+                if (_targetProperty?.Name == "ItemsSource" && _target is MvvmCross.Droid.Support.V7.RecyclerView.MvxRecyclerView or MvvmCross.DroidX.RecyclerView.MvxRecyclerView or MvvmCross.Platforms.Android.Binding.Views.MvxListView)
+                    _targetProperty.SetValue(_target, null);
             });
         }
 

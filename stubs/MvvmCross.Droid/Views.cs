@@ -338,13 +338,15 @@ namespace MvvmCross.Droid.Support.V7.RecyclerView
         }
 
         /// <summary>
-        /// A new adapter takes over the items, the taps and the template selector bound before.
+        /// A new adapter takes over the items, the taps and the template selector bound before;
+        /// the old one lets go of its items.
         /// </summary>
         internal static void HandOver(IMvxRecyclerAdapter old, IMvxRecyclerAdapter value)
         {
-            if (old == null || value == null)
+            if (old == null || value == null || old == value)
                 return;
             value.ItemsSource ??= old.ItemsSource;
+            old.ItemsSource = null;
             value.ItemClick ??= old.ItemClick;
             value.ItemLongClick ??= old.ItemLongClick;
             if (value.ItemTemplateSelector is MvxDefaultTemplateSelector)

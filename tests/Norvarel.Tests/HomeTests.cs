@@ -45,14 +45,22 @@ public class HomeTests : AppTest
         await Until(() => Printed.Contains("[browser]"));
         Assert.Contains("[browser] https://tickets.hockeyclub.example/season", Printed);
 
-        // The match centre hides the action bar; back on Home it shows again, with the team title.
+        // The match centre hides the action bar; back on Home it shows again, with the team title,
+        // and the match pager on the match it showed.
         var activity = (Droid.Phone.MainActivity)Microsoft.Maui.ApplicationModel.Platform.CurrentActivity;
+        matches.SetCurrentItem(2, false);
         await ((MvvmCross.Commands.IMvxAsyncCommand)home.MatchesItems[0].MainButtonCommand).ExecuteAsync();
         Assert.IsType<Core.ViewModels.Match.MatchMainViewModel>(PhoneHost.Screen);
         Assert.False(activity.SupportActionBar.IsShowing);
         await PhoneHost.StepAsync("back");
         Assert.True(activity.SupportActionBar.IsShowing);
         Assert.Equal(1, activity.Toolbar.ChildCount);
+        Assert.Equal(2, PhoneHost.Presenter.Current.Fragment.View.FindViewById<Droid.Phone.Controls.BindableViewPager.BindableViewPager>(Droid.Phone.Resource.Id.matchesViewPager).CurrentItem);
+
+        // A tab tap closes the match centre opened over the tabs.
+        await ((MvvmCross.Commands.IMvxAsyncCommand)home.MatchesItems[0].MainButtonCommand).ExecuteAsync();
+        await PhoneHost.StepAsync("tab:4");
+        Assert.False(PhoneHost.Presenter.CanPop());
     }
 
     [Fact]

@@ -79,6 +79,16 @@ namespace Norvarel.Droid.Phone.Base
         }
 
         /// <summary>
+        /// A tab added under the screen shown starts hidden and waits paused.
+        /// </summary>
+        protected override void OnFragmentChanged(Android.Support.V4.App.FragmentTransaction ft, Fragment fragment, MvxFragmentPresentationAttribute attribute, MvxViewModelRequest request)
+        {
+            base.OnFragmentChanged(ft, fragment, attribute, request);
+            if (fragment != null && fragment != Current?.Fragment)
+                ft.Hide(fragment).SetMaxLifecycle(fragment, AndroidX.Lifecycle.Lifecycle.State.Started);
+        }
+
+        /// <summary>
         /// Shows the screen on top. The screen a pushed screen covers loses its view, as one
         /// replaced by a push does (Replace in the Push attribute), and makes it again when it is
         /// on top again; the other tabs are hidden and wait paused.

@@ -7,8 +7,8 @@ using Norvarel.Core.ViewModels._base;
 namespace Norvarel.Droid.Phone.Base.Fragments
 {
     /// <summary>
-    /// A tab that shows its view model's web page: the page loads whenever Url changes, and the
-    /// view model hears when it has finished.
+    /// A tab that shows its view model's web page: the page loads when the view is made and
+    /// whenever Url changes, and the view model hears when it has finished.
     /// </summary>
     public abstract class WebPageFragment<TViewModel> : CommonFragment<TViewModel> where TViewModel : BaseViewModel
     {
@@ -29,6 +29,8 @@ namespace Norvarel.Droid.Phone.Base.Fragments
             webView.Settings.JavaScriptEnabled = true;
             webView.SetWebViewClient(new PageClient(this));
             ViewModel.PropertyChanged += ViewModelPropertyChanged;
+            if (!string.IsNullOrEmpty(Url))
+                webView.LoadUrl(Url);
         }
 
         public override void OnResume()
