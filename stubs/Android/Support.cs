@@ -222,7 +222,8 @@ namespace Android.Support.V4.App
         private readonly Dictionary<int, int> _pages = new Dictionary<int, int>();
 
         /// <summary>
-        /// Runs the lifecycle from creation to resumption, with a view made for its layout.
+        /// Runs the lifecycle from creation to started, with a view made for its layout; its
+        /// transaction resumes it.
         /// </summary>
         internal void Create(ViewGroup container)
         {
