@@ -129,7 +129,9 @@ public static class PhoneHost
                 return;
             }
             // "Name:" with nothing after it has no argument, as "Name".
-            var argument = step.Contains(':') && step.Split(':', 2)[1].Length > 0 ? step.Split(':', 2)[1] : null;
+            var argument = step.Contains(':') ? step.Split(':', 2)[1] : null;
+            if (argument == "")
+                argument = null;
             object parameter;
             try
             {

@@ -255,7 +255,7 @@ namespace Android.Support.V4.App
         private static IEnumerable<Android.Support.V4.View.ViewPager> Pagers(View view)
         {
             if (view is Android.Support.V4.View.ViewPager pager)
-                return pager.Id > 0 ? new[] { pager } : new Android.Support.V4.View.ViewPager[0];
+                return pager.Id > 0 ? new[] { pager } : Enumerable.Empty<Android.Support.V4.View.ViewPager>();
             var group = view as ViewGroup;
             return Enumerable.Range(0, group?.ChildCount ?? 0).SelectMany(i => Pagers(group.GetChildAt(i)));
         }

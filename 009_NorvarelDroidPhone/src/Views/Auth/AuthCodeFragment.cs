@@ -6,7 +6,8 @@ using Norvarel.Droid.Phone.Base.Fragments;
 namespace Norvarel.Droid.Phone.Views.Auth
 {
     /// <summary>
-    /// The SMS code for signing in or confirming a phone; the view shows its view model's title, and the layout and its bindings do the rest.
+    /// The SMS code for signing in or confirming a phone; the view shows its view model's title,
+    /// and the layout and its bindings do the rest.
     /// </summary>
     public class AuthCodeFragment : CommonFragment<AuthCodeViewModel>
     {

@@ -6,7 +6,8 @@ using Norvarel.Droid.Phone.Base.Fragments;
 namespace Norvarel.Droid.Phone.Views.Auth
 {
     /// <summary>
-    /// Sign-in by phone or e-mail, or with a social account; the view shows its view model's title, and the layout and its bindings do the rest.
+    /// Sign-in by phone or e-mail, or with a social account; the view shows its view model's title,
+    /// and the layout and its bindings do the rest.
     /// </summary>
     public class AuthFragment : CommonFragment<AuthViewModel>
     {

@@ -6,7 +6,8 @@ using Norvarel.Droid.Phone.Base.Fragments;
 namespace Norvarel.Droid.Phone.Views.Auth
 {
     /// <summary>
-    /// Restores a forgotten password by e-mail; the view shows its view model's title, and the layout and its bindings do the rest.
+    /// Restores a forgotten password by e-mail; the view shows its view model's title, and the
+    /// layout and its bindings do the rest.
     /// </summary>
     public class AuthRestorePasswordFragment : CommonFragment<AuthRestorePasswordViewModel>
     {

@@ -6,7 +6,8 @@ using Norvarel.Droid.Phone.Base.Fragments;
 namespace Norvarel.Droid.Phone.Views.Prediction
 {
     /// <summary>
-    /// The fantasy team of a prediction; the view shows its view model's title, and the layout and its bindings do the rest.
+    /// The fantasy team of a prediction; the view shows its view model's title, and the layout and
+    /// its bindings do the rest.
     /// </summary>
     public class PredictionTeamFragment : CommonFragment<PredictionTeamViewModel>
     {

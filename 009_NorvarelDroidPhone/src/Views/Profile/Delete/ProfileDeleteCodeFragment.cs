@@ -6,7 +6,8 @@ using Norvarel.Droid.Phone.Base.Fragments;
 namespace Norvarel.Droid.Phone.Views.Profile.Delete
 {
     /// <summary>
-    /// The SMS code that confirms deleting the account; the view shows its view model's title, and the layout and its bindings do the rest.
+    /// The SMS code that confirms deleting the account; the view shows its view model's title, and
+    /// the layout and its bindings do the rest.
     /// </summary>
     public class ProfileDeleteCodeFragment : CommonFragment<ProfileDeleteCodeViewModel>
     {
