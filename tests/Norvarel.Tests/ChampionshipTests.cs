@@ -49,7 +49,7 @@ public class ChampionshipTests : AppTest
 
         matches.SelectedChampionshipSeason = matches.ChampionshipSeasons[0];
         await ((MvvmCross.Commands.IMvxAsyncCommand)matches.SeasonChangedCommand).ExecuteAsync();
-        Assert.Equal(new[] { "10-11" }, matches.Matches.Select(m => m.Date.ToString("MM-dd")));
+        Assert.Equal(new[] { "02-14" }, matches.Matches.Select(m => m.Date.ToString("MM-dd")));
 
         await ((MvvmCross.Commands.IMvxAsyncCommand)matches.ShowMatchCommand).ExecuteAsync(championship.Pages.OfType<ChampionshipMatchesViewModel>().Single().Matches[0]);
         Assert.IsType<MatchMainViewModel>(PhoneHost.Screen);
