@@ -108,13 +108,13 @@ namespace Norvarel.Droid.Phone
 
         /// <summary>
         /// A tap on the bottom navigation: the screens pushed above the tabs close, as when a tab
-        /// activity clears its stack, once the tab is on top, so none of them shows again.
+        /// activity clears its stack, before the tab resumes, and none of them shows again.
         /// </summary>
         public void SelectTab(int index)
         {
             CurrentTab = index;
-            Presenter?.ShowRoot(Tabs[index]);
             Presenter?.CloseAllPushed();
+            Presenter?.ShowRoot(Tabs[index]);
         }
 
         void OnGoToTab(GoToTabMessage message)

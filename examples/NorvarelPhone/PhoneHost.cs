@@ -72,12 +72,14 @@ public static class PhoneHost
     /// "NameCommand" or "NameCommand:json" runs a command, "NameCommand:List[N].Items[M]" runs it
     /// on an item inside a group, "List[N].NameCommand" runs an item's own command, "tap:N" taps
     /// item N of the dialog shown, "tab:N" taps tab N, "snackbar" taps the snackbar's action,
-    /// "back" presses back.
+    /// "back" presses back: it cancels the dialog shown, else goes back a screen.
     /// </summary>
     public static async Task StepAsync(string step)
     {
         var screen = Screen;
-        if (step == "back")
+        if (step == "back" && Dialog.Current != null)
+            Dialog.Current.Cancel();
+        else if (step == "back")
             Presenter.MoveBack();
         else if (step.StartsWith("tab:"))
         {

@@ -186,6 +186,11 @@ namespace Android.App
             if (Current == this)
                 Current = null;
         }
+
+        /// <summary>
+        /// Back: the dialog closes, and none of its buttons is pressed.
+        /// </summary>
+        public void Cancel() => Dismiss();
     }
 }
 

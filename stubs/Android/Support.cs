@@ -695,13 +695,17 @@ namespace Android.Support.V7.App
 
         public void Hide() => IsShowing = false;
 
-        public void SetDisplayShowCustomEnabled(bool enabled)
-        {
-        }
+        public const int DisplayShowTitle = 8;
+        public const int DisplayShowCustom = 16;
 
-        public void SetDisplayShowTitleEnabled(bool enabled)
-        {
-        }
+        /// <summary>
+        /// What the bar shows: its title, its custom view, or both.
+        /// </summary>
+        public int DisplayOptions { get; set; } = DisplayShowTitle;
+
+        public void SetDisplayShowCustomEnabled(bool enabled) => DisplayOptions = enabled ? DisplayOptions | DisplayShowCustom : DisplayOptions & ~DisplayShowCustom;
+
+        public void SetDisplayShowTitleEnabled(bool enabled) => DisplayOptions = enabled ? DisplayOptions | DisplayShowTitle : DisplayOptions & ~DisplayShowTitle;
     }
 
     public class AppCompatActivity : Android.Support.V4.App.FragmentActivity
@@ -717,7 +721,6 @@ namespace Android.Support.V7.App
     public class AlertDialog : Dialog, IDialogInterface
     {
         private EventHandler<DialogClickEventArgs> _positive;
-        private EventHandler<DialogClickEventArgs> _negative;
         private string[] _items;
 
         public ListView ListView { get; } = new ListView();
@@ -743,12 +746,6 @@ namespace Android.Support.V7.App
             Dismiss();
         }
 
-        public void Cancel()
-        {
-            _negative?.Invoke(this, new DialogClickEventArgs(-2));
-            Dismiss();
-        }
-
         public class Builder(Context context, int themeResId)
         {
             private readonly AlertDialog _dialog = new AlertDialog(context, themeResId);
@@ -767,11 +764,7 @@ namespace Android.Support.V7.App
                 return this;
             }
 
-            public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler)
-            {
-                _dialog._negative = handler;
-                return this;
-            }
+            public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) => this;
 
             public AlertDialog Create() => _dialog;
         }
@@ -785,8 +778,25 @@ namespace Android.Support.V7.Widget
     {
     }
 
+    /// <summary>
+    /// A toolbar. One whose element names a navigationIcon holds its up arrow, an image button
+    /// that a finger taps, and the tap raises NavigationClick.
+    /// </summary>
     public class Toolbar : ViewGroup
     {
+        public Toolbar()
+        {
+        }
+
+        public Toolbar(Android.Content.Context context, Android.Util.IAttributeSet attrs) : base(context, attrs)
+        {
+            if ((attrs as Android.Util.AttributeSet)?["navigationIcon"] == null)
+                return;
+            var up = new Android.Widget.ImageButton();
+            up.Click += (sender, e) => NavigationClick?.Invoke(this, new NavigationClickEventArgs());
+            AddView(up);
+        }
+
         public string Title { get; set; }
 
         public event EventHandler<NavigationClickEventArgs> NavigationClick;

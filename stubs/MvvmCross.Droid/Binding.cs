@@ -264,7 +264,8 @@ namespace MvvmCross.Binding.BindingContext
 
         /// <summary>
         /// Copies the source value now and at each change of a property along the path ('text' is
-        /// that text); a source the data context does not have leaves the target as it is. It
+        /// that text); a source property the data context's type lacks gives the target its type's
+        /// default, as a failing converter does, and no data context leaves the target as it is. It
         /// listens before the first copy, and one copy runs at a time, so a change made on another
         /// thread meanwhile is not lost. Where the view reports its own change of the target, the
         /// binding is two-way (unless OneWay): the new value is set on the source's last property.
@@ -278,21 +279,25 @@ namespace MvvmCross.Binding.BindingContext
             var updating = false;
             void Update()
             {
-                if (_targetBinding == null && (_targetProperty == null || !_targetProperty.CanWrite) || first != null && !literal && context.DataContext?.GetType().GetProperty(first) == null)
+                if (_targetBinding == null && (_targetProperty == null || !_targetProperty.CanWrite) || first != null && !literal && context.DataContext == null)
                     return;
                 lock (this)
                 {
-                    var value = Read(context.DataContext, _sourcePath);
-                    // A converter that fails gives the target its type's default.
+                    // A source property the type lacks, or a converter that fails, gives the target
+                    // its type's default.
+                    var failed = first != null && !literal && context.DataContext.GetType().GetProperty(first) == null;
+                    var value = failed ? null : Read(context.DataContext, _sourcePath);
                     try
                     {
-                        if (_converter != null)
+                        if (_converter != null && !failed)
                             value = _converter.Convert(value, _targetBinding != null ? typeof(object) : _targetProperty.PropertyType, _converterParameter, System.Globalization.CultureInfo.CurrentUICulture);
                     }
                     catch (Exception)
                     {
-                        value = _targetBinding == null && _targetProperty.PropertyType.IsValueType ? Activator.CreateInstance(_targetProperty.PropertyType) : null;
+                        failed = true;
                     }
+                    if (failed)
+                        value = _targetBinding == null && _targetProperty.PropertyType.IsValueType ? Activator.CreateInstance(_targetProperty.PropertyType) : null;
                     if (_targetBinding != null)
                     {
                         _targetBinding.SetValue(value);

@@ -52,7 +52,9 @@ public class HomeTests : AppTest
         await ((MvvmCross.Commands.IMvxAsyncCommand)home.MatchesItems[0].MainButtonCommand).ExecuteAsync();
         Assert.IsType<Core.ViewModels.Match.MatchMainViewModel>(PhoneHost.Screen);
         Assert.False(activity.SupportActionBar.IsShowing);
-        await PhoneHost.StepAsync("back");
+        // Its toolbar's up arrow goes back.
+        PhoneHost.Presenter.Current.Fragment.View.FindViewById<Android.Support.V7.Widget.Toolbar>(Droid.Phone.Resource.Id.toolbar).GetChildAt(0).PerformClick();
+        await Until(() => PhoneHost.Screen == home);
         Assert.True(activity.SupportActionBar.IsShowing);
         Assert.Equal(1, activity.Toolbar.ChildCount);
         Assert.Equal(2, PhoneHost.Presenter.Current.Fragment.View.FindViewById<Droid.Phone.Controls.BindableViewPager.BindableViewPager>(Droid.Phone.Resource.Id.matchesViewPager).CurrentItem);
@@ -61,6 +63,13 @@ public class HomeTests : AppTest
         await ((MvvmCross.Commands.IMvxAsyncCommand)home.MatchesItems[0].MainButtonCommand).ExecuteAsync();
         await PhoneHost.StepAsync("tab:4");
         Assert.False(PhoneHost.Presenter.CanPop());
+
+        // A team chosen there moves Home's match pager, made again under the tabs, to its default match.
+        await PhoneHost.StepAsync("SelectTeamCommand");
+        await PhoneHost.StepAsync("tap:1");
+        await PhoneHost.StepAsync("tab:0");
+        matches = PhoneHost.Presenter.Current.Fragment.View.FindViewById<Droid.Phone.Controls.BindableViewPager.BindableViewPager>(Droid.Phone.Resource.Id.matchesViewPager);
+        await Until(() => home.Team?.Id == 2 && matches.CurrentItem == home.DefaultMatchItemIndex);
     }
 
     [Fact]

@@ -63,5 +63,9 @@ public class LightShowTests : AppTest
         Assert.False(show.IsAnimationOn);
         await PhoneHost.StepAsync("CloseCommand");
         Assert.Same(show, PhoneHost.Screen);
+
+        // A tab tap closes the show, which shows the action bar as it goes, before Championship hides it.
+        await PhoneHost.StepAsync("tab:1");
+        Assert.False(((Norvarel.Droid.Phone.MainActivity)Microsoft.Maui.ApplicationModel.Platform.CurrentActivity).SupportActionBar.IsShowing);
     }
 }

@@ -43,6 +43,11 @@ namespace Norvarel.Droid.Phone.Base
         /// </summary>
         FragmentBackStackEntry _tab;
 
+        /// <summary>
+        /// Set while all pushed screens close, so those they covered are not shown on the way.
+        /// </summary>
+        bool _closingAll;
+
         public CommonAndroidViewPresenter(int contentLayoutId, IEnumerable<Assembly> androidViewAssemblies, int contentModalsLayoutId = -1) : base(androidViewAssemblies)
         {
         }
@@ -91,7 +96,7 @@ namespace Norvarel.Droid.Phone.Base
         /// <summary>
         /// Shows the screen on top. The screen a pushed screen covers loses its view, as one
         /// replaced by a push does (Replace in the Push attribute), and makes it again when it is
-        /// on top again; the other tabs are hidden and wait paused.
+        /// on top again; the other tabs are hidden and wait paused, with their views.
         /// </summary>
         void ShowCurrent()
         {
@@ -99,6 +104,8 @@ namespace Norvarel.Droid.Phone.Base
             foreach (var entry in FragmentsBackStack.Where(f => f.Fragment != null && f != Current))
                 if (entry.NavigationType != NavigationType.Root || entry == _tab)
                     ft.Detach(entry.Fragment);
+                else if (entry.Fragment.IsDetached)
+                    ft.Attach(entry.Fragment).Hide(entry.Fragment).SetMaxLifecycle(entry.Fragment, AndroidX.Lifecycle.Lifecycle.State.Started);
                 else if (entry.Fragment.IsAdded && !entry.Fragment.IsHidden)
                     ft.Hide(entry.Fragment).SetMaxLifecycle(entry.Fragment, AndroidX.Lifecycle.Lifecycle.State.Started);
             if (Current?.Fragment?.IsDetached == true)
@@ -109,13 +116,13 @@ namespace Norvarel.Droid.Phone.Base
         }
 
         /// <summary>
-        /// Shows the tab of this view-model type over the other screens; its view model appears
-        /// again, as a fragment shown again does.
+        /// Shows the tab of this view-model type (else the last tab) over the other screens; its
+        /// view model appears again, as a fragment shown again does.
         /// </summary>
         public void ShowRoot(Type viewModelType)
         {
-            var root = FragmentsBackStack.FirstOrDefault(f => f.NavigationType == NavigationType.Root && f.ViewModel.GetType() == viewModelType);
-            if (root == null || root == Current)
+            var root = FragmentsBackStack.FirstOrDefault(f => f.NavigationType == NavigationType.Root && f.ViewModel.GetType() == viewModelType) ?? _tab;
+            if (root == null || root == Current && root.Fragment?.IsDetached != true)
                 return;
             Current = _tab = root;
             ShowCurrent();
@@ -124,12 +131,15 @@ namespace Norvarel.Droid.Phone.Base
         }
 
         /// <summary>
-        /// Closes every screen pushed over the tabs, as a tab activity clearing its stack does.
+        /// Closes every screen pushed over the tabs, as a tab activity clearing its stack does; the
+        /// tab to show is shown after (ShowRoot).
         /// </summary>
         public void CloseAllPushed()
         {
+            _closingAll = true;
             foreach (var entry in FragmentsBackStack.Where(f => f.NavigationType != NavigationType.Root).Reverse().ToList())
                 _ = Close(entry.ViewModel);
+            _closingAll = false;
         }
 
         public override async Task<bool> Close(IMvxViewModel viewModel)
@@ -147,7 +157,8 @@ namespace Norvarel.Droid.Phone.Base
 
             if (Current == entry)
                 Current = FragmentsBackStack.LastOrDefault(f => f.NavigationType != NavigationType.Root) ?? _tab;
-            ShowCurrent();
+            if (!_closingAll)
+                ShowCurrent();
 
             return await base.Close(viewModel);
         }

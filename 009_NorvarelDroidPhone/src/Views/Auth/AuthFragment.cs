@@ -21,5 +21,13 @@ namespace Norvarel.Droid.Phone.Views.Auth
 
             return view;
         }
+
+        public override void OnResume()
+        {
+            base.OnResume();
+            // The action bar is shown again each time the screen resumes, as another screen may
+            // have hidden it.
+            ShowSupportActionBar();
+        }
     }
 }

@@ -165,6 +165,14 @@ namespace Norvarel.Droid.Phone.Views.Menu
             base.OnResume();
 
 			ShowSupportActionBar();
+
+			// Shown again while searching, the bar shows the search field, as when the view is made.
+			if (searching)
+			{
+				var supportActionbar = (Activity as AppCompatActivity)?.SupportActionBar;
+				supportActionbar?.SetDisplayShowTitleEnabled(false);
+				supportActionbar?.SetDisplayShowCustomEnabled(true);
+			}
         }
 
 		/// <summary>
