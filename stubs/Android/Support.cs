@@ -788,11 +788,11 @@ namespace Android.Support.V7.Widget
         {
         }
 
-        public Toolbar(Android.Content.Context context, Android.Util.IAttributeSet attrs) : base(context, attrs)
+        public Toolbar(Context context, IAttributeSet attrs) : base(context, attrs)
         {
-            if ((attrs as Android.Util.AttributeSet)?["navigationIcon"] == null)
+            if ((attrs as AttributeSet)?["navigationIcon"] == null)
                 return;
-            var up = new Android.Widget.ImageButton();
+            var up = new ImageButton();
             up.Click += (sender, e) => NavigationClick?.Invoke(this, new NavigationClickEventArgs());
             AddView(up);
         }
