@@ -71,14 +71,23 @@ public static class PhoneHost
     /// One touch on the screen: "Name=value" sets a property (value as JSON, else text),
     /// "NameCommand" or "NameCommand:json" runs a command, "NameCommand:List[N].Items[M]" runs it
     /// on an item inside a group, "List[N].NameCommand" runs an item's own command, "tap:N" taps
-    /// item N of the dialog shown, "tab:N" taps tab N, "snackbar" taps the snackbar's action,
-    /// "back" presses back: it cancels the dialog shown, else goes back a screen.
+    /// item N of the dialog shown, "cancel" presses its Cancel button, "tab:N" taps tab N,
+    /// "snackbar" taps the snackbar's action, "back" presses back: "back" and "tab:N" cancel the
+    /// dialog shown (a touch outside it reaches nothing under it), else go back a screen or tap
+    /// the tab.
     /// </summary>
     public static async Task StepAsync(string step)
     {
         var screen = Screen;
-        if (step == "back" && Dialog.Current != null)
+        if ((step == "back" || step.StartsWith("tab:")) && Dialog.Current != null)
             Dialog.Current.Cancel();
+        else if (step == "cancel")
+        {
+            if (Dialog.Current is Android.Support.V7.App.AlertDialog alert)
+                alert.PressNegative();
+            else
+                Console.WriteLine(Dialog.Current == null ? "[no dialog is open]" : "[the dialog has no Cancel button]");
+        }
         else if (step == "back")
             Presenter.MoveBack();
         else if (step.StartsWith("tab:"))

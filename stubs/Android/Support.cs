@@ -322,6 +322,9 @@ namespace Android.Support.V4.App
         private readonly FragmentManager _manager;
         private readonly List<Action> _steps = new List<Action>();
         private readonly List<Fragment> _fragments = new List<Fragment>();
+        private readonly List<Action> _views = new List<Action>();
+        // Each fragment hidden or shown, with whether it was hidden before.
+        private readonly Dictionary<Fragment, bool> _hidden = new Dictionary<Fragment, bool>();
 
         internal FragmentTransaction(FragmentManager manager)
         {
@@ -336,7 +339,7 @@ namespace Android.Support.V4.App
                 fragment.Tag = tag;
                 fragment.FragmentManager = _manager;
                 _manager.Added.Add(fragment);
-                fragment.Create(new ViewGroup { Id = containerViewId });
+                _views.Add(() => fragment.Create(new ViewGroup { Id = containerViewId }));
             });
             return this;
         }
@@ -361,17 +364,12 @@ namespace Android.Support.V4.App
         }
 
         /// <summary>
-        /// A fragment shown again with an options menu makes it again, as the activity's menu,
-        /// made invalid, asks it.
+        /// Marks the fragment hidden or shown, before any view is made; it hears of it after.
         /// </summary>
-        private static void SetHidden(Fragment fragment, bool hidden)
+        private void SetHidden(Fragment fragment, bool hidden)
         {
-            if (fragment.IsHidden == hidden)
-                return;
+            _hidden.TryAdd(fragment, fragment.IsHidden);
             fragment.IsHidden = hidden;
-            fragment.OnHiddenChanged(hidden);
-            if (!hidden && fragment.HasOptionsMenu && fragment.IsAdded)
-                fragment.OnCreateOptionsMenu(new Menu(), new MenuInflater());
         }
 
         public FragmentTransaction Remove(Fragment fragment)
@@ -412,7 +410,7 @@ namespace Android.Support.V4.App
                     return;
                 fragment.IsDetached = false;
                 _manager.Added.Add(fragment);
-                fragment.CreateView();
+                _views.Add(fragment.CreateView);
             });
             return this;
         }
@@ -430,17 +428,30 @@ namespace Android.Support.V4.App
         public FragmentTransaction AddToBackStack(string name) => this;
 
         /// <summary>
-        /// Runs the steps, then brings each fragment they added, attached or capped to the state
+        /// Runs the steps, which mark each fragment added, attached, hidden or shown, then makes the
+        /// views of those added or attached, then tells each fragment whose hidden state changed
+        /// (one shown again with an options menu makes it again, as the activity's menu, made
+        /// invalid, asks it), then brings each fragment they added, attached or capped to the state
         /// they leave it in: an added fragment resumes unless its upper state is started.
         /// </summary>
         public int Commit()
         {
             foreach (var step in _steps)
                 step();
+            foreach (var view in _views)
+                view();
+            foreach (var fragment in _hidden.Keys.Where(f => f.IsHidden != _hidden[f]))
+            {
+                fragment.OnHiddenChanged(fragment.IsHidden);
+                if (!fragment.IsHidden && fragment.HasOptionsMenu && fragment.IsAdded)
+                    fragment.OnCreateOptionsMenu(new Menu(), new MenuInflater());
+            }
             foreach (var fragment in _fragments.Distinct())
                 fragment.Resume(fragment.IsAdded && !fragment.IsDetached && fragment.MayResume);
             _steps.Clear();
             _fragments.Clear();
+            _views.Clear();
+            _hidden.Clear();
             return 0;
         }
     }
@@ -596,7 +607,8 @@ namespace Android.Support.V4.View
                                 _pages.Remove(page.Key);
                                 value.DestroyItem(this, page.Key, page.Value);
                             }
-                        ShowPage(CurrentItem);
+                        // The current page stays within the new count, reported selected if moved.
+                        Select(Math.Max(0, Math.Min(CurrentItem, value.Count - 1)));
                     };
                 ShowPage(CurrentItem);
             }
@@ -640,6 +652,14 @@ namespace Android.Support.V4.View
         {
             if (Adapter != null && (item < 0 || item >= Adapter.Count))
                 return;
+            Select(item);
+        }
+
+        /// <summary>
+        /// Shows the page, and reports it selected when it is another than the current one.
+        /// </summary>
+        private void Select(int item)
+        {
             var changed = item != CurrentItem;
             CurrentItem = item;
             ShowPage(item);
@@ -716,11 +736,12 @@ namespace Android.Support.V7.App
     }
 
     /// <summary>
-    /// A dialog with a single-choice list; showing it prints the choices.
+    /// A dialog with a single-choice list and two buttons; showing it prints the choices.
     /// </summary>
     public class AlertDialog : Dialog, IDialogInterface
     {
         private EventHandler<DialogClickEventArgs> _positive;
+        private EventHandler<DialogClickEventArgs> _negative;
         private string[] _items;
 
         public ListView ListView { get; } = new ListView();
@@ -746,6 +767,15 @@ namespace Android.Support.V7.App
             Dismiss();
         }
 
+        /// <summary>
+        /// The user presses the negative button (Cancel): its handler runs and the dialog closes.
+        /// </summary>
+        public void PressNegative()
+        {
+            _negative?.Invoke(this, new DialogClickEventArgs(-2));
+            Dismiss();
+        }
+
         public class Builder(Context context, int themeResId)
         {
             private readonly AlertDialog _dialog = new AlertDialog(context, themeResId);
@@ -764,7 +794,11 @@ namespace Android.Support.V7.App
                 return this;
             }
 
-            public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) => this;
+            public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler)
+            {
+                _dialog._negative = handler;
+                return this;
+            }
 
             public AlertDialog Create() => _dialog;
         }

@@ -46,9 +46,13 @@ public class StartTests : AppTest
     [Fact]
     public async Task BackFromAScreenOpenedOnATab_ReturnsToThatTab()
     {
-        await StartAsync();
+        // A tab tapped over the start's sign-in prompt: Home, hidden under it, keeps its team
+        // title out of the Menu's toolbar.
+        await PhoneHost.StartAsync();
+        await ((MainActivity)Microsoft.Maui.ApplicationModel.Platform.CurrentActivity).InitialViewModelsShown;
         await PhoneHost.StepAsync("tab:4");
         var menu = Assert.IsType<Core.ViewModels.Menu.MenuViewModel>(PhoneHost.Screen);
+        Assert.Equal(1, ((MainActivity)Microsoft.Maui.ApplicationModel.Platform.CurrentActivity).Toolbar.ChildCount);
         // The Menu's list holds its groups' items, and a tap runs the selection command.
         var list = PhoneHost.Presenter.Current.Fragment.View.FindViewById<MvvmCross.Droid.Support.V7.RecyclerView.MvxRecyclerView>(Norvarel.Droid.Phone.Resource.Id.rv_programs);
         Assert.Equal(menu.ItemGroups.SelectMany(g => g.Items), list.ItemsSource.Cast<object>());

@@ -84,10 +84,11 @@ namespace Norvarel.Droid.Phone.Views.Menu
 
 			global::Android.Support.V7.App.ActionBar supportActionbar = (Activity as AppCompatActivity).SupportActionBar;
 			// The search view is always set as the custom view; it shows only when custom display
-			// is enabled, as it is here while searching.
+			// is enabled, as it is here while searching, unless the Menu is hidden (OnResume does
+			// it when it is shown again).
 			supportActionbar.CustomView = searchView;
 
-            if (searching)
+            if (searching && !IsHidden)
 		    {
 				supportActionbar?.SetDisplayShowTitleEnabled(false);
 				supportActionbar?.SetDisplayShowCustomEnabled(true);
