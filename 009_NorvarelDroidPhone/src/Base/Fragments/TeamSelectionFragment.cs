@@ -62,8 +62,8 @@ namespace Norvarel.Droid.Phone.Base.Fragments
         {
             // Inflated through the binding context so the title view binds to this screen's view
             // model.
-            // A screen whose view is made while it is hidden puts it in the toolbar when shown.
             titleView = this.BindingInflate(Resource.Layout.view_toolbar_team, null, false);
+            // A screen whose view is made while it is hidden puts it in the toolbar when shown.
             ShowTitleView(!IsHidden);
         }
 
