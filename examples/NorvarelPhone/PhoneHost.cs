@@ -71,7 +71,7 @@ public static class PhoneHost
     /// One touch on the screen: "Name=value" sets a property (value as JSON, else text),
     /// "NameCommand" or "NameCommand:json" runs a command, "NameCommand:List[N].Items[M]" runs it
     /// on an item inside a group, "List[N].NameCommand" runs an item's own command, "tap:N" taps
-    /// item N of the dialog shown, "cancel" presses its Cancel button, "tab:N" taps tab N,
+    /// item N of the dialog shown, "cancel" presses its Cancel button (a date dialog's sets no date), "tab:N" taps tab N,
     /// "snackbar" taps the snackbar's action, "back" presses back: "back" and "tab:N" cancel the
     /// dialog shown (a touch outside it reaches nothing under it), else go back a screen or tap
     /// the tab.
@@ -85,6 +85,9 @@ public static class PhoneHost
         {
             if (Dialog.Current is Android.Support.V7.App.AlertDialog alert)
                 alert.PressNegative();
+            // A date dialog's Cancel button closes it and sets no date.
+            else if (Dialog.Current is DatePickerDialog date)
+                date.Cancel();
             else
                 Console.WriteLine(Dialog.Current == null ? "[no dialog is open]" : "[the dialog has no Cancel button]");
         }

@@ -961,12 +961,18 @@ namespace Android.Support.V7.Widget
                 RequestLayout();
             }
 
+            /// <summary>
+            /// The list lets the adapter go, after any pass laying the list out ends.
+            /// </summary>
             public void DetachFrom(ViewGroup list)
             {
-                lock (_lists)
-                    _lists.Remove(list);
-                foreach (var key in _holders.Keys.Where(key => key.List == list))
-                    _holders.TryRemove(key, out _);
+                lock (list)
+                {
+                    lock (_lists)
+                        _lists.Remove(list);
+                    foreach (var key in _holders.Keys.Where(key => key.List == list))
+                        _holders.TryRemove(key, out _);
+                }
             }
 
             /// <summary>
@@ -1003,16 +1009,23 @@ namespace Android.Support.V7.Widget
                         lists = _lists.ToArray();
                     foreach (var list in lists)
                     {
-                        list.RemoveAllViews();
-                        for (var position = 0; position < ItemCount; position++)
+                        lock (list)
                         {
-                            var viewType = GetItemViewType(position);
-                            if (!_holders.TryGetValue((list, position), out var kept) || kept.ViewType != viewType)
-                                _holders[(list, position)] = kept = (viewType, OnCreateViewHolder(list, viewType));
-                            var holder = kept.Holder;
-                            holder.AdapterPosition = position;
-                            OnBindViewHolder(holder, position);
-                            list.AddView(holder.ItemView);
+                            // A list that let the adapter go meanwhile gets no more rows from it.
+                            lock (_lists)
+                                if (!_lists.Contains(list))
+                                    continue;
+                            list.RemoveAllViews();
+                            for (var position = 0; position < ItemCount; position++)
+                            {
+                                var viewType = GetItemViewType(position);
+                                if (!_holders.TryGetValue((list, position), out var kept) || kept.ViewType != viewType)
+                                    _holders[(list, position)] = kept = (viewType, OnCreateViewHolder(list, viewType));
+                                var holder = kept.Holder;
+                                holder.AdapterPosition = position;
+                                OnBindViewHolder(holder, position);
+                                list.AddView(holder.ItemView);
+                            }
                         }
                     }
                 }

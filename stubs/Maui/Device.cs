@@ -33,7 +33,9 @@ namespace Microsoft.Maui.Storage
                 var values = Load();
                 values[key] = JsonConvert.SerializeObject(value);
                 Directory.CreateDirectory(Path.GetDirectoryName(FilePath));
-                File.WriteAllText(FilePath, JsonConvert.SerializeObject(values));
+                // Written beside the file and moved over it, so the file always holds a whole set.
+                File.WriteAllText(FilePath + ".new", JsonConvert.SerializeObject(values));
+                File.Move(FilePath + ".new", FilePath, true);
             }
         }
     }

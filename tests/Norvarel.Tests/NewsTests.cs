@@ -100,6 +100,13 @@ public class NewsTests : AppTest
         await PhoneHost.StepAsync("GoToFiltersCommand");
         var filters = Assert.IsType<NewsFiltersViewModel>(PhoneHost.Screen);
         Assert.Equal(3, filters.FilterItems.Count);
+        // The from date's dialog, cancelled, closes and sets no date.
+        var from = filters.DateFrom;
+        PhoneHost.Presenter.Current.Fragment.View.FindViewById(Resource.Id.filter_date_from).PerformClick();
+        Assert.IsType<Android.App.DatePickerDialog>(Android.App.Dialog.Current);
+        await PhoneHost.StepAsync("cancel");
+        Assert.Null(Android.App.Dialog.Current);
+        Assert.Equal(from, filters.DateFrom);
         await PhoneHost.StepAsync("SelectedSeason=2025/26");
         await PhoneHost.StepAsync("back");
         await Task.Delay(300);
