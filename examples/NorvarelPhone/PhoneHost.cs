@@ -71,10 +71,10 @@ public static class PhoneHost
     /// One touch on the screen: "Name=value" sets a property (value as JSON, else text),
     /// "NameCommand" or "NameCommand:json" runs a command, "NameCommand:List[N].Items[M]" runs it
     /// on an item inside a group, "List[N].NameCommand" runs an item's own command, "tap:N" taps
-    /// item N of the dialog shown, "cancel" presses its Cancel button (a date dialog's sets no date), "tab:N" taps tab N,
-    /// "snackbar" taps the snackbar's action, "back" presses back: "back" and "tab:N" cancel the
-    /// dialog shown (a touch outside it reaches nothing under it), else go back a screen or tap
-    /// the tab.
+    /// item N of the dialog shown, "cancel" presses its Cancel button (a date dialog's sets no
+    /// date), "tab:N" taps tab N, "snackbar" taps the snackbar's action, "back" presses back:
+    /// "back" and "tab:N" cancel the dialog shown (a touch outside it reaches nothing under it),
+    /// else go back a screen or tap the tab.
     /// </summary>
     public static async Task StepAsync(string step)
     {

@@ -173,7 +173,7 @@ public class HomeTests : AppTest
         // A goal's row shows its scorer in the first of three fixed slots, with no list of its own
         // to take a touch; the empty slots, and a goal type a regular goal lacks, are gone.
         await Until(() => events.ChildCount == played.Events.Count);
-        string[] Shown(object item) => events.GetChildAt(played.Events.IndexOf((MatchEventItemVM)item)) is Android.Views.ViewGroup row ? Enumerable.Range(0, row.ChildCount).Select(row.GetChildAt).Where(v => v.Visibility == Android.Views.ViewStates.Visible).Select(v => ((Android.Widget.TextView)v).Text).ToArray() : null;
+        string[] Shown(MatchGoalItemVM item) => events.GetChildAt(played.Events.IndexOf(item)) is Android.Views.ViewGroup row ? Enumerable.Range(0, row.ChildCount).Select(row.GetChildAt).Where(v => v.Visibility == Android.Views.ViewStates.Visible).Select(v => ((Android.Widget.TextView)v).Text).ToArray() : null;
         Assert.Equal(new[] { "7'", "Erik\nLund" }, Shown(goal));
         Assert.Equal(new[] { "51'", "Jonas\nEk", Core.Resources.Match.MatchResources.GoalMajorShort }, Shown(played.Events.OfType<MatchGoalItemVM>().Single(g => g.GoalType == Norvarel.API.Models.ScoreGoalType.Major)));
         var adapter = (Android.Support.V7.Widget.RecyclerView.Adapter)events.Adapter;
