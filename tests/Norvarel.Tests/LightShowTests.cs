@@ -46,6 +46,18 @@ public class LightShowTests : AppTest
     }
 
     [Fact]
+    public async Task AStartRightAfterTheConnectionCheck_GetsTheHubsFrames()
+    {
+        // The screen's check connects and disconnects; a quick tap then starts on the same
+        // connection, which must have stopped by then.
+        await StartAsync();
+        var client = MvvmCross.Mvx.IoCProvider.Resolve<Norvarel.Core.Utils.ILightShowClient>();
+        Assert.True(await client.CheckConnection());
+        Assert.True(await client.Start(3, null));
+        client.Stop();
+    }
+
+    [Fact]
     public async Task WithNoEventNow_TheErrorScreenShows_AndCloses()
     {
         var show = await OpenAsync<LightShowViewModel>();

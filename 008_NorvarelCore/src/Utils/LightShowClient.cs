@@ -46,7 +46,7 @@ public class LightShowClient : ILightShowClient
         return result;
     }
 
-    private void Disconnnect()
+    private async Task Disconnnect()
     {
         // A pending Start resolves as not started before the connection is torn down.
         _isShowStartedSource?.TrySetResult(false);
@@ -55,7 +55,7 @@ public class LightShowClient : ILightShowClient
         {
             try
             {
-                _connection.StopAsync();
+                await _connection.StopAsync();
             }
             catch (Exception ex)
             {
@@ -123,7 +123,7 @@ public class LightShowClient : ILightShowClient
 
     public void Stop()
     {
-        Disconnnect();
+        _ = Disconnnect();
     }
 
     /// <summary>
@@ -132,7 +132,8 @@ public class LightShowClient : ILightShowClient
     public async Task<bool> CheckConnection()
     {
         var connected = await Connect();
-        Disconnnect();
+        // Waits for the stop, so a Start right after the check finds the connection disconnected.
+        await Disconnnect();
         return connected;
     }
 }
