@@ -33,9 +33,11 @@ namespace Microsoft.Maui.Storage
                 var values = Load();
                 values[key] = JsonConvert.SerializeObject(value);
                 Directory.CreateDirectory(Path.GetDirectoryName(FilePath));
-                // Written beside the file and moved over it, so the file always holds a whole set.
-                File.WriteAllText(FilePath + ".new", JsonConvert.SerializeObject(values));
-                File.Move(FilePath + ".new", FilePath, true);
+                // Written beside the file, under this process's id so that another start using the
+                // same folder writes its own, and moved over it, so the file always holds a whole set.
+                var written = $"{FilePath}.{Environment.ProcessId}.new";
+                File.WriteAllText(written, JsonConvert.SerializeObject(values));
+                File.Move(written, FilePath, true);
             }
         }
     }

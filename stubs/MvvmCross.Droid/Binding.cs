@@ -410,17 +410,31 @@ namespace MvvmCross.Binding.BindingContext
         };
 
         /// <summary>
-        /// "Click": a tap on the view runs the source's command, where it can run.
+        /// "Click": a tap on the view runs the source's command, where it can run. The view is
+        /// enabled as the command can run, now and at each change of that.
         /// </summary>
         private IDisposable ApplyClick(IMvxBindingContext context)
         {
+            var view = (View)(object)_target;
             EventHandler handler = (sender, e) =>
             {
                 if (Read(context.DataContext, _sourcePath) is System.Windows.Input.ICommand command && command.CanExecute(null))
                     command.Execute(null);
             };
-            ((View)(object)_target).Click += handler;
-            return new Unsubscriber(() => ((View)(object)_target).Click -= handler);
+            view.Click += handler;
+            var bound = Read(context.DataContext, _sourcePath) as System.Windows.Input.ICommand;
+            EventHandler canExecuteChanged = (sender, e) => view.Enabled = bound.CanExecute(null);
+            if (bound != null)
+            {
+                bound.CanExecuteChanged += canExecuteChanged;
+                canExecuteChanged(bound, EventArgs.Empty);
+            }
+            return new Unsubscriber(() =>
+            {
+                view.Click -= handler;
+                if (bound != null)
+                    bound.CanExecuteChanged -= canExecuteChanged;
+            });
         }
 
         /// <summary>

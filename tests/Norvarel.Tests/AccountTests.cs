@@ -106,7 +106,11 @@ public class AccountTests : AppTest
         var auth = await OpenSignIn();
         await RunCommand(auth, "RegisterCommand");
         var phone = Assert.IsType<AuthPhoneViewModel>(PhoneHost.Screen);
-        phone.Phone = "999 555-01-01";
+        // Done is enabled once the field holds a whole number.
+        var done = Form<Android.Widget.Button>()[0];
+        Assert.False(done.Enabled);
+        Form<Android.Widget.EditText>()[0].Text = "999 555-01-01";
+        Assert.True(done.Enabled);
         await RunCommand(phone, "DoneCommand");
         var code = Assert.IsType<AuthCodeViewModel>(PhoneHost.Screen);
         Assert.False(code.SignIn);

@@ -15,13 +15,15 @@ public class LightShowTests : AppTest
     public async Task DuringAnEvent_ThePhoneTakesTheHubsColours_UntilStopped()
     {
         var show = await OpenAsync<LightShowViewModel>();
-        await Until(() => show.StartCommand.CanExecute(null));
+        // The Start button is enabled once the connection check has run.
+        var start = ((Android.Views.ViewGroup)PhoneHost.Presenter.Current.Fragment.View).BoundViews.Single(b => b.Binding.StartsWith("Click StartCommand")).View;
+        await Until(() => start.Enabled);
         var now = DateTime.UtcNow;
         LoopbackServer.Instance.Handler = (url, body) => url.StartsWith("/json/lightshow/events/") ? (200, $"[{{\"id\":1,\"timeStart\":\"{now.AddHours(-1):s}Z\",\"timeEnd\":\"{now.AddHours(1):s}Z\"}}]") : null;
         try
         {
             // A finger starts it with the screen's Start button.
-            ((Android.Views.ViewGroup)PhoneHost.Presenter.Current.Fragment.View).BoundViews.Single(b => b.Binding.StartsWith("Click StartCommand")).View.PerformClick();
+            start.PerformClick();
             await Until(() => show.IsAnimationOn);
         }
         finally
@@ -41,8 +43,12 @@ public class LightShowTests : AppTest
         var colorView = PhoneHost.Presenter.Current.Fragment.View.FindViewById(Norvarel.Droid.Phone.Resource.Id.colorView);
         await Until(() => colorView.BackgroundColor.Argb == Android.Graphics.Color.ParseColor(show.Color).Argb);
 
-        show.StopCommand.Execute(null);
+        // A finger on the colour view ends it, and the view goes.
+        Assert.True(colorView.DispatchTouchEvent(new Android.Views.MotionEvent { Action = Android.Views.MotionEventActions.Down }));
         Assert.False(show.IsAnimationOn);
+        Assert.Equal(Android.Views.ViewStates.Gone, colorView.Visibility);
+        // The touch leaves the hub's connection open; the test closes it.
+        MvvmCross.Mvx.IoCProvider.Resolve<Norvarel.Core.Utils.ILightShowClient>().Stop();
     }
 
     [Fact]

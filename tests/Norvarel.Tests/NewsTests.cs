@@ -100,9 +100,11 @@ public class NewsTests : AppTest
         await PhoneHost.StepAsync("GoToFiltersCommand");
         var filters = Assert.IsType<NewsFiltersViewModel>(PhoneHost.Screen);
         Assert.Equal(3, filters.FilterItems.Count);
-        // The from date's dialog, cancelled, closes and sets no date.
+        // The dates show as dates; the from date's dialog, cancelled, closes and sets no date.
         var from = filters.DateFrom;
-        PhoneHost.Presenter.Current.Fragment.View.FindViewById(Resource.Id.filter_date_from).PerformClick();
+        var shown = PhoneHost.Presenter.Current.Fragment.View.FindViewById<Android.Widget.TextView>(Resource.Id.filter_date_from);
+        Assert.Equal(("01 SEP/2025", "31 DEC/2026"), (shown.Text, PhoneHost.Presenter.Current.Fragment.View.FindViewById<Android.Widget.TextView>(Resource.Id.filter_date_to).Text));
+        shown.PerformClick();
         Assert.IsType<Android.App.DatePickerDialog>(Android.App.Dialog.Current);
         await PhoneHost.StepAsync("cancel");
         Assert.Null(Android.App.Dialog.Current);

@@ -154,6 +154,11 @@ public class ProfileTests : AppTest
     {
         var general = await OpenSignedIn<ProfileSettingsGeneralViewModel>();
         Assert.Equal(("Alex", "fan@hockeyclub.example"), (general.FirstName, general.Email));
+        // The birthday shows as a date, and an unset one shows nothing.
+        var birthday = PhoneHost.Presenter.Current.Fragment.View.FindViewById<Android.Widget.TextView>(Resource.Id.profile_settings_birthday);
+        Assert.Equal("12 APR/1990", birthday.Text);
+        general.Birthday = null;
+        Assert.Null(birthday.Text);
         general.LastName = " ";
         Assert.False(general.SaveCommand.CanExecute(null));
         general.LastName = "Fanning";
