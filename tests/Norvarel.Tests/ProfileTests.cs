@@ -159,10 +159,15 @@ public class ProfileTests : AppTest
         Assert.Equal("12 APR/1990", birthday.Text);
         general.Birthday = null;
         Assert.Null(birthday.Text);
+        // Save follows the names as they are typed into the view's fields.
+        var form = (Android.Views.ViewGroup)PhoneHost.Presenter.Current.Fragment.View;
+        var views = Enumerable.Range(0, form.ChildCount).Select(form.GetChildAt).ToList();
+        var (lastName, save) = (views.OfType<Android.Widget.EditText>().ElementAt(1), views.OfType<Android.Widget.Button>().Single());
         general.LastName = " ";
-        Assert.False(general.SaveCommand.CanExecute(null));
-        general.LastName = "Fanning";
-        await Run(general.SaveCommand);
+        Assert.False(save.Enabled);
+        lastName.Text = "Fanning";
+        Assert.True(save.Enabled);
+        save.PerformClick();
         await Until(() => UserInfo.LastName == "Fanning");
 
         Assert.Equal("Male", general.Gender);

@@ -29,9 +29,9 @@ namespace Norvarel.Core.ViewModels.Profile.Settings
 
         protected IUserService UserService { get; }
 
-        public string FirstName { get => _firstName; set => SetProperty(ref _firstName, value); }
+        public string FirstName { get => _firstName; set { if (SetProperty(ref _firstName, value)) SaveCommand.RaiseCanExecuteChanged(); } }
 
-        public string LastName { get => _lastName; set => SetProperty(ref _lastName, value); }
+        public string LastName { get => _lastName; set { if (SetProperty(ref _lastName, value)) SaveCommand.RaiseCanExecuteChanged(); } }
 
         public string Email { get; }
 
