@@ -43,15 +43,6 @@ public class AccountTests : AppTest
         Assert.False(string.IsNullOrEmpty(API.ApiSettings.UserToken));
     }
 
-    /// <summary>
-    /// The views of a kind on the screen's form, in the layout's order.
-    /// </summary>
-    private static List<T> Form<T>() where T : Android.Views.View
-    {
-        var form = (Android.Views.ViewGroup)PhoneHost.Presenter.Current.Fragment.View;
-        return Enumerable.Range(0, form.ChildCount).Select(form.GetChildAt).Where(v => v.GetType() == typeof(T)).Cast<T>().ToList();
-    }
-
     [Fact]
     public async Task ByEmail_NeedsSixCharacters_RefusesAWrongPassword_ThenSignsIn()
     {

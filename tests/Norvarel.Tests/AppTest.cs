@@ -60,6 +60,15 @@ public abstract class AppTest : IDisposable
             ((IMvxCommand)command).Execute(parameter);
     }
 
+    /// <summary>
+    /// The views of a kind on the screen's form, in the layout's order.
+    /// </summary>
+    protected static List<T> Form<T>() where T : Android.Views.View
+    {
+        var form = (Android.Views.ViewGroup)PhoneHost.Presenter.Current.Fragment.View;
+        return Enumerable.Range(0, form.ChildCount).Select(form.GetChildAt).Where(v => v.GetType() == typeof(T)).Cast<T>().ToList();
+    }
+
     protected static async Task<T> OpenAsync<T>(string jsonParameter = null)
     {
         await StartAsync();

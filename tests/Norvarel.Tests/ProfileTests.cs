@@ -160,9 +160,7 @@ public class ProfileTests : AppTest
         general.Birthday = null;
         Assert.Null(birthday.Text);
         // Save follows the names as they are typed into the view's fields.
-        var form = (Android.Views.ViewGroup)PhoneHost.Presenter.Current.Fragment.View;
-        var views = Enumerable.Range(0, form.ChildCount).Select(form.GetChildAt).ToList();
-        var (lastName, save) = (views.OfType<Android.Widget.EditText>().ElementAt(1), views.OfType<Android.Widget.Button>().Single());
+        var (lastName, save) = (Form<Android.Widget.EditText>()[1], Form<Android.Widget.Button>().Single());
         general.LastName = " ";
         Assert.False(save.Enabled);
         lastName.Text = "Fanning";
