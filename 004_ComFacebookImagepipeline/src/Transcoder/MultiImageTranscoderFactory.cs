@@ -43,6 +43,8 @@ namespace Com.Facebook.Imagepipeline.Transcoder {
 						global::Android.Runtime.JNIEnv.StartCreateInstance (GetType (), "(IZLcom/facebook/imagepipeline/transcoder/ImageTranscoderFactory;Ljava/lang/Integer;)V", __args),
 						JniHandleOwnership.TransferLocalRef);
 				global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "(IZLcom/facebook/imagepipeline/transcoder/ImageTranscoderFactory;Ljava/lang/Integer;)V", __args);
+				GC.KeepAlive (primaryImageTranscoderFactory);
+				GC.KeepAlive (imageTranscoderType);
 				return;
 			}
 
