@@ -135,14 +135,17 @@ namespace Norvarel.API.Services.ApiCache
 
 		public void Add(string url, long lifetimeInSeconds, RequestResult result)
 		{
+			bool startDrainer;
 			lock (_cachingQueue)
 			{
 				// A null hash marks a GET response, which TryLoadGetResult looks up by an empty
 				// hash.
 				_cachingQueue.Enqueue(ToDbo(url, null, lifetimeInSeconds, result));
+				startDrainer = !_startingDequeuing;
+				_startingDequeuing = true;
 			}
 
-			if (!_startingDequeuing)
+			if (startDrainer)
 			{
 				StartCachingQueue();
 			}
@@ -150,12 +153,15 @@ namespace Norvarel.API.Services.ApiCache
 
 		public void Add(string url, string hash, long lifetimeInSeconds, RequestResult result)
 		{
+			bool startDrainer;
 			lock (_cachingQueue)
 			{
 				_cachingQueue.Enqueue(ToDbo(url, hash, lifetimeInSeconds, result));
+				startDrainer = !_startingDequeuing;
+				_startingDequeuing = true;
 			}
 
-			if (!_startingDequeuing)
+			if (startDrainer)
 			{
 				StartCachingQueue();
 			}
