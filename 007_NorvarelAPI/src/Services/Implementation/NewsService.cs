@@ -33,10 +33,9 @@ public class NewsService : BaseService, INewsService
         // '&'.
         var url = $"{ApiSettings.Host}{NEWS_URL}?count={count}";
 
-        // searchQuery is inserted unescaped, so spaces, '&' or '=' in user input change the query
-        // string.
+        // searchQuery is escaped, so spaces, '&' or '=' in user input stay within its value.
         if (!string.IsNullOrEmpty(searchQuery))
-            url += $"&searchQuery={searchQuery}";
+            url += $"&searchQuery={Uri.EscapeDataString(searchQuery)}";
 
         // Dates are formatted without a time zone and then escaped, so the ':' characters are
         // percent-encoded, e.g. 2024-03-01T18:30:00 becomes 2024-03-01T18%3A30%3A00.
