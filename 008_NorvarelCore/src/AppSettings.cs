@@ -419,8 +419,10 @@ namespace Norvarel.Core
                 if (LastMatchEventsScrolledCached != DateTime.MinValue)
                     return LastMatchEventsScrolledCached;
 
-                // A missing key defaults to now, so a fresh install counts as scrolled for the
+                // The first read stores now, so a fresh install counts as scrolled for the
                 // next 14 days.
+                if (!Preferences.ContainsKey(nameof(LastMatchEventsScrolled)))
+                    Preferences.Set(nameof(LastMatchEventsScrolled), DateTime.UtcNow);
                 LastMatchEventsScrolledCached = Preferences.Get(nameof(LastMatchEventsScrolled), DateTime.UtcNow);
 
                 return LastMatchEventsScrolledCached;
