@@ -100,6 +100,7 @@ public class LightShowClient : ILightShowClient
                     if (_connection.State == HubConnectionState.Connected)
                     {
                         // The first received frame marks the show as started.
+                        _connection.Remove("Frame");
                         _connection.On<string>("Frame", (message) =>
                         {
                             _isShowStartedSource.TrySetResult(true);
