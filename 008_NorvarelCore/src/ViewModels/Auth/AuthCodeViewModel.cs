@@ -325,10 +325,11 @@ namespace Norvarel.Core.ViewModels.Auth
 
         /// <summary>
         /// Starts a 120-second countdown ticking every second on a thread-pool timer; calling it
-        /// again replaces the reference without disposing the previous timer.
+        /// again disposes the previous timer before replacing it.
         /// </summary>
         private void StartTimer()
         {
+            timer?.Dispose();
             timerTime = 120;
             timer = new Timer((callback) =>
             {
