@@ -158,20 +158,31 @@ namespace Norvarel.Core.ViewModels.Championship
         
         private async Task LoadChampionshipSeasons()
         {
-            var championships 
-                = await ChampionshipApiService.GetChampionships("type_regular", OnUnbindCTS.Token);
-
-            // If no seasons come back, the previous seasons, games and groups stay as they are.
-            if (!championships.IsNullOrEmpty())
+            try
             {
-                ChampionshipSeasons = new MvxObservableCollection<ChampionshipSeasonItemVM>(
-                    championships.Select(s => new ChampionshipSeasonItemVM(s.Id, s.Season)));
+                var championships 
+                    = await ChampionshipApiService.GetChampionships("type_regular", OnUnbindCTS.Token);
 
-                // The last season in the service's order becomes the selection; this runs before
-                // LoadMatches, which reads its Id.
-                SelectedChampionshipSeason = ChampionshipSeasons?.LastOrDefault();
+                // If no seasons come back, the previous seasons, games and groups stay as they are.
+                if (!championships.IsNullOrEmpty())
+                {
+                    ChampionshipSeasons = new MvxObservableCollection<ChampionshipSeasonItemVM>(
+                        championships.Select(s => new ChampionshipSeasonItemVM(s.Id, s.Season)));
 
-                await LoadMatches();
+                    // The last season in the service's order becomes the selection; this runs before
+                    // LoadMatches, which reads its Id.
+                    SelectedChampionshipSeason = ChampionshipSeasons?.LastOrDefault();
+
+                    await LoadMatches();
+                }
+            }
+            catch (ConnectionBase.Exceptions.ConnectionException connectionException)
+            {
+                OnConnectionException(connectionException);
+            }
+            catch (Exception exception)
+            {
+                OnException(exception);
             }
         }
         
@@ -181,12 +192,17 @@ namespace Norvarel.Core.ViewModels.Championship
             {
                 var games
                     = await ChampionshipApiService.GetGames(SelectedChampionshipSeason.Id, OnUnbindCTS.Token);
-                // When the season has no games, the previous season's games stay in _allMatches
-                // and on screen.
+                // When the season has no games, the games and groups are emptied.
                 if (!games.IsNullOrEmpty())
                 {
                     _allMatches = new MvxObservableCollection<IMatchItemVM>(games.Select(SetupItem));
                     ApplyFilter();
+                }
+                else
+                {
+                    _allMatches = new MvxObservableCollection<IMatchItemVM>();
+                    Matches = new MvxObservableCollection<IMatchItemVM>();
+                    MatchGroups = new MvxObservableCollection<MatchGroupItemVM>();
                 }
             }
             catch (ConnectionBase.Exceptions.ConnectionException connectionException)
