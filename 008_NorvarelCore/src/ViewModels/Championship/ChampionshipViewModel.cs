@@ -172,17 +172,16 @@ public class ChampionshipViewModel : TeamSelectionViewModel
                 string tabId = (string)message.Parameters["tab"];
                 if (tabId == "table")
                 {
-                    // Pages is read directly; a message arriving before SetupPages has run would
-                    // find it null.
-                    _delayedSelectedPage = Pages.FirstOrDefault(p => p.Type == ChampionshipPageType.Table);
+                    // Pages is null until SetupPages has run; no page is found in that case.
+                    _delayedSelectedPage = Pages?.FirstOrDefault(p => p.Type == ChampionshipPageType.Table);
                 }
                 else if (tabId == "playoff")
                 {
-                    _delayedSelectedPage = Pages.FirstOrDefault(p => p.Type == ChampionshipPageType.PlayOff);
+                    _delayedSelectedPage = Pages?.FirstOrDefault(p => p.Type == ChampionshipPageType.PlayOff);
                 }
                 // On Android the tab switches at once; elsewhere it waits for ViewAppeared. An
                 // unknown tab id leaves the previous delayed page in place.
-                if (DeviceInfo.Platform == DevicePlatform.Android && Pages.Count > 0)
+                if (DeviceInfo.Platform == DevicePlatform.Android && Pages?.Count > 0)
                 {
                     SelectedPage = _delayedSelectedPage;
                 }
