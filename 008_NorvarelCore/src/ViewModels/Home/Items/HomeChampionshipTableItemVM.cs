@@ -64,8 +64,8 @@ namespace Norvarel.Core.ViewModels.Home.Items
             var newItems = item.Items;
             var itemsChanged = false;
 
-            // Rows are compared only by count and team name in order, so changed points with the
-            // same order leave the collection untouched and raise no change events.
+            // Rows are compared by count and by team name, games and points in order, so changed
+            // points replace the collection even when the order is the same.
             if (items.Count != newItems.Count)
             {
                 itemsChanged = true;
@@ -75,7 +75,9 @@ namespace Norvarel.Core.ViewModels.Home.Items
                 for (var i = 0; i < items.Count; i++)
                 {
                     var newItem = newItems[i];
-                    if (items[i].TeamName != newItem.TeamName)
+                    if (items[i].TeamName != newItem.TeamName
+                        || items[i].MatchesCount != newItem.MatchesCount
+                        || items[i].Points != newItem.Points)
                     {
                         itemsChanged = true;
                         break;
@@ -85,8 +87,8 @@ namespace Norvarel.Core.ViewModels.Home.Items
             
             if (itemsChanged)
             {
-                // Replacing the whole list happens only when the order or size differs, to avoid
-                // needless UI refreshes.
+                // Replacing the whole list happens only when the size, order, games or points
+                // differ, to avoid needless UI refreshes.
                 items.ReplaceWith(newItems);
             }
         }
