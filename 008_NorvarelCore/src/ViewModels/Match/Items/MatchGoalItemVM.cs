@@ -49,7 +49,7 @@ namespace Norvarel.Core.ViewModels.Match.Items
             HighlightUrl = @event.HighlightUrl;
             Highlighted = highlight;
             SetTime(@event.Time);
-            Minutes = $"{Time.Minutes}'";
+            Minutes = $"{Time.Hours * 60 + Time.Minutes}'";
             TeamLogoUrl = team.LogoUrl;
             // The players list is treated as a List of raw JSON fragments; each one is re-parsed
             // into TeamPlayer below.
