@@ -420,15 +420,14 @@ public class MatchItemVM : BaseViewModel, IMatchItemVM, ISelectableItemVM
         var homeHighlighted = IsOurTeamHomeMatch;
         var guestsHighlighted = !IsOurTeamHomeMatch;
 
-        // Null team scores or event lists are skipped, but Score itself must be non-null here or
-        // this throws.
-        var homeEvents = score.HomeTeam?.Events?.Select(scoreEvent => SetupItem(HomeTeam.Model, scoreEvent, homeHighlighted));
+        // A null Score, null team scores or null event lists are skipped.
+        var homeEvents = score?.HomeTeam?.Events?.Select(scoreEvent => SetupItem(HomeTeam.Model, scoreEvent, homeHighlighted));
         if (homeEvents != null)
         {
             events.AddRange(homeEvents);
         }
 
-        var guestsEvents = score.GuestsTeam?.Events?.Select(scoreEvent => SetupItem(GuestsTeam.Model, scoreEvent, guestsHighlighted));
+        var guestsEvents = score?.GuestsTeam?.Events?.Select(scoreEvent => SetupItem(GuestsTeam.Model, scoreEvent, guestsHighlighted));
         if (guestsEvents != null)
         {
             events.AddRange(guestsEvents);
