@@ -52,7 +52,7 @@ namespace Norvarel.Core.ViewModels.Match.Items
             if (ScoreEventType.Goal == model.Type)
             {
                 // For goals the first player is the scorer; the rest are assistants, one per line.
-                foreach (var player in model.Players?.Except(new[] { Player }))
+                foreach (var player in model.Players?.Except(new[] { Player }) ?? Enumerable.Empty<object>())
                 {
                     Subtitle += player?.ToString() + "\n";
                 }
