@@ -36,6 +36,7 @@ namespace Norvarel.Core.ViewModels.Media
 
         #region 프로퍼티
         private bool _loadedContent = false;
+        private bool _reloadFailed = false;
         private IList<BroadcastsYearsItemVM> _yearsFilterItems;
         private IList<BroadcastsMonthItemVM> _monthFilterItems;
         private IMvxCommand _filterSelected;
@@ -319,6 +320,7 @@ namespace Norvarel.Core.ViewModels.Media
         protected override async Task ReloadContent()
         {
             Loading = true;
+            _reloadFailed = false;
 
             try
             {
@@ -344,10 +346,12 @@ namespace Norvarel.Core.ViewModels.Media
             }
             catch(ConnectionException exception)
             {
+                _reloadFailed = true;
                 OnConnectionException(exception);
             }
             catch(Exception exception)
             {
+                _reloadFailed = true;
                 OnException(exception);
             }
             finally
@@ -417,7 +421,7 @@ namespace Norvarel.Core.ViewModels.Media
                 });
             }
 
-            _loadedContent = true;
+            _loadedContent = !_reloadFailed;
         }
         #endregion
     }
