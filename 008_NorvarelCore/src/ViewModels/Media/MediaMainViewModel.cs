@@ -135,9 +135,12 @@ namespace Norvarel.Core.ViewModels.Media
 				Items.Add(new MediaBroadcastsViewModel(MediaService) { Title = Core.Resources.Media.MediaResources.Broadcasts.ToUpper() });
 			}
 
-			// With parameter true this selects index 1, so at least two tabs must be enabled. With
-			// no enabled tab, Items is empty and this throws.
-			SelectedItem = Items[_startItem];
+			// With parameter true this selects index 1, or the last tab if only one is enabled. With
+			// no enabled tab, Items is empty and nothing is selected.
+			if (Items.Count > 0)
+			{
+				SelectedItem = Items[Math.Min(_startItem, Items.Count - 1)];
+			}
 			return base.Initialize();
 		}
 		public override void Unbind()
