@@ -230,6 +230,9 @@ namespace Norvarel.Core.ViewModels.Media
                 {"title", item?.Title ?? string.Empty}
             });
 
+            if (item is null)
+                return;
+
             await this.Navigate<VideoViewerViewModel, MediaItemVM>(item);
         }
 
