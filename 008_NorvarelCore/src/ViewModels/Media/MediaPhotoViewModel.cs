@@ -238,9 +238,9 @@ namespace Norvarel.Core.ViewModels.Media
 					DataLoadingStatus = DataValid
 						? DataLoadingStatus.Success
 						: DataLoadingStatus.Error;
+					_loadedContent = DataValid;
 				});
 			}
-			_loadedContent = true;
         }
 	}
 }
