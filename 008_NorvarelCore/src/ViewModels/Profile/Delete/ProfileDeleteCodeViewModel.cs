@@ -137,6 +137,7 @@ namespace Norvarel.Core.ViewModels.Profile.Delete
         {
             // A 120-second countdown. The first tick shows "1:59" and the last shows "0:00". The
             // next tick reaches -1 and stops.
+            StopTimer();
             timerTime = 120;
             // Runs on a thread-pool thread once per second, starting one second after the timer is
             // created.
