@@ -20,14 +20,14 @@ public class PlayerNewsItemVM
     #endregion
 
     /// <summary>
-    /// Accessing model.Badge throws if the news item has no badge.
+    /// Badge text and color stay null if the news item has no badge.
     /// </summary>
     public PlayerNewsItemVM(Norvarel.API.Models.News model)
     {
         Id = model.Id;
         ImageUrl = model.ImageUrl;
-        BadgeText = model.Badge.Text;
-        BadgeColor = model.Badge.Color;
+        BadgeText = model.Badge?.Text;
+        BadgeColor = model.Badge?.Color;
         Title = model.Title;
         PublicationDate = model.PublicationDate;
         IsViewed = model.IsViewed;
