@@ -191,6 +191,8 @@ namespace Norvarel.Core.ViewModels._base
                         settingsTeam = _items.FirstOrDefault(
                             it => it.Id == settingsTeam.Id)
                             ?? _items.FirstOrDefault();
+
+                        Mvx.IoCProvider.Resolve<IConnectionService>().Headers["Team"] = settingsTeam.Id.ToString();
                     }
                     else
                     {
