@@ -120,7 +120,7 @@ namespace Norvarel.Droid.Phone.Adapters
 
             // The header row binds to the adapter's own DataContext; the base bind below still
             // runs with position -1.
-            if (IsHeaderPosition(position))
+            if (UseHeader && IsHeaderPosition(position))
                 ((IMvxRecyclerViewHolder)holder).DataContext = BindingContext.DataContext;
             else if (marked)
             {
