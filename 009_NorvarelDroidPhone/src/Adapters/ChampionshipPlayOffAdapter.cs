@@ -126,7 +126,7 @@ namespace Norvarel.Droid.Phone.Adapters
         {
             int itemsSourcePosition = position - (UseHeader ? 1 : 0);
 
-            bool header = IsHeaderPosition(position);
+            bool header = UseHeader && IsHeaderPosition(position);
 
             if (header)
                 ((IMvxRecyclerViewHolder)holder).DataContext = BindingContext.DataContext;
