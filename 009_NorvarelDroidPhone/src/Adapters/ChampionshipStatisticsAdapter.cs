@@ -110,7 +110,7 @@ namespace Norvarel.Droid.Phone.Adapters
 
             // Header row takes the adapter's DataContext; other rows still go through the base
             // bind with the shifted index.
-            if (IsHeaderPosition(position))
+            if (UseHeader && IsHeaderPosition(position))
                 ((IMvxRecyclerViewHolder)holder).DataContext = BindingContext.DataContext;
             else if (marked)
             {
