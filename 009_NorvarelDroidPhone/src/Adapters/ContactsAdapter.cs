@@ -41,14 +41,15 @@ namespace Norvarel.Droid.Phone.Adapters
         public override void OnBindViewHolder(Android.Support.V7.Widget.RecyclerView.ViewHolder holder, int position)
         {
             base.OnBindViewHolder(holder, position);
+            var index = position - (UseHeader ? 1 : 0);
 
             // Checked before the set lookup, since the last contact is also in contactsPositions.
-            if (position == lastContact)
+            if (lastContact >= 0 && index == lastContact)
             {
                 holder.ItemView.LayoutParameters.Height = 66.DpToPx();
                 holder.ItemView.FindViewById(Resource.Id.ContactDoubleLine).Visibility = ViewStates.Visible;
             }
-            else if (contactsPositions.Contains(position))
+            else if (contactsPositions.Contains(index))
             {
                 holder.ItemView.LayoutParameters.Height = 56.DpToPx();
                 holder.ItemView.FindViewById(Resource.Id.ContactDoubleLine).Visibility = ViewStates.Gone;
@@ -56,8 +57,8 @@ namespace Norvarel.Droid.Phone.Adapters
         }
 
         /// <summary>
-        /// Positions are indices into the given list, so they match adapter positions only when
-        /// header offsets line up with them.
+        /// Positions are indices into the given list; binding takes the header row off the view
+        /// position before comparing.
         /// </summary>
         private void SetItemsSourceAndFindLastContact(IEnumerable value)
         {
