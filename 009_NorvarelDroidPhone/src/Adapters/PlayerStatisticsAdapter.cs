@@ -90,7 +90,7 @@ namespace Norvarel.Droid.Phone.Adapters
 				// directly.
 				return HeaderLayout;
 			}
-			if(_firstItemsInGroups.Contains(position))
+			if(_firstItemsInGroups.Contains(position - (UseHeader ? 1 : 0)))
 				return ItemWithFooterViewType;
 
 			return base.GetItemViewType(position - (UseHeader ? 1 : 0));
