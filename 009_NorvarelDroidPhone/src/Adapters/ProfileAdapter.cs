@@ -30,6 +30,12 @@ namespace Norvarel.Droid.Phone.Adapters
 		/// </summary>
 		int lastContact = -1;
 
+		/// <summary>
+		/// Rows currently shown as the last contact, with the height and separator state they had before.
+		/// </summary>
+		readonly Dictionary<RecyclerView.ViewHolder, (int Height, ViewStates Separator)> markedRows =
+			new Dictionary<RecyclerView.ViewHolder, (int Height, ViewStates Separator)>();
+
 		public ProfileAdapter(IMvxBindingContext bindingContext) : base(bindingContext)
 		{
 
@@ -46,8 +52,16 @@ namespace Norvarel.Droid.Phone.Adapters
 			// lastContact counts source items, so the header row is taken off first. With a
 			// header, view position 3 is item 2.
 			var realPos = position - (UseHeader ? 1 : 0);
+			if (markedRows.TryGetValue(holder, out var original))
+			{
+				markedRows.Remove(holder);
+				holder.ItemView.LayoutParameters.Height = original.Height;
+				holder.ItemView.FindViewById(Resource.Id.separator).Visibility = original.Separator;
+			}
 			if (realPos == lastContact)
 			{
+				markedRows[holder] = (holder.ItemView.LayoutParameters.Height,
+					holder.ItemView.FindViewById(Resource.Id.separator).Visibility);
 				holder.ItemView.LayoutParameters.Height = 66.DpToPx();
 				holder.ItemView.FindViewById(Resource.Id.separator).Visibility = ViewStates.Visible;
 			}
