@@ -27,6 +27,8 @@ namespace Norvarel.Droid.Phone.Adapters
 		/// </summary>
 		int lastContact = -2;
 
+		readonly Dictionary<RecyclerView.ViewHolder, (int Height, ViewStates Separator)> markedRows = new Dictionary<RecyclerView.ViewHolder, (int Height, ViewStates Separator)>();
+
 		public ProfileOrderInfoAdapter(IMvxBindingContext bindingContext)
 			: base(bindingContext)
 		{
@@ -44,8 +46,16 @@ namespace Norvarel.Droid.Phone.Adapters
 			var realPos = position - (UseHeader ? 1 : 0);
 			if (realPos == lastContact)
 			{
+				if (!markedRows.ContainsKey(holder))
+					markedRows[holder] = (holder.ItemView.LayoutParameters.Height, holder.ItemView.FindViewById(Resource.Id.separator).Visibility);
 				holder.ItemView.LayoutParameters.Height = 66.DpToPx();
 				holder.ItemView.FindViewById(Resource.Id.separator).Visibility = ViewStates.Visible;
+			}
+			else if (markedRows.TryGetValue(holder, out var original))
+			{
+				holder.ItemView.LayoutParameters.Height = original.Height;
+				holder.ItemView.FindViewById(Resource.Id.separator).Visibility = original.Separator;
+				markedRows.Remove(holder);
 			}
 		}
 
