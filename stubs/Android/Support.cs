@@ -1023,6 +1023,7 @@ namespace Android.Support.V7.Widget
                                     _holders[(list, position)] = kept = (viewType, OnCreateViewHolder(list, viewType));
                                 var holder = kept.Holder;
                                 holder.AdapterPosition = position;
+                                holder.ItemViewType = viewType;
                                 OnBindViewHolder(holder, position);
                                 list.AddView(holder.ItemView);
                             }
@@ -1052,6 +1053,8 @@ namespace Android.Support.V7.Widget
             public int AdapterPosition { get; internal set; }
 
             public int LayoutPosition => AdapterPosition;
+
+            public int ItemViewType { get; internal set; }
         }
 
         public abstract class LayoutManager : Java.Lang.Object

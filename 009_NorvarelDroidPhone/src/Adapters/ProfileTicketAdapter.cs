@@ -30,6 +30,18 @@ namespace Norvarel.Droid.Phone.Adapters
 		/// </summary>
 		Dictionary<int, bool> separators = new Dictionary<int, bool>();
 
+		/// <summary>
+		/// Layout values of each view type as first bound, used to reset recycled rows.
+		/// </summary>
+		Dictionary<int, RowDefaults> rowDefaults = new Dictionary<int, RowDefaults>();
+
+		private class RowDefaults
+		{
+			public int? ItemHeight;
+			public ViewStates? SeparatorVisibility;
+			public int? IconHeight;
+		}
+
 		public ProfileTicketAdapter(IMvxBindingContext bindingContext)
 			: base((IMvxAndroidBindingContext)bindingContext)
 		{
@@ -38,6 +50,7 @@ namespace Norvarel.Droid.Phone.Adapters
 		public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
 		{
 			base.OnBindViewHolder(holder, position);
+			RestoreRowDefaults(holder);
 			if (separators.ContainsKey(position))
 			{
 				bool withSummary = separators[position];
@@ -48,6 +61,28 @@ namespace Norvarel.Droid.Phone.Adapters
 					holder.ItemView.FindViewById(Resource.Id.separatorIcon).LayoutParameters.Height = 33.DpToPx();
 				}
 			}
+		}
+
+		private void RestoreRowDefaults(RecyclerView.ViewHolder holder)
+		{
+			var separator = holder.ItemView.FindViewById(Resource.Id.separator);
+			var icon = holder.ItemView.FindViewById(Resource.Id.separatorIcon);
+			if (!rowDefaults.TryGetValue(holder.ItemViewType, out var defaults))
+			{
+				rowDefaults[holder.ItemViewType] = new RowDefaults
+				{
+					ItemHeight = holder.ItemView.LayoutParameters?.Height,
+					SeparatorVisibility = separator?.Visibility,
+					IconHeight = icon?.LayoutParameters?.Height
+				};
+				return;
+			}
+			if (defaults.ItemHeight.HasValue && holder.ItemView.LayoutParameters != null)
+				holder.ItemView.LayoutParameters.Height = defaults.ItemHeight.Value;
+			if (defaults.SeparatorVisibility.HasValue && separator != null)
+				separator.Visibility = defaults.SeparatorVisibility.Value;
+			if (defaults.IconHeight.HasValue && icon?.LayoutParameters != null)
+				icon.LayoutParameters.Height = defaults.IconHeight.Value;
 		}
 
 		private void SetItemsSourceAndFindSeparators(IEnumerable value)
