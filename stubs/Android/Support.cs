@@ -1105,6 +1105,10 @@ namespace Android.Support.V7.Widget
             {
             }
 
+            public void DetachAndScrapAttachedViews(Recycler recycler)
+            {
+            }
+
             public virtual void ScrollToPosition(int position)
             {
             }

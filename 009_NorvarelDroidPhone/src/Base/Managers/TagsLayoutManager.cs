@@ -27,6 +27,7 @@ namespace Norvarel.Droid.Phone.Base.Managers
 
         public override void OnLayoutChildren(RecyclerView.Recycler recycler, RecyclerView.State state)
         {
+            DetachAndScrapAttachedViews(recycler);
             if (ItemCount <= 0)
             {
                 return;
