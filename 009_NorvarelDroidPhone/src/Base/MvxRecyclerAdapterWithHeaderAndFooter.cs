@@ -128,7 +128,7 @@ namespace Norvarel.Droid.Phone.Base
         {
             // The footer comes right after the items and the header. Example: 5 items with a
             // header puts the footer at view position 6.
-            return position == ItemsSource.Count() + (UseHeader ? 1 : 0);
+            return position == ItemsSource.Count() + (UseHeader && (ShowHeaderWhenEmpty || ItemsSource.Count() > 0) ? 1 : 0);
         }
 
         /// <summary>
@@ -205,9 +205,7 @@ namespace Norvarel.Droid.Phone.Base
                     case NotifyCollectionChangedAction.Move:
                         for (int i = 0; i < ev.NewItems.Count; i++)
                         {
-                            object oldItem = ev.OldItems[i];
-                            object newItem = ev.NewItems[i];
-                            NotifyItemMoved(GetViewPosition(oldItem), GetViewPosition(newItem));
+                            NotifyItemMoved(GetViewPosition(ev.OldStartingIndex + i), GetViewPosition(ev.NewStartingIndex + i));
                         }
 
                         break;
