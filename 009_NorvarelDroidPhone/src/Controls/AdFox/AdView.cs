@@ -98,7 +98,7 @@ namespace Norvarel.Droid.Phone.Controls.AdFox
             // thread.
             _updateBannerTimer = new System.Threading.Timer(_ =>
             {
-                LoadAd();
+                Post(() => LoadAd());
             }, null, TimeSpan.Zero, TimeSpan.FromSeconds(8));
         }
 
