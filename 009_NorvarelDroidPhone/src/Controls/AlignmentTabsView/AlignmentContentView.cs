@@ -101,8 +101,9 @@ namespace Norvarel.Droid.Phone.Controls.AlignmentTabsView
 
                          int offset = this.ComputeHorizontalScrollOffset();
                          // Each page is assumed to span exactly the inner width; a zero width, as
-                         // before layout, would make the divisions below throw.
+                         // before layout, skips the sync for this scroll event.
                          int width = MeasuredWidth - (PaddingLeft + PaddingRight);
+                         if (width <= 0) return;
                          // Example: width 1000 and offset 2300 give page 2 with itemOffset 0.3.
                          int itemIndex = offset / width;
                          float itemOffset = (float)(offset % width) / width;
