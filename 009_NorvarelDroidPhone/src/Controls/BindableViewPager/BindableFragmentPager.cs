@@ -257,7 +257,9 @@ namespace Norvarel.Droid.Phone.Controls.BindableViewPager
             // ItemsSource to be set again.
             if (DisposeAdapterOnDetached)
             {
-                Adapter?.Dispose();
+                var adapter = Adapter;
+                base.Adapter = null;
+                adapter?.Dispose();
                 itemsSource = null;
             }
             base.OnDetachedFromWindow();
