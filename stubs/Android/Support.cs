@@ -1428,6 +1428,8 @@ namespace Android.Support.Design.Widget
 
         private Action<View> _action;
 
+        private readonly List<Callback> _callbacks = new List<Callback>();
+
         public string Text { get; }
 
         public string ActionText { get; private set; }
@@ -1453,6 +1455,12 @@ namespace Android.Support.Design.Widget
 
         public Snackbar SetActionTextColor(int color) => this;
 
+        public Snackbar AddCallback(Callback callback)
+        {
+            _callbacks.Add(callback);
+            return this;
+        }
+
         public void Show()
         {
             Last = this;
@@ -1463,9 +1471,16 @@ namespace Android.Support.Design.Widget
         {
             if (Last == this)
                 Last = null;
+            foreach (var callback in _callbacks)
+                callback.OnDismissed(this, 0);
         }
 
         public void Tap() => _action?.Invoke(View);
+
+        public class Callback
+        {
+            public virtual void OnDismissed(Snackbar transientBottomBar, int e) { }
+        }
     }
 
     public class TabLayout : FrameLayout

@@ -110,10 +110,27 @@ namespace Norvarel.Droid.Phone.Services
                             snackBar.Dismiss();
                         });
                     }
+                    // Any dismissal without a tap resolves the task to false.
+                    snackBar.AddCallback(new DismissCallback(() => tcs.TrySetResult(false)));
                     snackBar.Show();
                 });
             });
             return tcs.Task;
+        }
+
+        private class DismissCallback : Snackbar.Callback
+        {
+            readonly Action onDismissed;
+
+            public DismissCallback(Action onDismissed)
+            {
+                this.onDismissed = onDismissed;
+            }
+
+            public override void OnDismissed(Snackbar transientBottomBar, int e)
+            {
+                onDismissed();
+            }
         }
 
         public async Task Error(string message)
