@@ -101,8 +101,14 @@ namespace Norvarel.Droid.Phone.Views.Home
 
         public override void OnDestroyView()
         {
-            // The page listeners added with AddOnPageChangeListener are not removed here, and the
-            // timer keeps running.
+            // The page listeners added with AddOnPageChangeListener are not removed here; the
+            // timer is unhooked and disposed.
+            if (_timer != null)
+            {
+                _timer.Elapsed -= OnElapsed;
+                _timer.Dispose();
+                _timer = null;
+            }
             _banner.CurrentPageIndexChanged -= CurrentPageIndexChanged;
             _banner.PageScrollStateChanged -= BannerPageScrollStateChanged;
 
@@ -115,6 +121,7 @@ namespace Norvarel.Droid.Phone.Views.Home
         {
             base.OnResume();
             ShowSupportActionBar();
+            RestartTimer();
             var now = DateTime.UtcNow;
             var lastReview = AppSettings.LastReviewRequested;
             // LastReviewRequested is compared against UtcNow and saved in UTC, so both sides are
@@ -142,6 +149,12 @@ namespace Norvarel.Droid.Phone.Views.Home
                 // Saved whatever the answer is, so declining also waits another 30 days.
                 AppSettings.LastReviewRequested = DateTime.UtcNow;
             }
+        }
+
+        public override void OnPause()
+        {
+            StopTimer();
+            base.OnPause();
         }
 
         private void ToggleSwipeToRefresh(bool enabled)
