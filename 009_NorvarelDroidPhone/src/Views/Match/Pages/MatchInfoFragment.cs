@@ -23,7 +23,7 @@ namespace Norvarel.Droid.Phone.Views.Match.Pages
     public class MatchInfoFragment : CommonFragment<MatchInfoViewModel>
     {
         /// <summary>
-        /// Views added to the current line cell, removed before that cell is filled again.
+        /// Views added to line cells, each removed before its own cell is filled again.
         /// </summary>
         private readonly List<View> lineViews = new List<View>();
         /// <summary>
@@ -190,11 +190,12 @@ namespace Norvarel.Droid.Phone.Views.Match.Pages
             var separator = layout.FindViewById(Resource.Id.separator);
 
             // Recycled cells still hold views from a previous bind.
-            foreach (var lv in lineViews)
+            lineViews.RemoveAll(lv =>
             {
+                if (!layout.Equals(lv.Parent)) return false;
                 layout.RemoveView(lv);
-            }
-            lineViews.Clear();
+                return true;
+            });
 
             foreach (var goal in line.Goals)
             {
