@@ -25,6 +25,7 @@ namespace Norvarel.Droid.Phone.Views.News
 		private bool fontSizesShown;
 
         private View fontSizes;
+        private ScrollView scrollView;
 		/// <summary>
 		/// One text view per font size; position i maps to FontItems[i] in FontSizeClicked.
 		/// </summary>
@@ -47,7 +48,7 @@ namespace Norvarel.Droid.Phone.Views.News
 			(fontSizeTextViews[3] = view.FindViewById<TextView>(Resource.Id.font_size_3)).Click += (s, e) => FontSizeClicked(3);
 
 			// Any scroll of the article hides an open font size bar.
-			view.FindViewById<ScrollView>(Resource.Id.scroll_view).ViewTreeObserver.ScrollChanged += ScrollChanged;
+			(scrollView = view.FindViewById<ScrollView>(Resource.Id.scroll_view)).ViewTreeObserver.ScrollChanged += ScrollChanged;
 
 			view.FindViewById<MvvmCross.Droid.Support.V7.RecyclerView.MvxRecyclerView>(Resource.Id.rv_tags).SetLayoutManager(new TagsLayoutManager());
 
@@ -124,6 +125,17 @@ namespace Norvarel.Droid.Phone.Views.News
 
 			ShowSupportActionBar();
         }
+
+		public override void OnDestroyView()
+		{
+			if (scrollView != null && scrollView.ViewTreeObserver.IsAlive)
+			{
+				scrollView.ViewTreeObserver.ScrollChanged -= ScrollChanged;
+			}
+			scrollView = null;
+
+			base.OnDestroyView();
+		}
 
 		public override void OnDestroy()
 		{
