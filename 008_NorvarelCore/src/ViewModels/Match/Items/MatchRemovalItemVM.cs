@@ -27,8 +27,8 @@ namespace Norvarel.Core.ViewModels.Match.Items
         public MatchRemovalItemVM(MatchTeam team, ScoreEvent @event)
         {
             SetTime(@event.Time);
-            // Only the minutes component of Time is shown, e.g. "12'".
-            Minutes = $"{Time.Minutes}'";
+            // The whole minutes of Time are shown, e.g. "12'", or "62'" in overtime.
+            Minutes = $"{Time.Hours * 60 + Time.Minutes}'";
             TeamLogoUrl = team.LogoUrl;
             var player = @event.Players?.FirstOrDefault()?.ToString();
             try
