@@ -56,6 +56,35 @@ public class ChampionshipTests : AppTest
     }
 
     [Fact]
+    public async Task Matches_ListAComingGameWithoutAScore_EmptyForASeasonWithoutGames_AndStopLoadingWhenSeasonsFail()
+    {
+        var championship = await OpenChampionship();
+        var matches = await ShowPage<ChampionshipMatchesViewModel>(championship, m => m.MatchGroups != null);
+        matches.SelectedChampionshipSeason = matches.ChampionshipSeasons[0];
+        string games = null;
+        LoopbackServer.Instance.Handler = (url, _) => url.StartsWith("/json/championship/2025/games/") ? (200, games)
+            : url.StartsWith("/json/championship/?") ? (500, "{}") : null;
+        try
+        {
+            games = "[{\"id\":\"105\",\"date\":\"2026-02-20T19:30:00\",\"status\":\"game_status_before\",\"homeTeam\":{\"id\":\"1\"},\"guestsTeam\":{\"id\":\"8\"}}]";
+            await ((MvvmCross.Commands.IMvxAsyncCommand)matches.SeasonChangedCommand).ExecuteAsync();
+            Assert.Equal("-", Assert.IsType<MatchItemVM>(matches.Matches.Single()).HomeTeamScore);
+
+            games = "[]";
+            await ((MvvmCross.Commands.IMvxAsyncCommand)matches.SeasonChangedCommand).ExecuteAsync();
+            Assert.Empty(matches.Matches);
+            Assert.Empty(matches.MatchGroups);
+
+            await matches.LoadContentIfNeeded();
+            Assert.False(matches.Loading);
+        }
+        finally
+        {
+            LoopbackServer.Instance.Handler = null;
+        }
+    }
+
+    [Fact]
     public async Task Table_StepsThroughItsFiltersBothWays_AndWrapsAround()
     {
         var championship = await OpenChampionship();

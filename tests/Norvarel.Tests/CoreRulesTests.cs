@@ -57,4 +57,16 @@ public class CoreRulesTests
         Assert.Equal("Отмена", GlobalResources.Cancel);
         Assert.Equal(string.Empty, localization.GetLocalizableString("Unknown", nameof(GlobalResources.Cancel)));
     }
+
+    [Fact]
+    public void MatchEvents_InOvertime_ShowTheirWholeMinute_AndAGoalWithoutPlayersStillShows()
+    {
+        var team = new Norvarel.API.Models.MatchTeam { LogoUrl = "http://127.0.0.1/img/nor.png" };
+        var goal = new Norvarel.API.Models.ScoreEvent { Type = Norvarel.API.Models.ScoreEventType.Goal, Period = "OT", Time = "62:15" };
+        var penalty = new Norvarel.API.Models.ScoreEvent { Type = Norvarel.API.Models.ScoreEventType.SendOff, Time = "64:00", Length = "2", Players = new List<object> { "Oskar Berg" } };
+        Assert.Equal(("62'", "64'"), (new Core.ViewModels.Match.Items.MatchGoalItemVM(team, goal, false).Minutes, new Core.ViewModels.Match.Items.MatchRemovalItemVM(team, penalty).Minutes));
+
+        Assert.Empty(new Core.ViewModels.Match.Items.MatchInfoLineGoalItemVM(goal, true).Players);
+        Assert.Null(new Core.ViewModels.Match.Items.MatchMoreItemVM(goal, "Norvarel", false).Subtitle);
+    }
 }

@@ -87,6 +87,12 @@ public class HelpTests : AppTest
         await PhoneHost.StepAsync("snackbar");
         await sending;
         await Until(() => LoopbackServer.ServerOutput.Any(l => l == "[feedback] t21 from Alex Fan <fan@hockeyclub.example>: The seat on my ticket does not exist, order A-1001, photo of 321 bytes"));
+
+        // A confirmation that goes away untapped, as when it times out, ends the sending too.
+        sending = ((IMvxAsyncCommand)form.DoneCommand).ExecuteAsync();
+        await Until(() => Android.Support.Design.Widget.Snackbar.Last != null);
+        Android.Support.Design.Widget.Snackbar.Last.Dismiss();
+        await Until(() => sending.IsCompleted);
     }
 
     [Fact]

@@ -84,6 +84,10 @@ public class NewsTests : AppTest
         await PhoneHost.StepAsync("SearchCommand");
         Assert.True(news.ResultsEmpty);
         Assert.Equal(Android.Views.ViewStates.Visible, nothingFound.Visibility);
+        // Text with an ampersand is searched as a whole, not cut off at it.
+        await PhoneHost.StepAsync("SearchText=Holm & Ek");
+        await PhoneHost.StepAsync("SearchCommand");
+        Assert.True(news.ResultsEmpty);
 
         // The feed starts again from its first article, and its list pages through it again.
         await PhoneHost.StepAsync("SearchText=\"\"");
