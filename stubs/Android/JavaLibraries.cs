@@ -122,7 +122,7 @@ namespace Com.Facebook.Imagepipeline.Core
     }
 }
 
-namespace Com.Facebook.Evrimex.Animation.Drawable
+namespace Com.Facebook.Fresco.Animation.Drawable
 {
     public class AnimatedDrawable2 : Android.Graphics.Drawables.Drawable
     {

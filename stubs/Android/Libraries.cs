@@ -51,7 +51,7 @@ namespace Com.Facebook.Drawee.Controller
 
 namespace Com.Facebook.Drawee.Backends.Pipeline
 {
-    public static class Evrimex
+    public static class Fresco
     {
         public static Java.Lang.Object NewDraweeControllerBuilder() => new Com.Facebook.Drawee.Controller.AbstractDraweeControllerBuilder();
     }

@@ -12,36 +12,36 @@ namespace Com.Facebook.Imagepipeline.Animated.Base
 	{
 
 		int DurationMs {
-			[Register ("getDurationMs", "()I", "GetGetDurationMsHandler:Com.Facebook.Imagepipeline.Animated.Base.IAnimatedImageFrameInvoker, Evrimex.Animated.Base")] get;
+			[Register ("getDurationMs", "()I", "GetGetDurationMsHandler:Com.Facebook.Imagepipeline.Animated.Base.IAnimatedImageFrameInvoker, Fresco.Animated.Base")] get;
 		}
 
 		int Height {
-			[Register ("getHeight", "()I", "GetGetHeightHandler:Com.Facebook.Imagepipeline.Animated.Base.IAnimatedImageFrameInvoker, Evrimex.Animated.Base")] get;
+			[Register ("getHeight", "()I", "GetGetHeightHandler:Com.Facebook.Imagepipeline.Animated.Base.IAnimatedImageFrameInvoker, Fresco.Animated.Base")] get;
 		}
 
 		int Width {
-			[Register ("getWidth", "()I", "GetGetWidthHandler:Com.Facebook.Imagepipeline.Animated.Base.IAnimatedImageFrameInvoker, Evrimex.Animated.Base")] get;
+			[Register ("getWidth", "()I", "GetGetWidthHandler:Com.Facebook.Imagepipeline.Animated.Base.IAnimatedImageFrameInvoker, Fresco.Animated.Base")] get;
 		}
 
 		int XOffset {
-			[Register ("getXOffset", "()I", "GetGetXOffsetHandler:Com.Facebook.Imagepipeline.Animated.Base.IAnimatedImageFrameInvoker, Evrimex.Animated.Base")] get;
+			[Register ("getXOffset", "()I", "GetGetXOffsetHandler:Com.Facebook.Imagepipeline.Animated.Base.IAnimatedImageFrameInvoker, Fresco.Animated.Base")] get;
 		}
 
 		int YOffset {
-			[Register ("getYOffset", "()I", "GetGetYOffsetHandler:Com.Facebook.Imagepipeline.Animated.Base.IAnimatedImageFrameInvoker, Evrimex.Animated.Base")] get;
+			[Register ("getYOffset", "()I", "GetGetYOffsetHandler:Com.Facebook.Imagepipeline.Animated.Base.IAnimatedImageFrameInvoker, Fresco.Animated.Base")] get;
 		}
 
 		/// <summary>
 		/// Maps to the Java "dispose" method and also satisfies IDisposable.Dispose.
 		/// </summary>
-		[Register ("dispose", "()V", "GetDisposeHandler:Com.Facebook.Imagepipeline.Animated.Base.IAnimatedImageFrameInvoker, Evrimex.Animated.Base")]
+		[Register ("dispose", "()V", "GetDisposeHandler:Com.Facebook.Imagepipeline.Animated.Base.IAnimatedImageFrameInvoker, Fresco.Animated.Base")]
 		void Dispose ();
 
 		/// <summary>
 		/// The signature "(IILandroid/graphics/Bitmap;)V" takes two ints before the bitmap; order
 		/// must match the Java declaration.
 		/// </summary>
-		[Register ("renderFrame", "(IILandroid/graphics/Bitmap;)V", "GetRenderFrame_IILandroid_graphics_Bitmap_Handler:Com.Facebook.Imagepipeline.Animated.Base.IAnimatedImageFrameInvoker, Evrimex.Animated.Base")]
+		[Register ("renderFrame", "(IILandroid/graphics/Bitmap;)V", "GetRenderFrame_IILandroid_graphics_Bitmap_Handler:Com.Facebook.Imagepipeline.Animated.Base.IAnimatedImageFrameInvoker, Fresco.Animated.Base")]
 		void RenderFrame (int p0, int p1, global::Android.Graphics.Bitmap? p2);
 	}
 }

@@ -12,14 +12,14 @@ namespace Com.Facebook.Imagepipeline.Animated.Factory
 	public interface IAnimatedImageDecoder : global::Android.Runtime.IJavaObject, IDisposable
 	{
 
-		[Register ("decode", "(Ljava/nio/ByteBuffer;)Lcom/facebook/imagepipeline/animated/base/AnimatedImage;", "GetDecode_Ljava_nio_ByteBuffer_Handler:Com.Facebook.Imagepipeline.Animated.Factory.IAnimatedImageDecoderInvoker, Evrimex.Animated.Base")]
+		[Register ("decode", "(Ljava/nio/ByteBuffer;)Lcom/facebook/imagepipeline/animated/base/AnimatedImage;", "GetDecode_Ljava_nio_ByteBuffer_Handler:Com.Facebook.Imagepipeline.Animated.Factory.IAnimatedImageDecoderInvoker, Fresco.Animated.Base")]
 		global::Com.Facebook.Imagepipeline.Animated.Base.IAnimatedImage? Decode (global::Java.Nio.ByteBuffer? p0);
 
 		/// <summary>
 		/// The long and int follow the Java signature "(JI)"; the long is passed to Java unchanged,
 		/// so it must be valid for the Java implementation to read.
 		/// </summary>
-		[Register ("decode", "(JI)Lcom/facebook/imagepipeline/animated/base/AnimatedImage;", "GetDecode_JIHandler:Com.Facebook.Imagepipeline.Animated.Factory.IAnimatedImageDecoderInvoker, Evrimex.Animated.Base")]
+		[Register ("decode", "(JI)Lcom/facebook/imagepipeline/animated/base/AnimatedImage;", "GetDecode_JIHandler:Com.Facebook.Imagepipeline.Animated.Factory.IAnimatedImageDecoderInvoker, Fresco.Animated.Base")]
 		global::Com.Facebook.Imagepipeline.Animated.Base.IAnimatedImage? Decode (long p0, int p1);
 	}
 }

@@ -115,11 +115,11 @@ namespace Com.Facebook.Imagepipeline.Animated.Impl
 		public interface ICallback : IJavaObject, IDisposable {
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.facebook.imagepipeline.animated.impl']/class[@name='AnimatedImageCompositor.Callback']/method[@name='getCachedBitmap' and count(parameter)=1 and parameter[1][@type='int']"
-			[Register ("getCachedBitmap", "(I)Lcom/facebook/common/references/CloseableReference;", "GetGetCachedBitmap_IHandler:Com.Facebook.Imagepipeline.Animated.Impl.AnimatedImageCompositor/ICallbackInvoker, Evrimex.Animated.Base")]
+			[Register ("getCachedBitmap", "(I)Lcom/facebook/common/references/CloseableReference;", "GetGetCachedBitmap_IHandler:Com.Facebook.Imagepipeline.Animated.Impl.AnimatedImageCompositor/ICallbackInvoker, Fresco.Animated.Base")]
 			global::Com.Facebook.Common.References.CloseableReference GetCachedBitmap (int p0);
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.facebook.imagepipeline.animated.impl']/class[@name='AnimatedImageCompositor.Callback']/method[@name='onIntermediateResult' and count(parameter)=2 and parameter[1][@type='int'] and parameter[2][@type='android.graphics.Bitmap']"
-			[Register ("onIntermediateResult", "(ILandroid/graphics/Bitmap;)V", "GetOnIntermediateResult_ILandroid_graphics_Bitmap_Handler:Com.Facebook.Imagepipeline.Animated.Impl.AnimatedImageCompositor/ICallbackInvoker, Evrimex.Animated.Base")]
+			[Register ("onIntermediateResult", "(ILandroid/graphics/Bitmap;)V", "GetOnIntermediateResult_ILandroid_graphics_Bitmap_Handler:Com.Facebook.Imagepipeline.Animated.Impl.AnimatedImageCompositor/ICallbackInvoker, Fresco.Animated.Base")]
 			void OnIntermediateResult (int p0, global::Android.Graphics.Bitmap p1);
 		}
 

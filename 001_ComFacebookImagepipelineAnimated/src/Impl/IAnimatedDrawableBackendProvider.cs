@@ -15,7 +15,7 @@ namespace Com.Facebook.Imagepipeline.Animated.Impl
 		/// The Java method is named "get", exposed as Get; both parameters follow the order of the
 		/// JNI signature.
 		/// </summary>
-		[Register ("get", "(Lcom/facebook/imagepipeline/animated/base/AnimatedImageResult;Landroid/graphics/Rect;)Lcom/facebook/imagepipeline/animated/base/AnimatedDrawableBackend;", "GetGet_Lcom_facebook_imagepipeline_animated_base_AnimatedImageResult_Landroid_graphics_Rect_Handler:Com.Facebook.Imagepipeline.Animated.Impl.IAnimatedDrawableBackendProviderInvoker, Evrimex.Animated.Base")]
+		[Register ("get", "(Lcom/facebook/imagepipeline/animated/base/AnimatedImageResult;Landroid/graphics/Rect;)Lcom/facebook/imagepipeline/animated/base/AnimatedDrawableBackend;", "GetGet_Lcom_facebook_imagepipeline_animated_base_AnimatedImageResult_Landroid_graphics_Rect_Handler:Com.Facebook.Imagepipeline.Animated.Impl.IAnimatedDrawableBackendProviderInvoker, Fresco.Animated.Base")]
 		global::Com.Facebook.Imagepipeline.Animated.Base.IAnimatedDrawableBackend? Get (global::Com.Facebook.Imagepipeline.Animated.Base.AnimatedImageResult? p0, global::Android.Graphics.Rect? p1);
 	}
 }

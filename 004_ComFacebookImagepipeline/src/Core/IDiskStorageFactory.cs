@@ -11,7 +11,7 @@ namespace Com.Facebook.Imagepipeline.Core {
 	/// Builds the disk storage for one cache config; the result is nullable, so callers must check
 	/// it before use.
 	/// </summary>
-	[Register ("get", "(Lcom/facebook/cache/disk/DiskCacheConfig;)Lcom/facebook/cache/disk/DiskStorage;", "GetGet_Lcom_facebook_cache_disk_DiskCacheConfig_Handler:Com.Facebook.Imagepipeline.Core.IDiskStorageFactoryInvoker, Evrimex.ImagePipeline")]
+	[Register ("get", "(Lcom/facebook/cache/disk/DiskCacheConfig;)Lcom/facebook/cache/disk/DiskStorage;", "GetGet_Lcom_facebook_cache_disk_DiskCacheConfig_Handler:Com.Facebook.Imagepipeline.Core.IDiskStorageFactoryInvoker, Fresco.ImagePipeline")]
 		Com.Facebook.Cache.Disk.IDiskStorage? Get (Com.Facebook.Cache.Disk.DiskCacheConfig p0);
 
 	}

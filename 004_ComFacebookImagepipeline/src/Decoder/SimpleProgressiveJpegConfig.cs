@@ -143,7 +143,7 @@ namespace Com.Facebook.Imagepipeline.Decoder {
 			/// </summary>
 			int GoodEnoughScanNumber {
 				// Metadata.xml XPath interface reference: path="/package[@name='com.facebook.imagepipeline.decoder']/interface[@name='SimpleProgressiveJpegConfig.DynamicValueConfig']/method[@name='getGoodEnoughScanNumber' and count(parameter)=0]"
-				[Register ("getGoodEnoughScanNumber", "()I", "GetGetGoodEnoughScanNumberHandler:Com.Facebook.Imagepipeline.Decoder.SimpleProgressiveJpegConfig/IDynamicValueConfigInvoker, Evrimex.ImagePipeline")]
+				[Register ("getGoodEnoughScanNumber", "()I", "GetGetGoodEnoughScanNumberHandler:Com.Facebook.Imagepipeline.Decoder.SimpleProgressiveJpegConfig/IDynamicValueConfigInvoker, Fresco.ImagePipeline")]
 				get;
 			}
 
@@ -152,7 +152,7 @@ namespace Com.Facebook.Imagepipeline.Decoder {
 			/// </summary>
 			global::System.Collections.Generic.IList<global::Java.Lang.Integer> ScansToDecode {
 				// Metadata.xml XPath interface reference: path="/package[@name='com.facebook.imagepipeline.decoder']/interface[@name='SimpleProgressiveJpegConfig.DynamicValueConfig']/method[@name='getScansToDecode' and count(parameter)=0]"
-				[Register ("getScansToDecode", "()Ljava/util/List;", "GetGetScansToDecodeHandler:Com.Facebook.Imagepipeline.Decoder.SimpleProgressiveJpegConfig/IDynamicValueConfigInvoker, Evrimex.ImagePipeline")]
+				[Register ("getScansToDecode", "()Ljava/util/List;", "GetGetScansToDecodeHandler:Com.Facebook.Imagepipeline.Decoder.SimpleProgressiveJpegConfig/IDynamicValueConfigInvoker, Fresco.ImagePipeline")]
 				get;
 			}
 

@@ -13,7 +13,7 @@ namespace Com.Facebook.Imagepipeline.Request {
 		/// </summary>
 		ImageRequest? ImageRequest {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.facebook.imagepipeline.request']/interface[@name='HasImageRequest']/method[@name='getImageRequest' and count(parameter)=0]"
-			[Register ("getImageRequest", "()Lcom/facebook/imagepipeline/request/ImageRequest;", "GetGetImageRequestHandler:Com.Facebook.Imagepipeline.Request.IHasImageRequestInvoker, Evrimex.ImagePipeline")] get;
+			[Register ("getImageRequest", "()Lcom/facebook/imagepipeline/request/ImageRequest;", "GetGetImageRequestHandler:Com.Facebook.Imagepipeline.Request.IHasImageRequestInvoker, Fresco.ImagePipeline")] get;
 		}
 	}
 
@@ -26,7 +26,7 @@ namespace Com.Facebook.Imagepipeline.Request {
 		/// </summary>
 		string? Name {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.facebook.imagepipeline.request']/interface[@name='Postprocessor']/method[@name='getName' and count(parameter)=0]"
-			[Register ("getName", "()Ljava/lang/String;", "GetGetNameHandler:Com.Facebook.Imagepipeline.Request.IPostprocessorInvoker, Evrimex.ImagePipeline")] get;
+			[Register ("getName", "()Ljava/lang/String;", "GetGetNameHandler:Com.Facebook.Imagepipeline.Request.IPostprocessorInvoker, Fresco.ImagePipeline")] get;
 		}
 
 		/// <summary>
@@ -35,7 +35,7 @@ namespace Com.Facebook.Imagepipeline.Request {
 		/// </summary>
 		Com.Facebook.Cache.Common.ICacheKey? PostprocessorCacheKey {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.facebook.imagepipeline.request']/interface[@name='Postprocessor']/method[@name='getPostprocessorCacheKey' and count(parameter)=0]"
-			[Register ("getPostprocessorCacheKey", "()Lcom/facebook/cache/common/CacheKey;", "GetGetPostprocessorCacheKeyHandler:Com.Facebook.Imagepipeline.Request.IPostprocessorInvoker, Evrimex.ImagePipeline")] get;
+			[Register ("getPostprocessorCacheKey", "()Lcom/facebook/cache/common/CacheKey;", "GetGetPostprocessorCacheKeyHandler:Com.Facebook.Imagepipeline.Request.IPostprocessorInvoker, Fresco.ImagePipeline")] get;
 		}
 	}
 
@@ -44,7 +44,7 @@ namespace Com.Facebook.Imagepipeline.Request {
 	public interface IRepeatedPostprocessor : IPostprocessor {
 
 	// Metadata.xml XPath method reference: path="/api/package[@name='com.facebook.imagepipeline.request']/interface[@name='RepeatedPostprocessor']/method[@name='setCallback' and count(parameter)=1 and parameter[1][@type='com.facebook.imagepipeline.request.RepeatedPostprocessorRunner']]"
-	[Register ("setCallback", "(Lcom/facebook/imagepipeline/request/RepeatedPostprocessorRunner;)V", "GetSetCallback_Lcom_facebook_imagepipeline_request_RepeatedPostprocessorRunner_Handler:Com.Facebook.Imagepipeline.Request.IRepeatedPostprocessorInvoker, Evrimex.ImagePipeline")]
+	[Register ("setCallback", "(Lcom/facebook/imagepipeline/request/RepeatedPostprocessorRunner;)V", "GetSetCallback_Lcom_facebook_imagepipeline_request_RepeatedPostprocessorRunner_Handler:Com.Facebook.Imagepipeline.Request.IRepeatedPostprocessorInvoker, Fresco.ImagePipeline")]
 		void SetCallback (IRepeatedPostprocessorRunner? p0);
 
 	}

@@ -9,6 +9,6 @@ namespace Com.Facebook.Imagepipeline.Request;
 public interface IRepeatedPostprocessorRunner : global::Android.Runtime.IJavaObject, global::System.IDisposable {
 
 	// Metadata.xml XPath method reference: path="/api/package[@name='com.facebook.imagepipeline.request']/interface[@name='RepeatedPostprocessorRunner']/method[@name='update' and count(parameter)=0]"
-	[global::Android.Runtime.Register("update", "()V", "GetUpdateHandler:Com.Facebook.Imagepipeline.Request.IRepeatedPostprocessorRunnerInvoker, Evrimex.ImagePipeline")]
+	[global::Android.Runtime.Register("update", "()V", "GetUpdateHandler:Com.Facebook.Imagepipeline.Request.IRepeatedPostprocessorRunnerInvoker, Fresco.ImagePipeline")]
 	void Update ();
 }

@@ -16,16 +16,16 @@ namespace Com.Facebook.Binaryresource {
 		/// The Java InputStream is surfaced as a System.IO.Stream, so callers should dispose it
 		/// like any other stream.
 		/// </summary>
-		[global::Android.Runtime.Register("openStream", "()Ljava/io/InputStream;", "GetOpenStreamHandler:Com.Facebook.Binaryresource.IBinaryResourceInvoker, Evrimex.ImagePipeline.Base")]
+		[global::Android.Runtime.Register("openStream", "()Ljava/io/InputStream;", "GetOpenStreamHandler:Com.Facebook.Binaryresource.IBinaryResourceInvoker, Fresco.ImagePipeline.Base")]
 		System.IO.Stream OpenStream ();
 
-		[global::Android.Runtime.Register("read", "()[B", "GetReadHandler:Com.Facebook.Binaryresource.IBinaryResourceInvoker, Evrimex.ImagePipeline.Base")]
+		[global::Android.Runtime.Register("read", "()[B", "GetReadHandler:Com.Facebook.Binaryresource.IBinaryResourceInvoker, Fresco.ImagePipeline.Base")]
 		byte[] Read ();
 
 		/// <summary>
 		/// Size returns a Java long, which maps to C# long, so resources above 2 GB still fit.
 		/// </summary>
-		[global::Android.Runtime.Register("size", "()J", "GetSizeHandler:Com.Facebook.Binaryresource.IBinaryResourceInvoker, Evrimex.ImagePipeline.Base")]
+		[global::Android.Runtime.Register("size", "()J", "GetSizeHandler:Com.Facebook.Binaryresource.IBinaryResourceInvoker, Fresco.ImagePipeline.Base")]
 		long Size ();
 
 	}

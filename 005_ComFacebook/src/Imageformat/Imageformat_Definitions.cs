@@ -382,11 +382,11 @@ using Java.Interop;
 					// The Register attribute names the handler method and the invoker type that
 					// Java-to-managed calls to getHeaderSize are routed through. Renaming either
 					// breaks that routing.
-					[Register ("getHeaderSize", "()I", "GetGetHeaderSizeHandler:Com.Facebook.Imageformat.ImageFormat/IFormatCheckerInvoker, Evrimex.ImagePipeline.Base")] get;
+					[Register ("getHeaderSize", "()I", "GetGetHeaderSizeHandler:Com.Facebook.Imageformat.ImageFormat/IFormatCheckerInvoker, Fresco.ImagePipeline.Base")] get;
 				}
 
 				// Metadata.xml XPath method reference: path="/api/package[@name='com.facebook.imageformat']/interface[@name='ImageFormat.FormatChecker']/method[@name='determineFormat' and count(parameter)=2 and parameter[1][@type='byte[]'] and parameter[2][@type='int']]"
-				[Register ("determineFormat", "([BI)Lcom/facebook/imageformat/ImageFormat;", "GetDetermineFormat_arrayBIHandler:Com.Facebook.Imageformat.ImageFormat/IFormatCheckerInvoker, Evrimex.ImagePipeline.Base")]
+				[Register ("determineFormat", "([BI)Lcom/facebook/imageformat/ImageFormat;", "GetDetermineFormat_arrayBIHandler:Com.Facebook.Imageformat.ImageFormat/IFormatCheckerInvoker, Fresco.ImagePipeline.Base")]
 				global::Com.Facebook.Imageformat.ImageFormat DetermineFormat (byte[] p0, int p1);
 			}
 			

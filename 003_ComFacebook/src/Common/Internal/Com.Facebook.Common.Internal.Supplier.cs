@@ -10,7 +10,7 @@ namespace Com.Facebook.Common.Internal
 	public interface ISupplier : IJavaObject, IDisposable
 	{
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.facebook.common.internal']/interface[@name='Supplier']/method[@name='get' and count(parameter)=0]"
-		[Register ("get", "()Ljava/lang/Object;", "GetGetHandler:Com.Facebook.Common.Internal.ISupplierInvoker, Evrimex.Core")]
+		[Register ("get", "()Ljava/lang/Object;", "GetGetHandler:Com.Facebook.Common.Internal.ISupplierInvoker, Fresco.Core")]
 		global::Java.Lang.Object Get ();
 
 	}

@@ -9,7 +9,7 @@ namespace Com.Facebook.Common.Memory
 	public interface IMemoryTrimmable : IJavaObject, IDisposable
 	{
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.facebook.common.memory']/interface[@name='MemoryTrimmable']/method[@name='trim' and count(parameter)=1 and parameter[1][@type='com.facebook.common.memory.MemoryTrimType']]"
-		[Register ("trim", "(Lcom/facebook/common/memory/MemoryTrimType;)V", "GetTrim_Lcom_facebook_common_memory_MemoryTrimType_Handler:Com.Facebook.Common.Memory.IMemoryTrimmableInvoker, Evrimex.Core")]
+		[Register ("trim", "(Lcom/facebook/common/memory/MemoryTrimType;)V", "GetTrim_Lcom_facebook_common_memory_MemoryTrimType_Handler:Com.Facebook.Common.Memory.IMemoryTrimmableInvoker, Fresco.Core")]
 		void Trim (global::Com.Facebook.Common.Memory.MemoryTrimType p0);
 
 	}

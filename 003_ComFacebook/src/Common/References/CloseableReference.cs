@@ -487,7 +487,7 @@ public sealed class CloseableReference : Java.Lang.Object, Java.IO.ICloseable, I
         /**
          * Called when a leak is detected in a shared reference.
          */
-        [Register("reportLeak", "(Lcom/facebook/common/references/SharedReference;)V", "GetReportLeak_Lcom_facebook_common_references_SharedReference_Handler:Com.Facebook.Common.References.CloseableReference/ILeakHandlerInvoker, Evrimex.Core")]
+        [Register("reportLeak", "(Lcom/facebook/common/references/SharedReference;)V", "GetReportLeak_Lcom_facebook_common_references_SharedReference_Handler:Com.Facebook.Common.References.CloseableReference/ILeakHandlerInvoker, Fresco.Core")]
         void ReportLeak(SharedReference p0);
     }
 }

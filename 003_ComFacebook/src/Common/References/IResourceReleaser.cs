@@ -13,7 +13,7 @@ namespace Com.Facebook.Common.References
 
 		// The Java type parameter T is erased to java.lang.Object in the signature, so any T must
 		// be passed as a Java.Lang.Object.
-		[global::Android.Runtime.Register ("release", "(Ljava/lang/Object;)V", "GetRelease_Ljava_lang_Object_Handler:Com.Facebook.Common.References.IResourceReleaserInvoker, Evrimex.Core")]
+		[global::Android.Runtime.Register ("release", "(Ljava/lang/Object;)V", "GetRelease_Ljava_lang_Object_Handler:Com.Facebook.Common.References.IResourceReleaserInvoker, Fresco.Core")]
 		void Release (global::Java.Lang.Object p0);
 	}
 }

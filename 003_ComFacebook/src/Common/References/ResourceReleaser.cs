@@ -13,7 +13,7 @@ public interface IResourceReleaser : IJavaObject, IDisposable
      * Callback for when a resource is no longer needed.
      * The value being released is possibly null.
      */
-    [Register("release", "(Ljava/lang/Object;)V", "GetRelease_Ljava_lang_Object_Handler:Com.Facebook.Common.References.IResourceReleaserInvoker, Evrimex.Core")]
+    [Register("release", "(Ljava/lang/Object;)V", "GetRelease_Ljava_lang_Object_Handler:Com.Facebook.Common.References.IResourceReleaserInvoker, Fresco.Core")]
     void Release(Java.Lang.Object p0);
 }
 

@@ -13,7 +13,7 @@ namespace Com.Facebook.Common.Time
 		/// "()J" returns a Java long, which is 64-bit, as a C# long is. Narrowing it to int would
 		/// truncate large values.
 		/// </summary>
-		[global::Android.Runtime.Register ("now", "()J", "GetNowHandler:Com.Facebook.Common.Time.IClockInvoker, Evrimex.Core")]
+		[global::Android.Runtime.Register ("now", "()J", "GetNowHandler:Com.Facebook.Common.Time.IClockInvoker, Fresco.Core")]
 		long Now ();
 	}
 }

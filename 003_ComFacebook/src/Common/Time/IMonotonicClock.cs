@@ -13,7 +13,7 @@ namespace Com.Facebook.Common.Time
 		/// This has the same Java name and signature as IClock.Now, but it binds to a different
 		/// Java interface, so the two are not interchangeable.
 		/// </summary>
-		[global::Android.Runtime.Register ("now", "()J", "GetNowHandler:Com.Facebook.Common.Time.IMonotonicClockInvoker, Evrimex.Core")]
+		[global::Android.Runtime.Register ("now", "()J", "GetNowHandler:Com.Facebook.Common.Time.IMonotonicClockInvoker, Fresco.Core")]
 		long Now ();
 	}
 }

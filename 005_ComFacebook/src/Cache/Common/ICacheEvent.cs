@@ -14,17 +14,17 @@ public interface ICacheEvent : IJavaObject
 
 	ICacheKey CacheKey
 	{
-		[global::Android.Runtime.Register("getCacheKey", "()Lcom/facebook/cache/common/CacheKey;", "GetGetCacheKeyHandler:Com.Facebook.Cache.Common.ICacheEventInvoker, Evrimex.ImagePipeline.Base")] get;
+		[global::Android.Runtime.Register("getCacheKey", "()Lcom/facebook/cache/common/CacheKey;", "GetGetCacheKeyHandler:Com.Facebook.Cache.Common.ICacheEventInvoker, Fresco.ImagePipeline.Base")] get;
 	}
 
 	long CacheLimit
 	{
-		[global::Android.Runtime.Register("getCacheLimit", "()J", "GetGetCacheLimitHandler:Com.Facebook.Cache.Common.ICacheEventInvoker, Evrimex.ImagePipeline.Base")] get;
+		[global::Android.Runtime.Register("getCacheLimit", "()J", "GetGetCacheLimitHandler:Com.Facebook.Cache.Common.ICacheEventInvoker, Fresco.ImagePipeline.Base")] get;
 	}
 
 	long CacheSize
 	{
-		[global::Android.Runtime.Register("getCacheSize", "()J", "GetGetCacheSizeHandler:Com.Facebook.Cache.Common.ICacheEventInvoker, Evrimex.ImagePipeline.Base")] get;
+		[global::Android.Runtime.Register("getCacheSize", "()J", "GetGetCacheSizeHandler:Com.Facebook.Cache.Common.ICacheEventInvoker, Fresco.ImagePipeline.Base")] get;
 	}
 
 	/// <summary>
@@ -33,7 +33,7 @@ public interface ICacheEvent : IJavaObject
 	/// </summary>
 	global::Com.Facebook.Cache.Common.CacheEventListenerEvictionReason EvictionReason
 	{
-		[global::Android.Runtime.Register("getEvictionReason", "()Lcom/facebook/cache/common/CacheEventListener$EvictionReason;", "GetGetEvictionReasonHandler:Com.Facebook.Cache.Common.ICacheEventInvoker, Evrimex.ImagePipeline.Base")] get;
+		[global::Android.Runtime.Register("getEvictionReason", "()Lcom/facebook/cache/common/CacheEventListener$EvictionReason;", "GetGetEvictionReasonHandler:Com.Facebook.Cache.Common.ICacheEventInvoker, Fresco.ImagePipeline.Base")] get;
 	}
 
 	/// <summary>
@@ -42,16 +42,16 @@ public interface ICacheEvent : IJavaObject
 	/// </summary>
 	global::Java.IO.IOException Exception
 	{
-		[global::Android.Runtime.Register("getException", "()Ljava/io/IOException;", "GetGetExceptionHandler:Com.Facebook.Cache.Common.ICacheEventInvoker, Evrimex.ImagePipeline.Base")] get;
+		[global::Android.Runtime.Register("getException", "()Ljava/io/IOException;", "GetGetExceptionHandler:Com.Facebook.Cache.Common.ICacheEventInvoker, Fresco.ImagePipeline.Base")] get;
 	}
 
 	long ItemSize
 	{
-		[global::Android.Runtime.Register("getItemSize", "()J", "GetGetItemSizeHandler:Com.Facebook.Cache.Common.ICacheEventInvoker, Evrimex.ImagePipeline.Base")] get;
+		[global::Android.Runtime.Register("getItemSize", "()J", "GetGetItemSizeHandler:Com.Facebook.Cache.Common.ICacheEventInvoker, Fresco.ImagePipeline.Base")] get;
 	}
 
 	string ResourceId
 	{
-		[global::Android.Runtime.Register("getResourceId", "()Ljava/lang/String;", "GetGetResourceIdHandler:Com.Facebook.Cache.Common.ICacheEventInvoker, Evrimex.ImagePipeline.Base")] get;
+		[global::Android.Runtime.Register("getResourceId", "()Ljava/lang/String;", "GetGetResourceIdHandler:Com.Facebook.Cache.Common.ICacheEventInvoker, Fresco.ImagePipeline.Base")] get;
 	}
 }

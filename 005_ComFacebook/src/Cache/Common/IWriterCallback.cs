@@ -11,6 +11,6 @@ public interface IWriterCallback : IJavaObject
 	/// The Java OutputStream is bound as a System.IO.Stream, and the callback writes its data into
 	/// that stream.
 	/// </summary>
-	[global::Android.Runtime.Register("write", "(Ljava/io/OutputStream;)V", "GetWrite_Ljava_io_OutputStream_Handler:Com.Facebook.Cache.Common.IWriterCallbackInvoker, Evrimex.ImagePipeline.Base")]
+	[global::Android.Runtime.Register("write", "(Ljava/io/OutputStream;)V", "GetWrite_Ljava_io_OutputStream_Handler:Com.Facebook.Cache.Common.IWriterCallbackInvoker, Fresco.ImagePipeline.Base")]
 	void Write(global::System.IO.Stream p0);
 }

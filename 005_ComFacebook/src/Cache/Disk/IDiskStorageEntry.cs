@@ -11,17 +11,17 @@ public interface IDiskStorageEntry : IJavaObject
 	/// </summary>
 	string Id
 	{
-		[global::Android.Runtime.Register("getId", "()Ljava/lang/String;", "GetGetIdHandler:Com.Facebook.Cache.Disk.IDiskStorageEntryInvoker, Evrimex.ImagePipeline.Base")] get;
+		[global::Android.Runtime.Register("getId", "()Ljava/lang/String;", "GetGetIdHandler:Com.Facebook.Cache.Disk.IDiskStorageEntryInvoker, Fresco.ImagePipeline.Base")] get;
 	}
 
 	global::Com.Facebook.Binaryresource.IBinaryResource Resource
 	{
-		[global::Android.Runtime.Register("getResource", "()Lcom/facebook/binaryresource/BinaryResource;", "GetGetResourceHandler:Com.Facebook.Cache.Disk.IDiskStorageEntryInvoker, Evrimex.ImagePipeline.Base")] get;
+		[global::Android.Runtime.Register("getResource", "()Lcom/facebook/binaryresource/BinaryResource;", "GetGetResourceHandler:Com.Facebook.Cache.Disk.IDiskStorageEntryInvoker, Fresco.ImagePipeline.Base")] get;
 	}
 
 	long Size
 	{
-		[global::Android.Runtime.Register("getSize", "()J", "GetGetSizeHandler:Com.Facebook.Cache.Disk.IDiskStorageEntryInvoker, Evrimex.ImagePipeline.Base")] get;
+		[global::Android.Runtime.Register("getSize", "()J", "GetGetSizeHandler:Com.Facebook.Cache.Disk.IDiskStorageEntryInvoker, Fresco.ImagePipeline.Base")] get;
 	}
 
 	/// <summary>
@@ -29,6 +29,6 @@ public interface IDiskStorageEntry : IJavaObject
 	/// </summary>
 	long Timestamp
 	{
-		[global::Android.Runtime.Register("getTimestamp", "()J", "GetGetTimestampHandler:Com.Facebook.Cache.Disk.IDiskStorageEntryInvoker, Evrimex.ImagePipeline.Base")] get;
+		[global::Android.Runtime.Register("getTimestamp", "()J", "GetGetTimestampHandler:Com.Facebook.Cache.Disk.IDiskStorageEntryInvoker, Fresco.ImagePipeline.Base")] get;
 	}
 }

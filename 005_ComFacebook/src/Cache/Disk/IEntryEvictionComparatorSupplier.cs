@@ -9,6 +9,6 @@ public interface IEntryEvictionComparatorSupplier : IJavaObject
 	/// <summary>
 	/// The Java method is named "get", so the C# member is Get. It returns the eviction comparator.
 	/// </summary>
-	[global::Android.Runtime.Register("get", "()Lcom/facebook/cache/disk/EntryEvictionComparator;", "GetGetHandler:Com.Facebook.Cache.Disk.IEntryEvictionComparatorSupplierInvoker, Evrimex.ImagePipeline.Base")]
+	[global::Android.Runtime.Register("get", "()Lcom/facebook/cache/disk/EntryEvictionComparator;", "GetGetHandler:Com.Facebook.Cache.Disk.IEntryEvictionComparatorSupplierInvoker, Fresco.ImagePipeline.Base")]
 	global::Com.Facebook.Cache.Disk.IEntryEvictionComparator Get();
 }

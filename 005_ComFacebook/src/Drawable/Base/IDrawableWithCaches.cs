@@ -9,6 +9,6 @@ public interface IDrawableWithCaches : IJavaObject
 	/// <summary>
 	/// This binding takes no arguments and returns nothing ("()V").
 	/// </summary>
-	[global::Android.Runtime.Register("dropCaches", "()V", "GetDropCachesHandler:Com.Facebook.Drawable.Base.IDrawableWithCachesInvoker, Evrimex.ImagePipeline.Base")]
+	[global::Android.Runtime.Register("dropCaches", "()V", "GetDropCachesHandler:Com.Facebook.Drawable.Base.IDrawableWithCachesInvoker, Fresco.ImagePipeline.Base")]
 	void DropCaches();
 }

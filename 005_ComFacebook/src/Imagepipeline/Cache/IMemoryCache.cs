@@ -12,6 +12,6 @@ namespace Com.Facebook.Imagepipeline.Cache;
 public interface IMemoryCache : IJavaObject
 {
 
-	[global::Android.Runtime.Register("contains", "(Ljava/lang/Object;)Z", "GetContains_Ljava_lang_Object_Handler:Com.Facebook.Imagepipeline.Cache.IMemoryCacheInvoker, Evrimex.ImagePipeline.Base")]
+	[global::Android.Runtime.Register("contains", "(Ljava/lang/Object;)Z", "GetContains_Ljava_lang_Object_Handler:Com.Facebook.Imagepipeline.Cache.IMemoryCacheInvoker, Fresco.ImagePipeline.Base")]
 	bool Contains(global::Java.Lang.Object p0);
 }

@@ -11,6 +11,6 @@ namespace Com.Facebook.Imagepipeline.Cache;
 public interface IValueDescriptor : IJavaObject
 {
 
-	[global::Android.Runtime.Register("getSizeInBytes", "(Ljava/lang/Object;)I", "GetGetSizeInBytes_Ljava_lang_Object_Handler:Com.Facebook.Imagepipeline.Cache.IValueDescriptorInvoker, Evrimex.ImagePipeline.Base")]
+	[global::Android.Runtime.Register("getSizeInBytes", "(Ljava/lang/Object;)I", "GetGetSizeInBytes_Ljava_lang_Object_Handler:Com.Facebook.Imagepipeline.Cache.IValueDescriptorInvoker, Fresco.ImagePipeline.Base")]
 	int GetSizeInBytes(global::Java.Lang.Object p0);
 }

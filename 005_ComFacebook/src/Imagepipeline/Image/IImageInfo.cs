@@ -9,19 +9,19 @@ namespace Com.Facebook.Imagepipeline.Image {
 	[Register ("com/facebook/imagepipeline/image/ImageInfo", "", "Com.Facebook.Imagepipeline.Image.IImageInfoInvoker")]
 	public partial interface IImageInfo : global::Java.Lang.IObject {
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.facebook.imagepipeline.image']/interface[@name='ImageInfo']/method[@name='getHeight' and count(parameter)=0]"
-		[Register ("getHeight", "()I", "GetGetHeightHandler:Com.Facebook.Imagepipeline.Image.IImageInfoInvoker, Evrimex.ImagePipeline.Base")]
+		[Register ("getHeight", "()I", "GetGetHeightHandler:Com.Facebook.Imagepipeline.Image.IImageInfoInvoker, Fresco.ImagePipeline.Base")]
 		int Height {
 			get;
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.facebook.imagepipeline.image']/interface[@name='ImageInfo']/method[@name='getQualityInfo' and count(parameter)=0]"
-		[Register ("getQualityInfo", "()Lcom/facebook/imagepipeline/image/QualityInfo;", "GetGetQualityInfoHandler:Com.Facebook.Imagepipeline.Image.IImageInfoInvoker, Evrimex.ImagePipeline.Base")]
+		[Register ("getQualityInfo", "()Lcom/facebook/imagepipeline/image/QualityInfo;", "GetGetQualityInfoHandler:Com.Facebook.Imagepipeline.Image.IImageInfoInvoker, Fresco.ImagePipeline.Base")]
 		Com.Facebook.Imagepipeline.Image.IQualityInfo? QualityInfo {
 			get;
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.facebook.imagepipeline.image']/interface[@name='ImageInfo']/method[@name='getWidth' and count(parameter)=0]"
-		[Register ("getWidth", "()I", "GetGetWidthHandler:Com.Facebook.Imagepipeline.Image.IImageInfoInvoker, Evrimex.ImagePipeline.Base")]
+		[Register ("getWidth", "()I", "GetGetWidthHandler:Com.Facebook.Imagepipeline.Image.IImageInfoInvoker, Fresco.ImagePipeline.Base")]
 		int Width {
 			get;
 		}

@@ -12,19 +12,19 @@ namespace Com.Facebook.Imagepipeline.Image {
 		/// The "is" prefix of the Java name is kept in the C# property name.
 		/// </summary>
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.facebook.imagepipeline.image']/interface[@name='QualityInfo']/method[@name='isOfFullQuality' and count(parameter)=0]"
-		[Register ("isOfFullQuality", "()Z", "GetIsOfFullQualityHandler:Com.Facebook.Imagepipeline.Image.IQualityInfoInvoker, Evrimex.ImagePipeline.Base")]
+		[Register ("isOfFullQuality", "()Z", "GetIsOfFullQualityHandler:Com.Facebook.Imagepipeline.Image.IQualityInfoInvoker, Fresco.ImagePipeline.Base")]
 		bool IsOfFullQuality {
 			get;
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.facebook.imagepipeline.image']/interface[@name='QualityInfo']/method[@name='isOfGoodEnoughQuality' and count(parameter)=0]"
-		[Register ("isOfGoodEnoughQuality", "()Z", "GetIsOfGoodEnoughQualityHandler:Com.Facebook.Imagepipeline.Image.IQualityInfoInvoker, Evrimex.ImagePipeline.Base")]
+		[Register ("isOfGoodEnoughQuality", "()Z", "GetIsOfGoodEnoughQualityHandler:Com.Facebook.Imagepipeline.Image.IQualityInfoInvoker, Fresco.ImagePipeline.Base")]
 		bool IsOfGoodEnoughQuality {
 			get;
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.facebook.imagepipeline.image']/interface[@name='QualityInfo']/method[@name='getQuality' and count(parameter)=0]"
-		[Register ("getQuality", "()I", "GetGetQualityHandler:Com.Facebook.Imagepipeline.Image.IQualityInfoInvoker, Evrimex.ImagePipeline.Base")]
+		[Register ("getQuality", "()I", "GetGetQualityHandler:Com.Facebook.Imagepipeline.Image.IQualityInfoInvoker, Fresco.ImagePipeline.Base")]
 		int Quality {
 			get;
 		}

@@ -7,11 +7,11 @@ public partial interface IBitmapTransformation : global::Android.Runtime.IJavaOb
 {
 
 	// Metadata.xml XPath method reference: path="/api/package[@name='com.facebook.imagepipeline.transformation']/class[@name='BitmapTransformation']/method[@name='modifiesTransparency' and count(parameter)=0]"
-	[Register ("modifiesTransparency", "()Z", "GetModifiesTransparencyHandler:Com.Facebook.Imagepipeline.Transformation.IBitmapTransformationInvoker, Evrimex.ImagePipeline.Base")]
+	[Register ("modifiesTransparency", "()Z", "GetModifiesTransparencyHandler:Com.Facebook.Imagepipeline.Transformation.IBitmapTransformationInvoker, Fresco.ImagePipeline.Base")]
 	bool ModifiesTransparency ();
 
 	// Metadata.xml XPath method reference: path="/api/package[@name='com.facebook.imagepipeline.transformation']/class[@name='BitmapTransformation']/method[@name='transform' and count(parameter)=1 and parameter[1][@type='android.graphics.Bitmap']]"
-	[Register ("transform", "(Landroid/graphics/Bitmap;)V", "GetTransform_Landroid_graphics_Bitmap_Handler:Com.Facebook.Imagepipeline.Transformation.IBitmapTransformationInvoker, Evrimex.ImagePipeline.Base")]
+	[Register ("transform", "(Landroid/graphics/Bitmap;)V", "GetTransform_Landroid_graphics_Bitmap_Handler:Com.Facebook.Imagepipeline.Transformation.IBitmapTransformationInvoker, Fresco.ImagePipeline.Base")]
 	void Transform (global::Android.Graphics.Bitmap? p0);
 
 }

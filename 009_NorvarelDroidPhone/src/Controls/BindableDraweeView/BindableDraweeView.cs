@@ -27,9 +27,9 @@ namespace Norvarel.Droid.Phone.Controls.BindableDraweeView
                 _imageUrl = value;
                 var uri = Android.Net.Uri.Parse(_imageUrl);
 
-                // Building a fresh controller for each URL and passing the old one lets Evrimex
+                // Building a fresh controller for each URL and passing the old one lets Fresco
                 // reuse its resources instead of leaking a second controller.
-                AbstractDraweeControllerBuilder builder = (AbstractDraweeControllerBuilder) Evrimex.NewDraweeControllerBuilder();
+                AbstractDraweeControllerBuilder builder = (AbstractDraweeControllerBuilder) Fresco.NewDraweeControllerBuilder();
                 // Animated images such as GIFs start playing as soon as they load.
                 builder.SetAutoPlayAnimations(true);
                 builder.SetOldController(Controller);
