@@ -51,9 +51,9 @@ namespace Norvarel.Core.ViewModels.Match.Items
             SetTime(@event.Time);
             Minutes = $"{Time.Hours * 60 + Time.Minutes}'";
             TeamLogoUrl = team.LogoUrl;
-            // The players list is treated as a List of raw JSON fragments; each one is re-parsed
-            // into TeamPlayer below.
-            var count = ((List<object>)@event.Players)?.Count ?? 0;
+            // The players list holds raw JSON fragments; each one is re-parsed into TeamPlayer
+            // below.
+            var count = @event.Players?.Count ?? 0;
             try
             {
                 // Always yields three entries: real players first, then empty invalid slots for
@@ -62,7 +62,7 @@ namespace Norvarel.Core.ViewModels.Match.Items
                 {
                     if (i < count)
                     {
-                        var player = JsonConvert.DeserializeObject<TeamPlayer>(((List<object>)@event.Players)[i].ToString());
+                        var player = JsonConvert.DeserializeObject<TeamPlayer>(@event.Players[i].ToString());
                         Players.Add(new PlayerItemVM()
                         {
                             Valid = true,

@@ -69,7 +69,7 @@ namespace Norvarel.Core.ViewModels.Match.Items
             Period = model.Period;
             // Only non-empty string entries become player names; any other kind of entry is
             // skipped.
-            Players = model.Players == null ? new List<string>() : ((List<object>)model.Players)
+            Players = model.Players == null ? new List<string>() : model.Players
                 .Where(p => !string.IsNullOrEmpty((p as string)))
                 .Select(p => p as string)
                 .ToList();
