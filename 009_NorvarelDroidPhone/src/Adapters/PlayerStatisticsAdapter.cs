@@ -68,7 +68,7 @@ namespace Norvarel.Droid.Phone.Adapters
 			}
 		}
 
-		HashSet<int> _firstItemsInGroups = new HashSet<int>();
+		HashSet<int> _lastItemsInGroups = new HashSet<int>();
 
 		public PlayerStatisticsAdapter(IMvxBindingContext bindingContext, int headerLayout = -1)
 			: base((IMvxAndroidBindingContext)bindingContext)
@@ -90,7 +90,7 @@ namespace Norvarel.Droid.Phone.Adapters
 				// directly.
 				return HeaderLayout;
 			}
-			if(_firstItemsInGroups.Contains(position - (UseHeader ? 1 : 0)))
+			if(_lastItemsInGroups.Contains(position - (UseHeader ? 1 : 0)))
 				return ItemWithFooterViewType;
 
 			return base.GetItemViewType(position - (UseHeader ? 1 : 0));
@@ -157,7 +157,7 @@ namespace Norvarel.Droid.Phone.Adapters
 				return;
 			}
 
-			_firstItemsInGroups = new HashSet<int>();
+			_lastItemsInGroups = new HashSet<int>();
 			var results = new List<PlayerStatisticsItemVM>();
 			var list = value as MvxObservableCollection<PlayerStatisticsGroupVM>;
 			foreach (var group in list)
@@ -166,7 +166,7 @@ namespace Norvarel.Droid.Phone.Adapters
 				if (results.Count > 0)
 				{
 					// Holds the last index of each group. Groups of 2 and 3 items give 1 and 4.
-					_firstItemsInGroups.Add(results.Count - 1);
+					_lastItemsInGroups.Add(results.Count - 1);
 				}
 			}
 			base.ItemsSource = results;
