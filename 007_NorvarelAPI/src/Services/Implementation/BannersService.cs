@@ -24,7 +24,7 @@ namespace Norvarel.API.Services.Implementation
 		public async Task<List<Banner>> GetMainBanners(CancellationToken cancellationToken)
 		{
 			return await Get<List<Banner>>(ApiSettings.Host + MAIN_BANNERS_URL,
-                ApiSettings.ApiToken, null, cancellationToken, true, 900, "2.5");
+                ApiSettings.ApiToken, null, cancellationToken, true, CACHE_NORMAL, "2.5");
         }
     }
 }

@@ -24,7 +24,7 @@ namespace Norvarel.API.Services.Implementation
         {
             // This path is joined to ApiSettings.Host, not ApiHost as the order and player
             // endpoints use.
-            var photos = await Get<List<PhotoAlbumPreview>>(ApiSettings.Host + MAIN_PHOTOS_URL, ApiSettings.ApiToken, cancellationToken: cancellationToken, cacheTime: 900);
+            var photos = await Get<List<PhotoAlbumPreview>>(ApiSettings.Host + MAIN_PHOTOS_URL, ApiSettings.ApiToken, cancellationToken: cancellationToken, cacheTime: CACHE_NORMAL);
             return photos;
         }
     }

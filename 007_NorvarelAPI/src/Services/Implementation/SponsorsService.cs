@@ -22,7 +22,7 @@ namespace Norvarel.API.Services.Implementation
         /// </summary>
         public async Task<List<Sponsors>> GetMainSponsors(CancellationToken cancellationToken)
         {
-            var sponsors = await Get<List<Sponsors>>(ApiSettings.Host + MAIN_SPONSORS_URL, ApiSettings.ApiToken, cancellationToken: cancellationToken, cacheTime: 900);
+            var sponsors = await Get<List<Sponsors>>(ApiSettings.Host + MAIN_SPONSORS_URL, ApiSettings.ApiToken, cancellationToken: cancellationToken, cacheTime: CACHE_NORMAL);
             return sponsors;
         }
     }

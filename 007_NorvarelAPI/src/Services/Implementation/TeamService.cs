@@ -26,7 +26,7 @@ namespace Norvarel.API.Services.Implementation
 
         public async Task<List<TeamPlayersGroup>> GetTeam(CancellationToken cancellationToken)
         {
-            var team = await Get<List<TeamPlayersGroup>>(ApiSettings.Host + TEAM_URL, ApiSettings.ApiToken, cancellationToken: cancellationToken, cacheTime: 900);
+            var team = await Get<List<TeamPlayersGroup>>(ApiSettings.Host + TEAM_URL, ApiSettings.ApiToken, cancellationToken: cancellationToken, cacheTime: CACHE_NORMAL);
             return team;
         }
 
@@ -54,13 +54,13 @@ namespace Norvarel.API.Services.Implementation
 
             // The query string is part of the URL, so each filter combination presumably gets its
             // own cache entry for 900 seconds.
-            var team = await Get<List<TeamPlayersGroup>>(ApiSettings.Host + listDate, ApiSettings.ApiToken, cancellationToken: cancellationToken, cacheTime: 900);
+            var team = await Get<List<TeamPlayersGroup>>(ApiSettings.Host + listDate, ApiSettings.ApiToken, cancellationToken: cancellationToken, cacheTime: CACHE_NORMAL);
             return team;
         }
 
         public async Task<TeamFilter> GetTeamFilter(CancellationToken cancellationToken)
         {
-            var team = await Get<TeamFilter>(ApiSettings.Host + TEAN_FILTERS_URL, ApiSettings.ApiToken, cancellationToken: cancellationToken, cacheTime: 900);
+            var team = await Get<TeamFilter>(ApiSettings.Host + TEAN_FILTERS_URL, ApiSettings.ApiToken, cancellationToken: cancellationToken, cacheTime: CACHE_NORMAL);
             return team;
         }
 
@@ -73,7 +73,7 @@ namespace Norvarel.API.Services.Implementation
             string apiUrl = TEAM_URL;
             if (!String.IsNullOrEmpty(playerId)) apiUrl += playerId;
 
-            var team = await Get<List<TeamPlayerInformation>>(ApiSettings.Host + apiUrl + TEAM_INFO_SUB_URL, ApiSettings.ApiToken, cancellationToken: cancellationToken, cacheTime: 900);
+            var team = await Get<List<TeamPlayerInformation>>(ApiSettings.Host + apiUrl + TEAM_INFO_SUB_URL, ApiSettings.ApiToken, cancellationToken: cancellationToken, cacheTime: CACHE_NORMAL);
             return team;
         }
 
@@ -82,7 +82,7 @@ namespace Norvarel.API.Services.Implementation
             string apiUrl = TEAM_URL;
             if (!String.IsNullOrEmpty(playerId)) apiUrl += playerId;
 
-            var team = await Get<TeamPlayerBiography>(ApiSettings.Host + apiUrl + TEAM_BIOGRAPHY_SUB_URL, ApiSettings.ApiToken, cancellationToken: cancellationToken, cacheTime: 900);
+            var team = await Get<TeamPlayerBiography>(ApiSettings.Host + apiUrl + TEAM_BIOGRAPHY_SUB_URL, ApiSettings.ApiToken, cancellationToken: cancellationToken, cacheTime: CACHE_NORMAL);
             return team;
         }
 
@@ -91,7 +91,7 @@ namespace Norvarel.API.Services.Implementation
             string apiUrl = TEAM_URL;
             if (!String.IsNullOrEmpty(playerId)) apiUrl += playerId;
 
-            var team = await Get<TeamPlayerAchievements>(ApiSettings.Host + apiUrl + TEAM_ACHIEVEMENT_SUB_URL, ApiSettings.ApiToken, cancellationToken: cancellationToken, cacheTime: 900);
+            var team = await Get<TeamPlayerAchievements>(ApiSettings.Host + apiUrl + TEAM_ACHIEVEMENT_SUB_URL, ApiSettings.ApiToken, cancellationToken: cancellationToken, cacheTime: CACHE_NORMAL);
             return team;
         }
 
@@ -110,7 +110,7 @@ namespace Norvarel.API.Services.Implementation
             if (!string.IsNullOrEmpty(lastId)) additionalApiUrl += $"&lastId={lastId}";
             if (!string.IsNullOrEmpty(categoryId)) additionalApiUrl += $"&categoryId={categoryId}";
 
-            var news = await Get<List<News>>(ApiSettings.Host + additionalApiUrl, ApiSettings.ApiToken, cancellationToken: cancellationToken, cacheTime: 900);
+            var news = await Get<List<News>>(ApiSettings.Host + additionalApiUrl, ApiSettings.ApiToken, cancellationToken: cancellationToken, cacheTime: CACHE_NORMAL);
             return news;
         }
         public async Task<List<TeamPlayerChampionship>> GetPlayerChampionships(string playerId, CancellationToken cancellationToken)
@@ -118,7 +118,7 @@ namespace Norvarel.API.Services.Implementation
             string apiUrl = TEAM_URL;
             if (!String.IsNullOrEmpty(playerId)) apiUrl += playerId;
 
-            var team = await Get<List<TeamPlayerChampionship>>(ApiSettings.Host + apiUrl + TEAM_CHAMPIONSHIPS_SUB_URL, ApiSettings.ApiToken, cancellationToken: cancellationToken, cacheTime: 900);
+            var team = await Get<List<TeamPlayerChampionship>>(ApiSettings.Host + apiUrl + TEAM_CHAMPIONSHIPS_SUB_URL, ApiSettings.ApiToken, cancellationToken: cancellationToken, cacheTime: CACHE_NORMAL);
             return team;
         }
 
@@ -135,7 +135,7 @@ namespace Norvarel.API.Services.Implementation
             // champId is appended even when null or empty, producing "?champId=" with no value.
             apiUrl += $"?champId={champId}";
 
-            var team = await Get<List<List<TeamPlayerStatistics>>>(ApiSettings.Host + apiUrl, ApiSettings.ApiToken, cancellationToken: cancellationToken, cacheTime: 900);
+            var team = await Get<List<List<TeamPlayerStatistics>>>(ApiSettings.Host + apiUrl, ApiSettings.ApiToken, cancellationToken: cancellationToken, cacheTime: CACHE_NORMAL);
             return team;
         }
 
@@ -144,7 +144,7 @@ namespace Norvarel.API.Services.Implementation
             string apiUrl = TEAM_URL;
             if (!String.IsNullOrEmpty(playerId)) apiUrl += playerId;
             
-            var team = await Get<List<TeamPlayerPhoto>>(ApiSettings.Host + apiUrl + TEAM_PHOTO_SUB_URL, ApiSettings.ApiToken, cancellationToken: cancellationToken, cacheTime: 900);
+            var team = await Get<List<TeamPlayerPhoto>>(ApiSettings.Host + apiUrl + TEAM_PHOTO_SUB_URL, ApiSettings.ApiToken, cancellationToken: cancellationToken, cacheTime: CACHE_NORMAL);
             return team;
         }
 
@@ -160,7 +160,7 @@ namespace Norvarel.API.Services.Implementation
             additionalApiUrl += $"?count={count}";
             if (!String.IsNullOrEmpty(lastId)) additionalApiUrl += $"&lastId={lastId}";
 
-            var videos = await Get<List<VideoPreview>>(ApiSettings.Host + additionalApiUrl, ApiSettings.ApiToken, cancellationToken: cancellationToken, cacheTime: 900);
+            var videos = await Get<List<VideoPreview>>(ApiSettings.Host + additionalApiUrl, ApiSettings.ApiToken, cancellationToken: cancellationToken, cacheTime: CACHE_NORMAL);
             return videos;
         }
     }

@@ -32,7 +32,7 @@ namespace Norvarel.Core.ViewModels.Profile.Purchases.Items
         {
             // Date stays null unless DateInsert matches this exact pattern. A match is shown as
             // day.month.two-digit-year.
-            if (DateTime.TryParseExact(model.DateInsert, "yyyy-MM-dd HH:mm:ss", AppSettings.SettingsCulture, DateTimeStyles.None, out var date))
+            if (DateTime.TryParseExact(model.DateInsert, Order.DateTimeFormat, AppSettings.SettingsCulture, DateTimeStyles.None, out var date))
                 Date = date.ToString("dd.MM.yy");
             // Any non-zero Paid value counts as paid.
             Paid = model.Paid == 0 ? ProfileResources.WaitingForPay : ProfileResources.Paid;
