@@ -31,6 +31,17 @@ public class ChampionshipTests : AppTest
         return page;
     }
 
+    /// <summary>
+    /// Shows another page, then this one again, and waits for what showing it loads.
+    /// </summary>
+    private static async Task ShowAgain(ChampionshipViewModel championship, IChampionshipPageViewModel page)
+    {
+        championship.SelectionChangedCommand.Execute(championship.Pages.First(p => p != page));
+        championship.SelectionChangedCommand.Execute(page);
+        await Task.Delay(1000);
+        await Until(() => !championship.Loading);
+    }
+
     [Fact]
     public async Task Matches_ShowTheLastSeasonByMonth_FilterHomeAndAway_AndOpenOnlyPlayedGames()
     {
@@ -49,6 +60,9 @@ public class ChampionshipTests : AppTest
 
         matches.SelectedChampionshipSeason = matches.ChampionshipSeasons[0];
         await ((MvvmCross.Commands.IMvxAsyncCommand)matches.SeasonChangedCommand).ExecuteAsync();
+        Assert.Equal(new[] { "02-14" }, matches.Matches.Select(m => m.Date.ToString("MM-dd")));
+        await ShowAgain(championship, matches);
+        Assert.Same(matches.ChampionshipSeasons[0], matches.SelectedChampionshipSeason);
         Assert.Equal(new[] { "02-14" }, matches.Matches.Select(m => m.Date.ToString("MM-dd")));
 
         await ((MvvmCross.Commands.IMvxAsyncCommand)matches.ShowMatchCommand).ExecuteAsync(championship.Pages.OfType<ChampionshipMatchesViewModel>().Single().Matches[0]);
@@ -75,8 +89,9 @@ public class ChampionshipTests : AppTest
             Assert.Empty(matches.Matches);
             Assert.Empty(matches.MatchGroups);
 
-            await matches.LoadContentIfNeeded();
-            Assert.False(matches.Loading);
+            var failed = new ChampionshipMatchesViewModel();
+            await failed.LoadContentIfNeeded();
+            Assert.False(failed.Loading);
         }
         finally
         {
@@ -100,6 +115,52 @@ public class ChampionshipTests : AppTest
         Assert.Equal("west", table.SelectedFilterItem.Id);
         table.PrevChampionshipCommand.Execute();
         Assert.Equal("league", table.SelectedFilterItem.Id);
+    }
+
+    [Fact]
+    public async Task Table_KeepsItsFilterWhenShownAgain_ShowsOnlyTheChosenFiltersTable_AndStopsLoadingWithoutFilters()
+    {
+        var championship = await OpenChampionship();
+        var table = await ShowPage<ChampionshipTableViewModel>(championship, t => t.ChampionshipItems != null);
+        table.NextChampionshipCommand.Execute();
+        await Until(() => table.ChampionshipItems.Count == 2);
+        await ShowAgain(championship, table);
+        Assert.Equal("league", table.SelectedFilterItem.Id);
+        Assert.Equal(2, table.ChampionshipItems.Count);
+
+        // The answer for a filter stepped past comes after the one chosen: the chosen one's table stays.
+        var answered = false;
+        LoopbackServer.Instance.Handler = (url, _) =>
+        {
+            if (!url.StartsWith("/json/championship/table/?filterId=west"))
+                return url.StartsWith("/json/championship/table/filters/") ? (200, "[]") : null;
+            Thread.Sleep(1000);
+            answered = true;
+            return null;
+        };
+        try
+        {
+            table.NextChampionshipCommand.Execute();
+            await Task.Delay(200);
+            table.NextChampionshipCommand.Execute();
+            await Until(() => answered);
+            await Task.Delay(500);
+            Assert.Equal("league", table.SelectedFilterItem.Id);
+            Assert.Equal(2, table.ChampionshipItems.Count);
+
+            var withoutFilters = new ChampionshipTableViewModel();
+            await withoutFilters.LoadContentIfNeeded();
+            Assert.False(withoutFilters.Loading);
+
+            LoopbackServer.Instance.Handler = (url, _) => url.StartsWith("/json/championship/table/filters/") ? (500, "{}") : null;
+            var failed = new ChampionshipTableViewModel();
+            await Assert.ThrowsAsync<ConnectionBase.Exceptions.ConnectionException>(failed.LoadContentIfNeeded);
+            Assert.False(failed.Loading);
+        }
+        finally
+        {
+            LoopbackServer.Instance.Handler = null;
+        }
     }
 
     [Fact]

@@ -96,10 +96,15 @@ public sealed class LoopbackServer
             var url = request.Url!.PathAndQuery;
             Requests.Enqueue((request.HttpMethod, url, body));
 
-            var (status, answer) = Handler?.Invoke(url, body) ?? await Forward(request, url, bytes.ToArray());
-            context.Response.StatusCode = status;
-            await context.Response.OutputStream.WriteAsync(Encoding.UTF8.GetBytes(answer));
-            context.Response.Close();
+            var content = bytes.ToArray();
+            // Each request is answered on its own, so a slow answer holds back no other.
+            _ = Task.Run(async () =>
+            {
+                var (status, answer) = Handler?.Invoke(url, body) ?? await Forward(request, url, content);
+                context.Response.StatusCode = status;
+                await context.Response.OutputStream.WriteAsync(Encoding.UTF8.GetBytes(answer));
+                context.Response.Close();
+            });
         }
     }
 

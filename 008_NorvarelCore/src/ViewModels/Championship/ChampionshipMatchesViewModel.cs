@@ -117,12 +117,15 @@ namespace Norvarel.Core.ViewModels.Championship
         
 
         /// <summary>
-        /// Called each time the tab needs content; it reloads the seasons every time. The status
-        /// goes back to Loading only if nothing has been shown yet, so content already on screen is
-        /// not hidden during a refresh.
+        /// Called each time the tab needs content; it loads the seasons once, so a season chosen
+        /// stays when the tab is shown again. The status goes back to Loading only if nothing has
+        /// been shown yet, so content already on screen is not hidden.
         /// </summary>
         public async Task LoadContentIfNeeded()
         {
+            if (_loadedContent)
+                return;
+
             Loading = true;
 
             if (DataLoadingStatus != DataLoadingStatus.Loaded)

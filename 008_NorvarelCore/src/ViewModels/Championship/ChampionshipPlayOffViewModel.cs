@@ -88,11 +88,14 @@ namespace Norvarel.Core.ViewModels.Championship
         }
         
         /// <summary>
-        /// Reloads the seasons on each call. The status goes back to Loading only if nothing has
-        /// been shown yet.
+        /// Loads the seasons once, so a season chosen stays when the tab is shown again. The status
+        /// goes back to Loading only if nothing has been shown yet.
         /// </summary>
         public async Task LoadContentIfNeeded()
         {
+            if (_loadedContent)
+                return;
+
             Loading = true;
 
             if (DataLoadingStatus != DataLoadingStatus.Loaded)

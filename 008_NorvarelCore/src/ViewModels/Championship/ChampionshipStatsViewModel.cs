@@ -70,9 +70,10 @@ public class ChampionshipStatsViewModel : BaseViewModel, IChampionshipPageViewMo
 
     public async Task LoadContentIfNeeded()
     {
+        if (_loadedContent) return;
         Loading = true;
-        // A tab that already loaded keeps its Loaded status during a reload, so existing content
-        // is not replaced by a loading state.
+        // A tab that is already Loaded keeps that status, so existing content is not replaced by a
+        // loading state.
         if (DataLoadingStatus != DataLoadingStatus.Loaded) DataLoadingStatus = DataLoadingStatus.Loading;
         await LoadChampionshipSeasons();
         // Status comes from StatsItems after the load, so an empty season list or a failed stats

@@ -84,9 +84,19 @@ public class ChampionshipTableViewModel : BaseViewModel, IChampionshipPageViewMo
 
     public async Task LoadContentIfNeeded()
     {
+        if (_loadedContent) return;
         Loading = true;
         if (DataLoadingStatus != DataLoadingStatus.Loaded) DataLoadingStatus = DataLoadingStatus.Loading;
-        await LoadTableFilters();
+        try
+        {
+            await LoadTableFilters();
+        }
+        catch
+        {
+            // No table load starts to end the loading state.
+            Loading = false;
+            throw;
+        }
         _loadedContent = true;
     }
 
@@ -103,6 +113,7 @@ public class ChampionshipTableViewModel : BaseViewModel, IChampionshipPageViewMo
         else
         {
             DataLoadingStatus = DataLoadingStatus.NotLoaded;
+            Loading = false;
         }
     }
 
@@ -112,7 +123,8 @@ public class ChampionshipTableViewModel : BaseViewModel, IChampionshipPageViewMo
         try
         {
             List<ChampionshipTableItem> items = await ChampionshipApiService.GetTable(id, OnUnbindCTS.Token);
-            if (items != null)
+            // A load that a later change of filter overtook leaves that filter's table in place.
+            if (items != null && id == _selectedFilterItem?.Id)
             {
                 ChampionshipItems = new(items.Select(i => new ScoreTableItemVM(i)));
             }
