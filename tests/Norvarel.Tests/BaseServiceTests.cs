@@ -69,6 +69,20 @@ public class BaseServiceTests : IDisposable
     }
 
     [Fact]
+    public async Task OrderList_SendsLimitPageAndStatus_OnlyWhenGiven()
+    {
+        _server.Handler = (url, _) => url.StartsWith("/json/order/list/") ? (200, "{\"code\":1,\"orders\":[]}") : null;
+        var orders = Mvx.IoCProvider.Resolve<IOrderService>();
+
+        await orders.GetOrderList(1, 10, 2, 3);
+        await orders.GetOrderList(1);
+
+        var bodies = _server.Requests.Where(r => r.Url.StartsWith("/json/order/list/")).Select(r => r.Body).ToList();
+        Assert.Contains(bodies, b => b.EndsWith("&user_id=1&limit=10&page=2&status=3"));
+        Assert.Contains(bodies, b => b.EndsWith("&user_id=1"));
+    }
+
+    [Fact]
     public async Task FailedGet_ThrowsConnectionException_AndIsNotCached()
     {
         _server.Handler = (url, _) => url.StartsWith("/json/media/photoalbums/missing/") ? (404, "{\"message\":\"no such album\"}") : null;

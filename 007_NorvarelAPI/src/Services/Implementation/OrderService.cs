@@ -37,16 +37,23 @@ namespace Norvarel.API.Services.Implementation
         }
 
         /// <summary>
-        /// Only userId reaches the request; limit, page and status are accepted but never added to
-        /// the form, so the server applies its own defaults.
+        /// limit, page and status are sent only when given; left at -1, the server applies its own
+        /// defaults.
         /// </summary>
         public async Task<OrderList> GetOrderList(int userId, int limit = -1, int page = -1, int status = -1, CancellationToken? cancellationToken = null)
         {
-            var ak = new FormUrlEncodedContent(new[] {
+            var info = new List<KeyValuePair<string, string>> {
                 JsonOutputPair,
                 UserTokenPair,
                 new KeyValuePair<string, string>("user_id", userId.ToString())
-            });
+            };
+            if (limit != -1)
+                info.Add(new KeyValuePair<string, string>("limit", limit.ToString()));
+            if (page != -1)
+                info.Add(new KeyValuePair<string, string>("page", page.ToString()));
+            if (status != -1)
+                info.Add(new KeyValuePair<string, string>("status", status.ToString()));
+            var ak = new FormUrlEncodedContent(info);
             var orders = await Post<OrderList>(ApiSettings.ApiHost + ORDER_LIST, ak, cancellationToken: cancellationToken);
             return orders;
         }
