@@ -8,8 +8,7 @@ public enum AFItemType
     Content,
     Advertisement,
     Ad = Advertisement,
-    Banner2_2 = Advertisement,
-    PLAYER = Advertisement
+    Banner2_2 = Advertisement
 }
 
 /// <summary>

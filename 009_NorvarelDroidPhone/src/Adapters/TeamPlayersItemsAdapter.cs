@@ -129,8 +129,8 @@ namespace Norvarel.Droid.Phone.Adapters
 			var list = value as MvxObservableCollection<IAdFoxViewModel>;
 			foreach (var other in list)
 			{
-				// Groups are spread into the list. Any other entry whose ItemType is PLAYER
-				// becomes one ad row, and all other entries are dropped. A group of 3, then an ad,
+				// Groups are spread into the list. Any other entry whose ItemType is Ad becomes
+				// one ad row, and all other entries are dropped. A group of 3, then an ad,
 				// then a group of 2 give headers at 0 and 4, footers at 2 and 5, and an ad at 3.
 				if (other is TeamGroupItemVM group)
 				{
@@ -143,7 +143,7 @@ namespace Norvarel.Droid.Phone.Adapters
 						_lastItemsInGroup.Add(results.Count - 1);
 					}
 				}
-				else if(other.ItemType is Core.Models.AFItemType.PLAYER)
+				else if(other.ItemType is Core.Models.AFItemType.Ad)
 				{
 					_ads.Add(results.Count);
 					results.Add(other);
