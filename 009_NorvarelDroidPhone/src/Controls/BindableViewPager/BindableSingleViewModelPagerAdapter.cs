@@ -256,6 +256,15 @@ namespace Norvarel.Droid.Phone.Controls.BindableViewPager
             base.DestroyItem(container, position, @object);
         }
 
+        /// <summary>
+        /// PositionNone makes every page be made again on each NotifyDataSetChanged, with the
+        /// current template.
+        /// </summary>
+        public override int GetItemPosition(Object @object)
+        {
+            return PositionNone;
+        }
+
         public override bool IsViewFromObject(View view, Object @object)
         {
             var result = base.IsViewFromObject(view, @object);
