@@ -34,9 +34,7 @@ namespace Norvarel.Droid.Phone.Views.Profile
         {
             var view = base.OnCreateView(inflater, container, savedInstanceState);
             this.Title = ViewModel.Title;
-			// Looked up by a raw resource number, which holds only while the generated resource
-			// ids stay the same.
-			var recyclerView = view.FindViewById<MvxRecyclerView>(2131230998);
+			var recyclerView = view.FindViewById<MvxRecyclerView>(Resource.Id.profile_list);
             recyclerView.Adapter = new ProfileAdapter(this.BindingContext, Resource.Layout.ProfileItemListItem);
             return view;
         }

@@ -26,9 +26,7 @@ namespace Norvarel.Droid.Phone.Views.Team.Pages
         public override void OnViewCreated(View view, Bundle savedInstanceState)
         {
             base.OnViewCreated(view, savedInstanceState);
-            // The list is looked up by a raw resource number, which holds only while the generated
-            // resource ids stay the same.
-            var recyclerView = view.FindViewById<MvxRecyclerView>(2131231142);
+            var recyclerView = view.FindViewById<MvxRecyclerView>(Resource.Id.player_video_list);
             recyclerView.Adapter = new Adapters.RefreshAdapter(this.BindingContext, ViewModel);
         }
     }
