@@ -128,7 +128,8 @@ public class ChampionshipTests : AppTest
         Assert.Equal("league", table.SelectedFilterItem.Id);
         Assert.Equal(2, table.ChampionshipItems.Count);
 
-        // The answer for a filter stepped past comes after the one chosen: the chosen one's table stays.
+        // The answer for a filter stepped past comes after the one chosen: the chosen one's table
+        // stays.
         var answered = false;
         LoopbackServer.Instance.Handler = (url, _) =>
         {

@@ -42,7 +42,8 @@ namespace Norvarel.API.Services.Implementation
         /// </summary>
         public async Task<OrderList> GetOrderList(int userId, int limit = -1, int page = -1, int status = -1, CancellationToken? cancellationToken = null)
         {
-            var info = new List<KeyValuePair<string, string>> {
+            var info = new List<KeyValuePair<string, string>>
+            {
                 JsonOutputPair,
                 UserTokenPair,
                 new KeyValuePair<string, string>("user_id", userId.ToString())

@@ -93,7 +93,7 @@ public class ChampionshipTableViewModel : BaseViewModel, IChampionshipPageViewMo
         }
         catch
         {
-            // No table load starts to end the loading state.
+            // A failed filter request starts no table load, which would end the loading state.
             Loading = false;
             throw;
         }
